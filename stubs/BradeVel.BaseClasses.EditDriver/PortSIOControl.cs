@@ -99,6 +99,14 @@ namespace BradeVel.BaseClasses.EditDriver
 		private void bnDefault_Click(object sender, EventArgs e)
 		{
 			SetDefaultValue(true);
+			// The VCC section is exchanged beside DoDataExchange, so its default is put back here.
+			DriverAPI api = m_api as DriverAPI;
+			if (m_Vcc != null && api != null)
+			{
+				api.ReadDefaults = true;
+				DDX_Check(false, m_Vcc.chVcc, "[sio],vcc");
+				api.ReadDefaults = false;
+			}
 		}
 
 		#region レイアウト
@@ -165,6 +173,7 @@ namespace BradeVel.BaseClasses.EditDriver
 				x += rd.Width;
 				pn.Controls.Add(rd);
 			}
+			pn.Width = Math.Max(pn.Width, x);
 			return pn;
 		}
 		#endregion
