@@ -201,7 +201,9 @@ namespace BradeVel.BaseClasses.EditDriver
 			if (ud != null && !m_Event.ContainsKey(ud))
 			{
 				m_Event[ud] = strKey;
-				ud.Leave += new EventHandler(Spin_Leave);
+				// On losing focus (KillFocus): Mono's spin box parses and clamps the typed text right
+				// after this, before Leave, so the check must see the text here.
+				ud.LostFocus += new EventHandler(Spin_Leave);
 			}
 			if (bSave)
 			{
@@ -215,8 +217,10 @@ namespace BradeVel.BaseClasses.EditDriver
 			}
 			else if (ud != null && decimal.TryParse(strValue, out val))
 			{
+				// Text first: a page whose ValueChanged compares the text still shown (a typed
+				// number) with Value must not take the load for a step.
+				ud.Text = Math.Min(ud.Maximum, Math.Max(ud.Minimum, val)).ToString();
 				ud.Value = Math.Min(ud.Maximum, Math.Max(ud.Minimum, val));
-				ud.Text = ud.Value.ToString();
 			}
 			else if (ud == null)
 			{
