@@ -1183,8 +1183,8 @@ namespace BradeVel.Drivers.TELRINIA
 
 			//	Convertすら出来ない値
 			string strCmpStation	= ((string)m_api["[sio]," + TELRINIA_SIO_MACHINE_ADDRESS]).ToString();
-			byte[] btDeviceItem;
-			if(strCmpStation.Length <= 32 && m_api.StringToDeviceItem(0, strCmpStation, out btDeviceItem, false) == 0 && m_api.DeviceItemToString(0, btDeviceItem, out strCmpStation, false) == 0)
+			byte[] btDeviceItem = null;
+			if(strCmpStation.Length <= 32 && m_api.StringToDeviceItem(0, strCmpStation, ref btDeviceItem, false) == 0 && m_api.DeviceItemToString(0, btDeviceItem, ref strCmpStation, false) == 0)
 			{
 			}
 			else
@@ -1217,14 +1217,14 @@ namespace BradeVel.Drivers.TELRINIA
 		{
 			string strCmpStation	= textMachineAddr.Text;
 
-			byte[] btDeviceItem;
+			byte[] btDeviceItem = null;
 
 			// An address is accepted only if it is at most 32 characters and survives a round trip
 			// of string to device item to string. The round-trip text is written back, so the
 			// field ends up in the normalized form.
 			if (	strCmpStation.Length <= 32
-				&&	m_api.StringToDeviceItem(0, strCmpStation, out btDeviceItem, false) == 0
-				&&	m_api.DeviceItemToString(0, btDeviceItem, out strCmpStation, false) == 0)
+				&&	m_api.StringToDeviceItem(0, strCmpStation, ref btDeviceItem, false) == 0
+				&&	m_api.DeviceItemToString(0, btDeviceItem, ref strCmpStation, false) == 0)
 			{
 				// Output to original
 				textMachineAddr.Text	= strCmpStation;
