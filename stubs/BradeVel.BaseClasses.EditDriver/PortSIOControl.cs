@@ -22,8 +22,8 @@ namespace BradeVel.BaseClasses.EditDriver
 			Row(ref y, "lbFlow", "Flow control", Panel("panel5", Radio("rdFlowNone", "None"), Radio("rdFlowEr", "ER"), Radio("rdFlowXONXOFF", "XON/XOFF")), null);
 			Row(ref y, "lbTimeout", "Timeout", Spin("udTimeout", 0, 255), "lbTimeout1");
 			Row(ref y, "lbRetry", "Retry", Spin("udRetry", 0, 255), null);
-			Row(ref y, "lbStation", "Station No.", Spin("udStation", 0, 31), null);
 			Row(ref y, "lbTxWait", "Send wait", Spin("udTxWait", 0, 255), "lbTxWait1");
+			Row(ref y, "lbStation", "Station No.", Spin("udStation", 0, 31), null);
 
 			Button bnDefault = new Button();
 			bnDefault.Name = "bnDefault";
