@@ -77,6 +77,8 @@ namespace BradeVel.BaseClasses.EditDriver
 		private List<Entry> m_Entries = new List<Entry>();
 		private Dictionary<byte, string> m_Default = new Dictionary<byte, string>();
 		private List<ushort> m_System = new List<ushort>();
+		// Between a word address and its bit; empty: the bit is the last hex digit ("[notation]" bitseparator=).
+		private string m_strBitSeparator = ".";
 
 		public static DeviceConverter Create(string strDriver, DriverData data, DriverAPI api)
 		{
@@ -102,6 +104,13 @@ namespace BradeVel.BaseClasses.EditDriver
 			foreach (string strLine in data.Lines("system"))
 			{
 				conv.m_System.Add(ushort.Parse(strLine));
+			}
+			foreach (KeyValuePair<string, string> pair in data.Section("notation"))
+			{
+				if (pair.Key == "bitseparator")
+				{
+					conv.m_strBitSeparator = pair.Value;
+				}
 			}
 			return conv;
 		}
@@ -146,7 +155,8 @@ namespace BradeVel.BaseClasses.EditDriver
 			}
 			string strNumber = strUpper.Substring(found.Name.Length);
 			uint uBit = 0;
-			int dot = strNumber.IndexOf('.');
+			int iSep = m_strBitSeparator.Length;
+			int dot = iSep > 0 ? strNumber.IndexOf(m_strBitSeparator) : bBit && !found.IsBit ? strNumber.Length - 1 : -1;
 			bool bHasBit = dot >= 0;
 			// A word device on the bit page needs its bit; a bit device or the word page takes none.
 			if (bHasBit != (bBit && !found.IsBit))
@@ -155,7 +165,7 @@ namespace BradeVel.BaseClasses.EditDriver
 			}
 			if (bHasBit)
 			{
-				if (!ParseNumber(strNumber.Substring(dot + 1), 16, out uBit) || uBit > 15)
+				if (!ParseNumber(strNumber.Substring(dot + iSep), 16, out uBit) || uBit > 15)
 				{
 					return ERRDrv.ERROR;
 				}
@@ -191,7 +201,7 @@ namespace BradeVel.BaseClasses.EditDriver
 			strText = found.Name + strNumber.PadLeft(found.Width, '0');
 			if (DeviceItem[1] != 0)
 			{
-				strText += "." + (DeviceItem[0] & 0x1f).ToString("X");
+				strText += m_strBitSeparator + (DeviceItem[0] & 0x1f).ToString("X");
 			}
 			return ERRDrv.SUCCESS;
 		}
