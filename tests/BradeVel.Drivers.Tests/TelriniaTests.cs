@@ -58,7 +58,7 @@ namespace BradeVel.Drivers.Tests
 		{
 			using (TestHost t = new TestHost("TELRINIA"))
 			{
-				Assert.Equal("TELRINIA computer link (serial)", t.Host.Property.GetPropertyName(Host.DRIVER_ID));
+				Assert.Equal("TELRINIA computer link", t.Host.Property.GetPropertyName(Host.DRIVER_ID));
 				Assert.Equal("TELRINIA", t.Host.Property.GetPropertyMakerName(Host.DRIVER_ID));
 			}
 		}
@@ -385,6 +385,7 @@ namespace BradeVel.Drivers.Tests
 				Assert.Equal("0100", t.Get<TextBox>("EditAddress").Text);
 				Assert.Equal("...", t.Get<ComboBox>("ComboDeviceType").Text);
 				Assert.False(t.Get<ComboBox>("ComboDeviceType").Enabled);
+				Assert.Equal(0u, t.Window.Page.UpdateData(true));
 			}
 		}
 
