@@ -18,6 +18,14 @@ namespace BradeVel.Drivers.BRAVOLIN
 			public bool		m_bChanged;
 			public byte[]   m_FileData;
 		}
+		/// <summary>
+		/// 既定アドレスを求めるアドレスの種別（GetDefaultAddressのType）
+		/// </summary>
+		public enum ADDRESS_ENTRY_TYPE : byte
+		{
+			// 変数の既定アドレスはワードデバイス
+			VARIABLE = DEVDrv.WORD
+		}
 		//--------------------------------------------------------
 
 		//--------------[ Member Variants ]-----------------------
@@ -359,17 +367,17 @@ namespace BradeVel.Drivers.BRAVOLIN
 		/// </summary>
 		public uint	StringToDeviceItem(ushort Model, string strAddress, out byte[] DeviceItem, bool bBit)
 		{
-			return	m_api.StringToDeviceItem(Model, strAddress, out DeviceItem, bBit);
+			DeviceItem = null; return	m_api.StringToDeviceItem(Model, strAddress, ref DeviceItem, bBit);
 		}
 
 		public uint	DeviceItemToString(ushort Model, byte[] DeviceItem, out string strAddress, bool bBit)
 		{
-			return	m_api.DeviceItemToString(Model, DeviceItem, out strAddress, bBit);
+			strAddress = null; return	m_api.DeviceItemToString(Model, DeviceItem, ref strAddress, bBit);
 		}
 
 		public uint GetDefaultAddress(ushort Model, byte Type, out byte[] DeviceItem)
 		{
-			return	m_api.GetDefaultAddress(Model, Type, out DeviceItem);
+			DeviceItem = null; return	m_api.GetDefaultAddress(Model, Type, ref DeviceItem);
 		}
 	}
 }

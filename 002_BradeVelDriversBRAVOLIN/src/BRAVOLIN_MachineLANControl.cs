@@ -3,7 +3,6 @@ namespace BradeVel.Drivers.BRAVOLIN
     using System;
     using System.Windows.Forms;
     using BradeVel.BaseClasses.EditDriver;
-    using BradeVel.BaseClasses.EditDriver.Interface;
 
     /// <summary>
     /// Settings page for the controller's LAN address and port and for choosing variable data
@@ -1082,7 +1081,7 @@ namespace BradeVel.Drivers.BRAVOLIN
 
         private void SetExtEdit()
         {
-            this.m_bEnableEdit = base.DriverProperty.IsEditableExtFile(base.m_api);
+            this.m_bEnableEdit = BRAVOLIN.DriverProperty.IsEditableExtFile(base.m_api);
             if (!this.m_bEnableEdit)
             {
                 this.btVARFileNew.Visible = false;

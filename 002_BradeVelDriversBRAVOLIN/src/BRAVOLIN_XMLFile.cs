@@ -5,7 +5,6 @@ using System.Xml.Serialization;
 using System.Reflection;
 
 using BradeVel;
-using BradeVel.BaseClasses.EditDriver.Interface;
 
 namespace BradeVel.Drivers.BRAVOLIN
 {

@@ -21,5 +21,26 @@ namespace BradeVel.Drivers.BRAVOLIN
         /// </summary>
         [MarshalAs(UnmanagedType.ByValArray, ArraySubType = UnmanagedType.Struct, SizeConst = 0x40)]
         public VARSubItem[] m_stSubItems;
+
+        /// <summary>
+        /// IDs of the standard data types, the first entries of the type list (see
+        /// BRAVOLIN_VARFile's standard types); user types follow from 13.
+        /// </summary>
+        public enum VARDataTypeID : ushort
+        {
+            BOOL = 0,
+            INT,
+            DINT,
+            UINT,
+            UDINT,
+            REAL,
+            TIME,
+            WORD,
+            DWORD,
+            STRING,
+            DATE,
+            TIME_OF_DAY,
+            DATE_AND_TIME
+        }
     }
 }

@@ -38,6 +38,8 @@ namespace BradeVel.BaseClasses.EditDriver
 				m_Settings[pair.Key] = pair.Value;
 			}
 			m_Devices = DeviceConverter.Create(strDriver, data, this);
+			// The host's own settings that a driver reads (a settings file may change them).
+			m_Settings["@string@appname"] = "HostExample";
 			s_Apis[DriverID] = this;
 		}
 

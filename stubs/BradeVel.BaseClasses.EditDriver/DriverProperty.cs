@@ -45,5 +45,29 @@ namespace BradeVel.BaseClasses.EditDriver
 			}
 			return api;
 		}
+
+		/// <summary>
+		/// Whether the user may change the driver's EXT (variable) files: the host setting
+		/// "@host@editextfile"; only "0" makes them view-only.
+		/// </summary>
+		public static bool IsEditableExtFile(IDriverAPIs api)
+		{
+			return HostFlag(api, "@host@editextfile");
+		}
+
+		/// <summary>
+		/// Whether the host takes a renamed variable as a rename: the host setting
+		/// "@host@renamevariable"; only "0" turns it off.
+		/// </summary>
+		public bool IsSupportRenameVariable(IDriverAPIs api)
+		{
+			return HostFlag(api, "@host@renamevariable");
+		}
+
+		private static bool HostFlag(IDriverAPIs api, string strKey)
+		{
+			object obj = api == null ? null : api[strKey];
+			return obj == null || obj.ToString() != "0";
+		}
 	}
 }
