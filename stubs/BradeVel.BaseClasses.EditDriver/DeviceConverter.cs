@@ -80,7 +80,8 @@ namespace BradeVel.BaseClasses.EditDriver
 
 		public static DeviceConverter Create(string strDriver, DriverData data, DriverAPI api)
 		{
-			DeviceConverter conv = new DeviceConverter();
+			// BRAVOLIN's addresses and variables need a converter of their own (BravolinDevices.cs)
+			DeviceConverter conv = strDriver == "BRAVOLIN" ? new BravolinDevices(data, api) : new DeviceConverter();
 			// name, code, radix, highest number (in the radix), digits shown (0: as entered), bit|word
 			foreach (string strLine in data.Lines("devices"))
 			{
