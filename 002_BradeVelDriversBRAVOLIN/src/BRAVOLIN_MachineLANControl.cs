@@ -193,6 +193,12 @@ namespace BradeVel.Drivers.BRAVOLIN
         {
             int Model;
             string strVARFileName;
+            // The page as it was before "new file", put back when the editor is cancelled.
+            int iOldModel = this.m_CurrentModel, iOldCounter = this.m_CurrentCounter, iOldNewModel = this.m_NewModel;
+            string strOldVARFileName = this.m_CurrentVARFileName, strOldText = this.cbVARFile.Text;
+            bool bOldNewVARFile = this.m_bNewVARFile;
+            byte[] oldData;
+            this.m_EXTFile.GetExtFileData(iOldModel, out oldData);
             if (this.CreateNewVARFile(out Model, out strVARFileName))
             {
                 this.m_NewModel = Model;
@@ -206,19 +212,18 @@ namespace BradeVel.Drivers.BRAVOLIN
                     DialogResult result = outerFrm.ShowDialog(this);
                     if (result == DialogResult.Cancel)
                     {
-                        // On cancel the slot is reset to a counter of 0 and the combo entry is
-                        // removed. The selection then falls back to m_CurrentModel.
-                        this.m_EXTFile.SetEXTModelInfo(Model, this.cbVARFile.Text, 0);
-                        this.m_CurrentCounter = 0;
-                        this.m_bNewVARFile = false;
-                        this.cbVARFile.Items.RemoveAt(this.cbVARFile.SelectedIndex);
+                        // On cancel the new slot is emptied, and the file, its counter and the
+                        // selection the page had before "new file" are put back.
                         this.m_EXTFile.DeleteExtFileData(Model);
-                        this.cbVARFile.Text = "";
-                        if (this.cbVARFile.Items.Count < 1)
-                        {
-                            this.cbVARFile.Enabled = false;
-                        }
-                        this.m_NewModel = this.m_CurrentModel;
+                        this.m_EXTFile.SetExtFileData(iOldModel, oldData);
+                        this.m_EXTFile.SetEXTModelInfo(iOldModel, strOldVARFileName, iOldCounter);
+                        this.m_CurrentModel = iOldModel;
+                        this.m_CurrentCounter = iOldCounter;
+                        this.m_CurrentVARFileName = strOldVARFileName;
+                        this.m_bNewVARFile = bOldNewVARFile;
+                        this.LoadVARFileList();
+                        this.cbVARFile.Text = strOldText;
+                        this.m_NewModel = iOldNewModel;
                     }
                     else
                     {

@@ -2075,8 +2075,8 @@ namespace BradeVel.Drivers.BRAVOLIN
         } //End of IsValidSubElementDataType()
 
 		/// <summary>
-		/// Deleting shifts every later type down by one. The name table and member type indexes are
-		/// renumbered to match. Standard types, and indexes not in the table, are refused.
+		/// Deleting shifts every later type down by one. The name table, member type indexes and
+		/// array element types are renumbered to match. Standard types, and indexes not in the table, are refused.
 		/// </summary>
 		public bool DeleteDataType(int DataTypeIndex)
 		{
@@ -2121,14 +2121,14 @@ namespace BradeVel.Drivers.BRAVOLIN
 					for (int i3 = 0; i3 < (int)stDataTypeList[i1].m_sSubItemsInfo; i3++)
 					{
 						// Member references above the deleted index move down by one to follow the
-						// shift. Only structures are renumbered. The element types of arrays, held
-						// in m_usArrayType, are not changed by this loop.
+						// shift, as do the element types of arrays (m_usArrayType) below.
 						if (stDataTypeList[i1].m_stSubItems[i3].m_usDataType > DataTypeIndex)
 						{
 							stDataTypeList[i1].m_stSubItems[i3].m_usDataType--;
 						}
 					}
 				}
+				else if (stDataTypeList[i1].m_usArrayType > DataTypeIndex) stDataTypeList[i1].m_usArrayType--;
 				i2++;
 			}
 

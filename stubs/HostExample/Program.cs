@@ -36,6 +36,32 @@ namespace HostExample
 			}
 		}
 
+		/// <summary>
+		/// A negative "[node],model" is a page's note that its variable file changed (-1: a new file
+		/// or a new structure, -2: names only). The host takes the note and keeps, as the model, the
+		/// slot of the file named "[node],VARFile" (from the "extfile@model&lt;N&gt;" settings).
+		/// </summary>
+		public void TakeModelNote()
+		{
+			int iModel;
+			if (!int.TryParse(Api["[node],model"] as string, out iModel) || iModel >= 0)
+			{
+				return;
+			}
+			string strName = Api["[node],VARFile"] as string;
+			Console.WriteLine("Variable file {0}: {1}", strName, iModel == -2 ? "names changed" : "changed");
+			int iSlot = 0;
+			for (int i = 1; i < 32 && iSlot == 0; i++)
+			{
+				string[] info = ((Api["extfile@model" + i] as string) ?? "0,").Split(new char[] { ',' }, 2);
+				if (info[0] != "0" && string.Compare(info[1], strName, true) == 0)
+				{
+					iSlot = i;
+				}
+			}
+			Api["[node],model"] = iSlot;
+		}
+
 		public HostWindow OpenPage(string strGroup)
 		{
 			DriverControl page = Property.NewGUI(DRIVER_ID, strGroup) as DriverControl;
@@ -110,6 +136,7 @@ namespace HostExample
 		{
 			if (Page.UpdateData(true) == 0)
 			{
+				m_Host.TakeModelNote();
 				m_Host.Api.Save(m_Host.SettingsFile);
 				DialogResult = DialogResult.OK;
 				Finish();
@@ -127,6 +154,7 @@ namespace HostExample
 		/// </summary>
 		private void Page_Closed(object sender, EventArgs e)
 		{
+			m_Host.TakeModelNote();
 			m_Host.Api.Save(m_Host.SettingsFile);
 			DialogResult = DialogResult.OK;
 			Finish();
