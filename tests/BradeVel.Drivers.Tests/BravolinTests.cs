@@ -334,5 +334,185 @@ namespace BradeVel.Drivers.Tests
 				Assert.Contains("Spare", ExtText(t, 1));
 			}
 		}
+
+		[Fact]
+		public void EditorAddsEditsAndDeletesVariablesAndRefusesTakenNamesAndBadAddresses()
+		{
+			using (TestHost t = new TestHost("BRAVOLIN", "[node],model=1"))
+			{
+				MakeFile(t, 1, "VARDATA1", 1);
+				t.Open("guimachinelan");
+				List<string> texts = Steps(() => t.Get<Button>("btVARFileEdit").PerformClick(),
+					delegate(Form editor)
+					{
+						Click(editor, "btAdd");
+						Select(editor, "Level");
+						Click(editor, "btEditVar");
+						Select(editor, "Speed");
+						Click(editor, "btDelete");
+						Assert.Equal(new[] { "Flag", "Motor" }, List(editor, 0));
+						Click(editor, "btOK");
+					},
+					delegate(Form var)
+					{
+						Variable("Speed", "INT", "%MW1.300")(var);		// taken
+						Variable("Level", "INT", "%MW1.300.2")(var);	// a word with a bit
+						Variable("Level", "BOOL", "%MW1.300")(var);	// a bit without one
+						Variable("Level", "BOOL", "%MW1.300.2")(var);
+					},
+					OK, OK, OK,
+					delegate(Form var)
+					{
+						Assert.Equal(new[] { "BOOL", "%MW1.300.2" }, new[] { C<ComboBox>(var, "cbDataType").Text, C<TextBox>(var, "tbAddress").Text });
+						C<TextBox>(var, "tbComment").Text = "tank full";
+						Variable("Flag", "BOOL", "%MW1.300.3")(var);
+					},
+					Yes, Yes);
+				Assert.Equal(new[] { Msg("VAR_MSG_SAME_VAR_NAME"), Msg("VAR_MSG_ILLEGAL_ADDRESS"), Msg("VAR_MSG_ILLEGAL_ADDRESS") }, texts.Skip(2).Take(3));
+				t.Window.btOK.PerformClick();
+				Assert.Equal("1", t.Saved()["[node],model"]);
+				Assert.Contains("Flagtank full", ExtText(t, 1));
+				Assert.DoesNotContain("Speed", ExtText(t, 1));
+			}
+		}
+
+		[Fact]
+		public void EditorAddsEditsAndDeletesStructuresAndArraysButNotOnesInUse()
+		{
+			using (TestHost t = new TestHost("BRAVOLIN", "[node],model=1"))
+			{
+				MakeFile(t, 1, "VARDATA1", 1);
+				t.Open("guimachinelan");
+				List<string> texts = Steps(() => t.Get<Button>("btVARFileEdit").PerformClick(),
+					delegate(Form editor)
+					{
+						Assert.Equal(new[] { "Pair" }, List(editor, 1));
+						Select(editor, "Pair");
+						Click(editor, "btDelete");
+						Click(editor, "btAdd");
+						Select(editor, "Cfg");
+						Click(editor, "btEditVar");
+						Select(editor, "Cfg");
+						Click(editor, "btDelete");
+						Assert.Equal(new[] { "Pair" }, List(editor, 1));
+						Assert.Equal(new[] { "Buf" }, List(editor, 2));
+						Click(editor, "btAdd");
+						Select(editor, "Buf");
+						Click(editor, "btEditVar");
+						Select(editor, "Buf");
+						Click(editor, "btDelete");
+						Assert.Equal(new[] { "Tbl" }, List(editor, 2));
+						Click(editor, "btOK");
+					},
+					OK,
+					delegate(Form st)
+					{
+						C<TextBox>(st, "tbName").Text = "Cfg";
+						C<TextBox>(st, "tbMemberName").Text = "X";
+						C<ComboBox>(st, "cbMemberType").SelectedItem = "DINT";
+						Click(st, "btAddMember");
+						Click(st, "btOK");
+					},
+					delegate(Form st)
+					{
+						Assert.Equal("X", C<ListView>(st, "lvMembers").Items[0].Text);
+						C<TextBox>(st, "tbMemberName").Text = "Y";
+						C<ComboBox>(st, "cbMemberType").SelectedItem = "BOOL";
+						Click(st, "btAddMember");
+						Click(st, "btOK");
+					},
+					Yes, Yes,
+					delegate(Form ar)
+					{
+						C<TextBox>(ar, "tbName").Text = "Tbl";
+						C<TextBox>(ar, "tbStart").Text = "1";
+						C<TextBox>(ar, "tbEnd").Text = "4";
+						C<ComboBox>(ar, "cbElementType").SelectedItem = "Pair";
+						Click(ar, "btOK");
+					},
+					delegate(Form ar)
+					{
+						Assert.Equal("9", C<TextBox>(ar, "tbEnd").Text);
+						C<TextBox>(ar, "tbEnd").Text = "19";
+						Click(ar, "btOK");
+					},
+					Yes, Yes, Yes);
+				Assert.Equal(Msg("VAR_MSG_STRUCTURE_DELETE_NG"), texts[1]);
+				t.Window.btOK.PerformClick();
+				string strExt = ExtText(t, 1);
+				Assert.True(strExt.Contains("Tbl") && strExt.Contains("Pair") && !strExt.Contains("Buf") && !strExt.Contains("Cfg"));
+			}
+		}
+
+		[Fact]
+		public void RenamingTheFileReachesThePageAndRefusesBadOrTakenNames()
+		{
+			using (TestHost t = new TestHost("BRAVOLIN", "[node],model=1"))
+			{
+				MakeFile(t, 1, "VARDATA1", 1);
+				MakeFile(t, 2, "VARDATA2", 1);
+				t.Open("guimachinelan");
+				List<string> texts = Steps(() => t.Get<Button>("btVARFileEdit").PerformClick(),
+					delegate(Form editor)
+					{
+						TextBox tbName = C<TextBox>(editor, "tbVarFileName");
+						foreach (string strName in new[] { "", new string('A', 33), "vardata2", "Plant_A" })
+						{
+							tbName.Text = strName;
+							Click(editor, "btOK");
+						}
+					},
+					OK, OK, OK, Yes);
+				Assert.Equal(new[] { Msg("VAR_MSG_FILE_NAME_TOO_LONG"), Msg("VAR_MSG_FILE_NAME_TOO_LONG"), Msg("VAR_MSG_FILE_NAME_EXISTS") }, texts.Skip(1).Take(3));
+				Assert.Equal("PLANT_A", t.Get<ComboBox>("cbVARFile").Text);
+				t.Window.btOK.PerformClick();
+				Dictionary<string, string> saved = t.Saved();
+				Assert.Equal(new[] { "1", "1,Plant_A", "PLANT_A" }, new[] { saved["[node],model"], saved["extfile@model1"], saved["[node],VARFile"] });
+			}
+		}
+
+		[Fact]
+		public void CancelInTheEditorDropsItsChanges()
+		{
+			using (TestHost t = new TestHost("BRAVOLIN", "[node],model=1"))
+			{
+				MakeFile(t, 1, "VARDATA1", 1);
+				string strBefore = (string)t.Host.Api["@ext@1"];
+				t.Open("guimachinelan");
+				Steps(() => t.Get<Button>("btVARFileEdit").PerformClick(),
+					delegate(Form editor)
+					{
+						List(editor, 3);
+						Click(editor, "btAdd");
+						Assert.Equal(2, List(editor, 3).Length);
+						Click(editor, "btCancel");
+					},
+					Worksheet("Res1", "Aux"));
+				t.Window.btOK.PerformClick();
+				Assert.Equal(new[] { "1", strBefore }, new[] { t.Saved()["[node],model"], t.Saved()["@ext@1"] });
+			}
+		}
+
+		[Fact]
+		public void DeletingATypeRenumbersTheElementTypeOfLaterArrays()
+		{
+			using (TestHost t = new TestHost("BRAVOLIN"))
+			{
+				BRAVOLIN_EXTFile ext = new BRAVOLIN_EXTFile();
+				ext.LoadEXTFile(t.Host.Api, 32);
+				BRAVOLIN_VARFile var = new BRAVOLIN_VARFile();
+				byte[] data;
+				var.CreateVARFile(1, "T", 1, out data);
+				ext.SetExtFileData(1, data);
+				var.Initialize(ext, 1);
+				bool bModified;
+				int iIndex;
+				var.AddDataType(false, new[] { "T1", "A", "INT" }, out bModified, out iIndex);
+				var.AddDataType(false, new[] { "T3", "A", "DINT" }, out bModified, out iIndex);
+				var.AddDataType(true, new[] { "A2", "0", "3", "T3" }, out bModified, out iIndex);
+				Assert.True(var.DeleteDataType(13));
+				Assert.Equal("T3", var.m_stDataTypeList[var.m_stDataTypeList[14].m_usArrayType].m_strName);
+			}
+		}
 	}
 }
