@@ -64,6 +64,7 @@ namespace BradeVel.Drivers.Tests
 			{
 				throw new Exception("A step failed after: " + string.Join(" | ", texts), failure);
 			}
+			Assert.True(queue.Count == 0, "Forms that did not open, after: " + string.Join(" | ", texts));
 			return texts;
 		}
 
@@ -275,12 +276,14 @@ namespace BradeVel.Drivers.Tests
 		[Fact]
 		public void ViewOnlyShowsTheNoticeOnceAndOpensTheEditorReadOnly()
 		{
-			using (TestHost t = new TestHost("BRAVOLIN", "[node],model=1", "@host@editextfile=0"))
+			using (TestHost t = new TestHost("BRAVOLIN", "[node],model=1"))
 			{
 				MakeFile(t, 1, "VARDATA1", 1);
+				t.Host.Api["@host@editextfile"] = "0";
 				List<string> texts = Steps(() => { t.Open("guimachinelan"); t.Window.Refresh(); Application.DoEvents(); }, OK);
 				Assert.Equal(string.Format(Msg("VAR_MSG_NATIVE_PS"), "Variable data"), texts.Single());
 				Assert.False(t.Get<Button>("btVARFileNew").Visible);
+				Assert.Equal("VARDATA1", t.Get<ComboBox>("cbVARFile").Text);
 				Assert.Equal(Msg("VAR_EDIT_VIEW"), t.Get<Button>("btVARFileEdit").Text);
 				Steps(() => t.Get<Button>("btVARFileEdit").PerformClick(), delegate(Form editor)
 				{
