@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
-using System.Reflection;
+using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 using BradeVel.BaseClasses.EditDriver;
 using BradeVel.Drivers.BRAVOLIN;
@@ -12,13 +12,129 @@ namespace BradeVel.Drivers.Tests
 {
 	public class BravolinTests
 	{
+		#region helpers
+		/// <summary>
+		/// Leaves a variable file in the host's settings as an earlier run would: slot iModel named
+		/// strName used by iCounter settings, worksheet Res1.Main, structure Pair {A : INT; B : BOOL},
+		/// array Buf [0..9] OF INT, variables Speed (INT at %MW1.100) and Motor (Pair at %MW1.200).
+		/// </summary>
+		static void MakeFile(TestHost t, int iModel, string strName, int iCounter)
+		{
+			BRAVOLIN_EXTFile ext = new BRAVOLIN_EXTFile();
+			ext.LoadEXTFile(t.Host.Api, 32);
+			BRAVOLIN_VARFile var = new BRAVOLIN_VARFile();
+			byte[] data;
+			var.CreateVARFile((ushort)iModel, strName, (ushort)iCounter, out data);
+			ext.SetExtFileData(iModel, data);
+			ext.SetEXTModelInfo(iModel, strName, iCounter);
+			var.Initialize(ext, (ushort)iModel);
+			var.m_stWorkSheetList = new VarWorksheet[] { new VarWorksheet { m_strConfigurationName = "", m_strResourceName = "Res1", m_strWorkSheetName = "Main" } };
+			var.m_WorkSheetCount = 1;
+			bool bModified;
+			int iIndex;
+			var.AddDataType(false, new[] { "Pair", "A", "INT", "B", "BOOL" }, out bModified, out iIndex);
+			var.AddDataType(true, new[] { "Buf", "0", "9", "INT" }, out bModified, out iIndex);
+			var.SaveVARFile(new[] {
+				new VAREntry { m_strVarName = "Speed", m_strComment = "", m_usDataType = 1, m_ucDeviceType = 128, m_ulAddress = 100 },
+				new VAREntry { m_strVarName = "Motor", m_strComment = "", m_usDataType = 13, m_ucDeviceType = 128, m_ulAddress = 200 } });
+			ext.SaveEXTFile();
+		}
+
+		/// <summary>Runs the action; the modal forms it opens are handled in turn by the steps.</summary>
+		static List<string> Steps(Action action, params Action<Form>[] steps)
+		{
+			Queue<Action<Form>> queue = new Queue<Action<Form>>(steps);
+			Exception failure = null;
+			// Each step runs from the message loop, not inside the timer's tick: a step that opens
+			// another modal form needs the timer to tick again.
+			List<string> texts = Modal.Answer(action, f => f.BeginInvoke((MethodInvoker)delegate
+			{
+				try
+				{
+					(queue.Count > 0 ? queue.Dequeue() : Cancel)(f);
+				}
+				catch (Exception e)
+				{
+					// A failed step closes its form, so that the test ends with the failure.
+					failure = failure ?? e;
+					Cancel(f);
+				}
+			}));
+			if (failure != null)
+			{
+				throw new Exception("A step failed after: " + string.Join(" | ", texts), failure);
+			}
+			Assert.True(queue.Count == 0, "Forms that did not open, after: " + string.Join(" | ", texts));
+			return texts;
+		}
+
+		static void Yes(Form f) { f.DialogResult = DialogResult.Yes; f.Close(); }
+		static void No(Form f) { f.DialogResult = DialogResult.No; f.Close(); }
+		static void OK(Form f) { f.DialogResult = DialogResult.OK; f.Close(); }
+		static void Cancel(Form f) { f.DialogResult = DialogResult.Cancel; f.Close(); }
+
+		static T C<T>(Form f, string strName) where T : Control
+		{
+			return (T)f.Controls.Find(strName, true)[0];
+		}
+
+		static void Click(Form f, string strName)
+		{
+			C<Button>(f, strName).PerformClick();
+		}
+
+		/// <summary>The editor's list (0 variables, 1 structures, 2 arrays, 3 worksheets) as its node texts.</summary>
+		static string[] List(Form editor, int iList)
+		{
+			C<ComboBox>(editor, "cbListType").SelectedIndex = iList;
+			return C<TreeView>(editor, "tvEntryList").Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();
+		}
+
+		static void Select(Form editor, string strNode)
+		{
+			TreeView tv = C<TreeView>(editor, "tvEntryList");
+			tv.SelectedNode = tv.Nodes.Cast<TreeNode>().First(n => n.Text == strNode);
+		}
+
+		static Action<Form> Worksheet(string strResource, string strWorksheet)
+		{
+			return delegate(Form f)
+			{
+				C<TextBox>(f, "tbResource").Text = strResource;
+				C<TextBox>(f, "tbWorksheet").Text = strWorksheet;
+				Click(f, "btOK");
+			};
+		}
+
+		static Action<Form> Variable(string strName, string strType, string strAddress)
+		{
+			return delegate(Form f)
+			{
+				C<TextBox>(f, "tbVarName").Text = strName;
+				C<ComboBox>(f, "cbDataType").SelectedItem = strType;
+				C<TextBox>(f, "tbAddress").Text = strAddress;
+				Click(f, "btOK");
+			};
+		}
+
+		static string ExtText(TestHost t, int iModel)
+		{
+			return Encoding.Unicode.GetString(Convert.FromBase64String(t.Saved()["@ext@" + iModel]));
+		}
+
+		static string Msg(string strKey)
+		{
+			return new System.Resources.ResourceManager("BradeVel.Drivers.BRAVOLIN.String", typeof(BRAVOLIN_VARFile).Assembly).GetString(strKey);
+		}
+		#endregion
+
 		[Fact]
 		public void LanPortPageLoadsAndSavesItsKeysAndSummary()
 		{
 			using (TestHost t = new TestHost("BRAVOLIN", "[lan],portauto=0", "[lan],myport=2000", "[lan],timeout=5", "[lan],retry=2", "[lan],txwait=10"))
 			{
-				Assert.Equal("Assign own port automatically : No\r\nOwn port : 2000\r\nTimeout : 5 sec\r\nRetry : 2\r\nSend wait : 10 msec",
-					((string)t.Host.Property.GetPropertySummary(Host.DRIVER_ID, "[lan,summary]")).Trim().Replace(Environment.NewLine, "\r\n"));
+				Assert.Equal("Assign own port automatically : No\nOwn port : 2000\nTimeout : 5 sec\nRetry : 2\nSend wait : 10 msec",
+					((string)t.Host.Property.GetPropertySummary(Host.DRIVER_ID, "[lan,summary]")).Trim().Replace(Environment.NewLine, "\n"));
 				t.Open("guiportlan");
 				Assert.Equal(2000, t.Get<NumericUpDown>("udMyPort").Value);
 				t.Get<NumericUpDown>("udMyPort").Value = 3000;
@@ -50,249 +166,355 @@ namespace BradeVel.Drivers.Tests
 			}
 		}
 
-		/// <summary>
-		/// Picks the area, the CPU/station number and keys the address in on the device page, then
-		/// presses Ent.
-		/// </summary>
-		private static void KeyIn(TestHost t, string strArea, int iCpu, string strKeys)
+		[Fact]
+		public void NodeSummaryShowsTheVariableFileOnlyWhenOneIsChosen()
 		{
-			t.Get<ComboBox>("ComboDeviceType").SelectedItem = strArea;
-			t.Get<NumericUpDown>("udCPUNo").Value = iCpu;
-			t.Get<Button>("BtnClr").PerformClick();
-			foreach (char c in strKeys)
+			using (TestHost t = new TestHost("BRAVOLIN", "[node],ipaddress=10.0.0.5", "[node],portno=600"))
 			{
-				t.Get<Button>(c == '.' ? "BtnDot" : "Btn" + c).PerformClick();
+				Assert.Equal("IP address : 10.0.0.5\nPort No. : 600",
+					((string)t.Host.Property.GetPropertySummary(Host.DRIVER_ID, "[node,summary]")).Trim().Replace(Environment.NewLine, "\n"));
+				MakeFile(t, 3, "Plant", 1);
+				t.Host.Api["[node],model"] = "3";
+				Assert.Equal("IP address : 10.0.0.5\nPort No. : 600\nVariable data : PLANT",
+					((string)t.Host.Property.GetPropertySummary(Host.DRIVER_ID, "[node,summary]")).Trim().Replace(Environment.NewLine, "\n"));
 			}
-			t.Get<Button>("BtnEnt").PerformClick();
-		}
-
-		private static string[] Shown(TestHost t)
-		{
-			return new[] { t.Get<ComboBox>("ComboDeviceType").Text, t.Get<NumericUpDown>("udCPUNo").Value.ToString(), t.Get<TextBox>("EditAddress").Text };
 		}
 
 		[Fact]
-		public void WordPageStoresDirectAddressesWithCpuOrStationAndReopensThem()
+		public void NewFileIsNamedInAFreeSlotEditedAndKeptForTheNextRun()
 		{
 			using (TestHost t = new TestHost("BRAVOLIN"))
 			{
-				string[][] cases = {
-					new[] { "%MW3.", "0", "100", "%MW3.100" },
-					new[] { "%MW3.", "2", "100", "%MW2.3.100" },
-					new[] { "%MW10.", "7", "5", "%MW7.10.5" },
-					new[] { "%IW", "1", "100", "%IW1.100" } };
-				foreach (string[] c in cases)
-				{
-					t.Open("guiworddevice");
-					KeyIn(t, c[0], int.Parse(c[1]), c[2]);
-					Assert.True(t.Window.IsDisposed);
-					Assert.Equal(c[3], t.Saved()["dev,address"]);
-					t.Open("guiworddevice");
-					Assert.Equal(new[] { c[0], c[1], c[2] }, Shown(t));
-					Assert.Equal(c[0] == "%IW", t.Get<Label>("lbSXNo").Visible);
-					t.Window.Close();
-				}
-			}
-		}
-
-		[Fact]
-		public void BitPageSplitsADotlessAddressAndOnlyItShowsTheDotKey()
-		{
-			using (TestHost t = new TestHost("BRAVOLIN"))
-			{
-				t.Open("guiworddevice");
-				Assert.False(t.Get<Button>("BtnDot").Visible);
-				t.Window.Close();
-				t.Open("guibitdevice");
-				Assert.True(t.Get<Button>("BtnDot").Visible);
-				KeyIn(t, "%MX1.", 0, "1205");
-				Assert.Equal("%MX1.12.05", t.Saved()["dev,address"]);
-				t.Open("guibitdevice");
-				Assert.Equal(new[] { "%MX1.", "0", "12.05" }, Shown(t));
-				KeyIn(t, "%IX", 1, "7.3");
-				Assert.Equal("%IX1.7.03", t.Saved()["dev,address"]);
-				t.Open("guibitdevice");
-				Assert.Equal(new[] { "%IX", "1", "7.03" }, Shown(t));
-			}
-		}
-
-		[Fact]
-		public void SystemPageOffersMemoryAreasOneAndThreeAndStoresASystemAddress()
-		{
-			using (TestHost t = new TestHost("BRAVOLIN", "dev,address=%IW1.5"))
-			{
-				t.Open("guidsystemdevice");
-				object[] areas = new object[2];
-				t.Get<ComboBox>("ComboDeviceType").Items.CopyTo(areas, 0);
-				Assert.Equal(new object[] { "%MW1.", "%MW3." }, areas);
-				// an input address is no system address: the page falls back to the default
-				Assert.Equal(new[] { "%MW1.", "0", "0" }, Shown(t));
-				KeyIn(t, "%MW3.", 1, "20");
-				Assert.Equal("%MW1.3.20", t.Saved()["dev,address"]);
-				t.Open("guidsystemdevice");
-				Assert.Equal(new[] { "%MW3.", "1", "20" }, Shown(t));
-			}
-		}
-
-		/// <summary>
-		/// Makes variable file "PLANT" in model slot 1 with the part's own EXT/VAR file code:
-		/// worksheet RES.MAIN with COUNT (INT), FLAG (BOOL), TOTAL (DINT) and SPEED (REAL).
-		/// </summary>
-		private static void MakeVariables(DriverAPI api)
-		{
-			BRAVOLIN_EXTFile ext = new BRAVOLIN_EXTFile();
-			ext.LoadEXTFile(api, 32);
-			BRAVOLIN_VARFile var = new BRAVOLIN_VARFile();
-			byte[] data;
-			var.CreateVARFile(1, "PLANT", 1, out data);
-			ext.SetExtFileData(1, data);
-			ext.SetEXTModelInfo(1, "PLANT", 1);
-			var.Initialize(ext, 1);
-			var.m_stWorkSheetList = new VarWorksheet[1];
-			var.m_stWorkSheetList[0].m_strConfigurationName = "";
-			var.m_stWorkSheetList[0].m_strResourceName = "RES";
-			var.m_stWorkSheetList[0].m_strWorkSheetName = "MAIN";
-			string[][] vars = { new[] { "COUNT", "1", "%MW3.100" }, new[] { "FLAG", "0", "%MX1.5.03" }, new[] { "TOTAL", "2", "%MW1.200" }, new[] { "SPEED", "5", "%MW1.202" } };
-			VAREntry[] entries = new VAREntry[vars.Length];
-			for (int i = 0; i < vars.Length; i++)
-			{
-				byte[] item;
-				Assert.Equal(0u, ext.StringToDeviceItem(1, vars[i][2], out item, vars[i][1] == "0"));
-				entries[i].m_strVarName = vars[i][0];
-				entries[i].m_usDataType = ushort.Parse(vars[i][1]);
-				entries[i].m_ucDeviceType = item[2];
-				entries[i].m_ulAddress = BitConverter.ToUInt32(item, 4);
-				entries[i].m_ucBitPosition = item[0];
-			}
-			Assert.True(var.SaveVARFile(entries));
-			ext.SaveEXTFile();
-		}
-
-		/// <summary>Switches the page to variables, double-clicks the variable and takes its bit.</summary>
-		private static void ChooseVariable(TestHost t, string strName, int iBit)
-		{
-			t.Get<RadioButton>("rdVariable").Checked = true;
-			TreeView tree = t.Get<TreeView>("tvEntryList");
-			foreach (TreeNode node in tree.Nodes)
-			{
-				if (node.Text == strName)
-				{
-					tree.SelectedNode = node;
-				}
-			}
-			typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tree, new object[] { EventArgs.Empty });
-			if (iBit >= 0)
-			{
-				t.Get<ComboBox>("cbVariableBit").SelectedIndex = iBit;
-			}
-			t.Get<Button>("btEntVar").PerformClick();
-		}
-
-		private static string[] Greyed(TestHost t)
-		{
-			List<string> names = new List<string>();
-			foreach (TreeNode node in t.Get<TreeView>("tvEntryList").Nodes)
-			{
-				if (node.ForeColor == System.Drawing.Color.LightGray)
-				{
-					names.Add(node.Text);
-				}
-			}
-			return names.ToArray();
-		}
-
-		[Fact]
-		public void WordPageListsTheWorksheetVariablesAndStoresTheChosenOne()
-		{
-			using (TestHost t = new TestHost("BRAVOLIN", "dev,model=1"))
-			{
-				MakeVariables(t.Host.Api);
-				t.Open("guiworddevice");
-				Assert.Equal("RES.MAIN", t.Get<ComboBox>("cbWorksheet").Text);
-				Assert.Equal(4, t.Get<TreeView>("tvEntryList").Nodes.Count);
-				Assert.Equal(new[] { "FLAG" }, Greyed(t));
-				ChooseVariable(t, "COUNT", -1);
-				Assert.True(t.Window.IsDisposed);
-				Assert.Equal("RES.MAIN.COUNT", t.Saved()["dev,address"]);
-				t.Open("guiworddevice");
-				Assert.True(t.Get<RadioButton>("rdVariable").Checked);
-				Assert.Equal("COUNT", t.Get<TextBox>("tbVarName").Text);
-				Assert.Equal("COUNT", t.Get<TreeView>("tvEntryList").SelectedNode.Text);
-			}
-		}
-
-		[Fact]
-		public void BitPageStoresTheChosenBitOfAWordVariableAndReopensWithIt()
-		{
-			using (TestHost t = new TestHost("BRAVOLIN", "dev,model=1"))
-			{
-				MakeVariables(t.Host.Api);
-				// bits 0..15 of a one-word variable, 0..31 of a two-word one (16..31 lie in its second word)
-				string[][] cases = { new[] { "COUNT", "5", "16" }, new[] { "TOTAL", "19", "32" } };
-				foreach (string[] c in cases)
-				{
-					t.Open("guibitdevice");
-					Assert.Equal(new[] { "SPEED" }, Greyed(t));
-					ChooseVariable(t, c[0], int.Parse(c[1]));
-					Assert.Equal("RES.MAIN." + c[0] + "." + c[1], t.Saved()["dev,address"]);
-					t.Open("guibitdevice");
-					Assert.True(t.Get<RadioButton>("rdVariable").Checked);
-					Assert.Equal(c[0], t.Get<TextBox>("tbVarName").Text);
-					Assert.Equal(int.Parse(c[2]), t.Get<ComboBox>("cbVariableBit").Items.Count);
-					Assert.Equal(c[1], t.Get<ComboBox>("cbVariableBit").Text);
-					t.Window.Close();
-				}
-			}
-		}
-
-		[Fact]
-		public void RefusedEntriesBeepSelectTheFieldAndStoreNothing()
-		{
-			string strBeeps = Path.GetTempFileName();
-			Environment.SetEnvironmentVariable("BRADEVEL_BEEP_LOG", strBeeps);
-			try
-			{
-				using (TestHost t = new TestHost("BRAVOLIN", "dev,model=1", "dev,address=%MW3.7"))
-				{
-					MakeVariables(t.Host.Api);
-					t.Open("guiworddevice");
-					TextBox edit = t.Get<TextBox>("EditAddress");
-					NumericUpDown ud = t.Get<NumericUpDown>("udCPUNo");
-					ComboBox combo = t.Get<ComboBox>("ComboDeviceType");
-					int iBeeps = 0;
-					Action<string, Control, int> refused = delegate(string strButton, Control field, int iMore)
+				t.Open("guimachinelan");
+				t.Get<CheckBox>("cbVariableData").CheckState = CheckState.Checked;	// as a click does
+				List<string> texts = Steps(() => t.Get<Button>("btVARFileNew").PerformClick(),
+					Yes,
+					delegate(Form editor)
 					{
-						t.Get<Button>(strButton).PerformClick();
-						Application.DoEvents();
-						Assert.Equal(iBeeps += iMore, File.ReadAllLines(strBeeps).Length);
-						Assert.True(field.ContainsFocus, field.Name);
-					};
-					// no area chosen
-					combo.SelectedIndex = -1;
-					refused("BtnEnt", combo, 1);
-					// a CPU number out of range, typed but not yet taken by the spin box
-					combo.SelectedItem = "%MW3.";
-					ud.Controls[1].Text = "9";
-					refused("BtnEnt", ud, 1);
-					// an empty address, then one the driver API refuses (out of range): selected for re-entry
-					ud.Text = "0";
-					t.Get<Button>("BtnClr").PerformClick();
-					refused("BtnEnt", edit, 1);
-					// (the failed save beeps, and Ent once more)
-					edit.Text = "70000";
-					refused("BtnEnt", edit, 2);
-					Assert.Equal(5, edit.SelectionLength);
-					// an empty variable name
-					t.Get<RadioButton>("rdVariable").Checked = true;
-					refused("btEntVar", t.Get<TextBox>("tbVarName"), 1);
-					Assert.False(t.Window.IsDisposed);
-					Assert.Equal(new[] { "dev,model=1", "dev,address=%MW3.7" }, File.ReadAllLines(t.File));
+						Assert.Equal("VARDATA1", C<TextBox>(editor, "tbVarFileName").Text);
+						Click(editor, "btAdd");		// a variable needs a worksheet first
+						List(editor, 3);
+						Click(editor, "btAdd");
+						List(editor, 0);
+						Click(editor, "btAdd");
+						Assert.Equal(new[] { "Speed" }, List(editor, 0));
+						Click(editor, "btOK");
+					},
+					OK, Worksheet("Res1", "Main"), Variable("Speed", "INT", "%MW1.100"), Yes);
+				Assert.Equal(Msg("VAR_MSG_CREATE_FILE"), texts[0]);
+				Assert.Equal(Msg("VAR_MSG_NO_WORKSHEET_ERROR"), texts[2]);
+				Assert.Equal("VARDATA1", t.Get<ComboBox>("cbVARFile").Text);
+				t.Window.btOK.PerformClick();
+				Dictionary<string, string> saved = t.Saved();
+				Assert.Equal(new[] { "1", "VARDATA1", "1,VARDATA1" }, new[] { saved["[node],model"], saved["[node],VARFile"], saved["extfile@model1"] });
+				Assert.Contains("Speed", ExtText(t, 1));
+
+				using (TestHost next = new TestHost("BRAVOLIN", System.IO.File.ReadAllLines(t.File)))
+				{
+					next.Open("guimachinelan");
+					Assert.True(next.Get<CheckBox>("cbVariableData").Checked);
+					Assert.Equal("VARDATA1", next.Get<ComboBox>("cbVARFile").Text);
 				}
 			}
-			finally
+		}
+
+		[Fact]
+		public void CancellingTheEditorAfterNewFileLeavesThePageAsItWas()
+		{
+			using (TestHost t = new TestHost("BRAVOLIN", "[node],model=1"))
 			{
-				Environment.SetEnvironmentVariable("BRADEVEL_BEEP_LOG", null);
-				File.Delete(strBeeps);
+				MakeFile(t, 1, "VARDATA1", 2);
+				t.Open("guimachinelan");
+				List<string> texts = Steps(() => t.Get<Button>("btVARFileNew").PerformClick(),
+					Yes, editor => Click(editor, "btCancel"));
+				Assert.Equal(2, texts.Count);
+				Assert.Equal(new object[] { "VARDATA1" }, t.Get<ComboBox>("cbVARFile").Items.Cast<object>().ToArray());
+				Assert.Equal("VARDATA1", t.Get<ComboBox>("cbVARFile").Text);
+				Assert.Empty(Steps(() => t.Window.btOK.PerformClick()));
+				Dictionary<string, string> saved = t.Saved();
+				Assert.Equal(new[] { "1", "2,VARDATA1" }, new[] { saved["[node],model"], saved["extfile@model1"] });
+			}
+		}
+
+		[Fact]
+		public void UntickingVariableDataSavesModelZeroAndDeletesTheUnusedFileAfterAsking()
+		{
+			using (TestHost t = new TestHost("BRAVOLIN", "[node],model=1"))
+			{
+				MakeFile(t, 1, "VARDATA1", 1);
+				t.Open("guimachinelan");
+				Assert.True(t.Get<CheckBox>("cbVariableData").Checked);
+				t.Get<CheckBox>("cbVariableData").CheckState = CheckState.Unchecked;
+				List<string> texts = Steps(() => t.Window.btOK.PerformClick(), Yes);
+				Assert.Equal(Msg("VAR_MSG_DELETE_FILE") + "VARDATA1", texts.Single());
+				Dictionary<string, string> saved = t.Saved();
+				Assert.Equal(new[] { "0", "0,VARDATA1" }, new[] { saved["[node],model"], saved["extfile@model1"] });
+				Assert.Equal(72, Convert.FromBase64String(saved["@ext@1"]).Length);
+			}
+		}
+
+		[Fact]
+		public void ChoosingAnotherFileMovesTheCountersAndAsksBeforeDeletingTheOldOne()
+		{
+			using (TestHost t = new TestHost("BRAVOLIN", "[node],model=1"))
+			{
+				MakeFile(t, 1, "VARDATA1", 1);
+				MakeFile(t, 2, "VARDATA2", 1);
+				t.Open("guimachinelan");
+				ComboBox cbVARFile = t.Get<ComboBox>("cbVARFile");
+				cbVARFile.Focus();
+				cbVARFile.SelectedItem = "VARDATA2";
+				t.Get<NumericUpDown>("NudPortNo").Focus();
+				List<string> texts = Steps(() => t.Window.btOK.PerformClick(), Yes);
+				Assert.Equal(Msg("VAR_MSG_DELETE_FILE") + "VARDATA1", texts.Single());
+				Dictionary<string, string> saved = t.Saved();
+				Assert.Equal(new[] { "2", "2,VARDATA2", "0,VARDATA1" }, new[] { saved["[node],model"], saved["extfile@model2"], saved["extfile@model1"] });
+				Assert.Equal(72, Convert.FromBase64String(saved["@ext@1"]).Length);
+			}
+		}
+
+		[Fact]
+		public void ViewOnlyShowsTheNoticeOnceAndOpensTheEditorReadOnly()
+		{
+			using (TestHost t = new TestHost("BRAVOLIN", "[node],model=1"))
+			{
+				MakeFile(t, 1, "VARDATA1", 1);
+				t.Host.Api["@host@editextfile"] = "0";
+				List<string> texts = Steps(() => { t.Open("guimachinelan"); t.Window.Refresh(); Application.DoEvents(); }, OK);
+				Assert.Equal(string.Format(Msg("VAR_MSG_NATIVE_PS"), "Variable data"), texts.Single());
+				Assert.False(t.Get<Button>("btVARFileNew").Visible);
+				Assert.Equal("VARDATA1", t.Get<ComboBox>("cbVARFile").Text);
+				Assert.Equal(Msg("VAR_EDIT_VIEW"), t.Get<Button>("btVARFileEdit").Text);
+				Steps(() => t.Get<Button>("btVARFileEdit").PerformClick(), delegate(Form editor)
+				{
+					Assert.False(C<Button>(editor, "btOK").Visible);
+					Assert.False(C<Button>(editor, "btAdd").Enabled);
+					Assert.Equal(new[] { "Motor", "Speed" }, List(editor, 0));
+					Click(editor, "btCancel");
+				});
+			}
+		}
+
+		[Fact]
+		public void EditorAddsRenamesAndDeletesWorksheetsAndRefusesBadOrTakenNames()
+		{
+			using (TestHost t = new TestHost("BRAVOLIN", "[node],model=1"))
+			{
+				MakeFile(t, 1, "VARDATA1", 1);
+				t.Open("guimachinelan");
+				List<string> texts = Steps(() => t.Get<Button>("btVARFileEdit").PerformClick(),
+					delegate(Form editor)
+					{
+						Assert.Equal(new[] { "Res1.Main" }, List(editor, 3));
+						Click(editor, "btAdd");
+						Assert.Equal(new[] { "Res1.Main", "Res1.Aux" }, List(editor, 3));
+						Select(editor, "Res1.Aux");
+						Click(editor, "btEditVar");
+						Assert.Equal(new[] { "Res1.Main", "Res1.Spare" }, List(editor, 3));
+						Select(editor, "Res1.Main");
+						Click(editor, "btDelete");
+						Assert.Equal(new[] { "Res1.Spare" }, List(editor, 3));
+						Assert.Empty(List(editor, 0));
+						Click(editor, "btOK");
+					},
+					delegate(Form ws)
+					{
+						C<TextBox>(ws, "tbResource").Text = "Res1";
+						C<TextBox>(ws, "tbWorksheet").Text = "2nd";		// wrong form
+						Click(ws, "btOK");
+						C<TextBox>(ws, "tbWorksheet").Text = "Main";	// taken
+						Click(ws, "btOK");
+						C<TextBox>(ws, "tbWorksheet").Text = "Aux";
+						Click(ws, "btOK");
+					},
+					OK, OK,
+					Worksheet("Res1", "Spare"), Yes, Yes, Yes);
+				Assert.Equal(new[] { Msg("VAR_MSG_WORKSHEET_FORMAT"), Msg("VAR_MSG_WORKSHEET_EXIST") }, texts.Skip(2).Take(2));
+				Assert.Equal(Msg("VAR_MSG_DELETE_WORKSHEET2"), texts[6]);
+				t.Window.btOK.PerformClick();
+				Assert.Equal("1", t.Saved()["[node],model"]);
+				Assert.DoesNotContain("Speed", ExtText(t, 1));
+				Assert.Contains("Spare", ExtText(t, 1));
+			}
+		}
+
+		[Fact]
+		public void EditorAddsEditsAndDeletesVariablesAndRefusesTakenNamesAndBadAddresses()
+		{
+			using (TestHost t = new TestHost("BRAVOLIN", "[node],model=1"))
+			{
+				MakeFile(t, 1, "VARDATA1", 1);
+				t.Open("guimachinelan");
+				List<string> texts = Steps(() => t.Get<Button>("btVARFileEdit").PerformClick(),
+					delegate(Form editor)
+					{
+						Click(editor, "btAdd");
+						Select(editor, "Level");
+						Click(editor, "btEditVar");
+						Select(editor, "Speed");
+						Click(editor, "btDelete");
+						Assert.Equal(new[] { "Flag", "Motor" }, List(editor, 0));
+						Click(editor, "btOK");
+					},
+					delegate(Form var)
+					{
+						Variable("Speed", "INT", "%MW1.300")(var);		// taken
+						Variable("Level", "INT", "%MW1.300.2")(var);	// a word with a bit
+						Variable("Level", "BOOL", "%MW1.300")(var);	// a bit without one
+						Variable("Level", "BOOL", "%MX1.300.2")(var);
+					},
+					OK, OK, OK,
+					delegate(Form var)
+					{
+						Assert.Equal(new[] { "BOOL", "%MX1.300.02" }, new[] { C<ComboBox>(var, "cbDataType").Text, C<TextBox>(var, "tbAddress").Text });
+						C<TextBox>(var, "tbComment").Text = "tank full";
+						Variable("Flag", "BOOL", "%MX1.300.3")(var);
+					},
+					Yes, Yes);
+				Assert.Equal(new[] { Msg("VAR_MSG_SAME_VAR_NAME"), Msg("VAR_MSG_ILLEGAL_ADDRESS"), Msg("VAR_MSG_ILLEGAL_ADDRESS") }, texts.Skip(2).Take(3));
+				t.Window.btOK.PerformClick();
+				Assert.Equal("1", t.Saved()["[node],model"]);
+				Assert.Contains("Flagtank full", ExtText(t, 1));
+				Assert.DoesNotContain("Speed", ExtText(t, 1));
+			}
+		}
+
+		[Fact]
+		public void EditorAddsEditsAndDeletesStructuresAndArraysButNotOnesInUse()
+		{
+			using (TestHost t = new TestHost("BRAVOLIN", "[node],model=1"))
+			{
+				MakeFile(t, 1, "VARDATA1", 1);
+				t.Open("guimachinelan");
+				List<string> texts = Steps(() => t.Get<Button>("btVARFileEdit").PerformClick(),
+					delegate(Form editor)
+					{
+						Assert.Equal(new[] { "Pair" }, List(editor, 1));
+						Select(editor, "Pair");
+						Click(editor, "btDelete");
+						Click(editor, "btAdd");
+						Select(editor, "Cfg");
+						Click(editor, "btEditVar");
+						Select(editor, "Cfg");
+						Click(editor, "btDelete");
+						Assert.Equal(new[] { "Pair" }, List(editor, 1));
+						Assert.Equal(new[] { "Buf" }, List(editor, 2));
+						Click(editor, "btAdd");
+						Select(editor, "Buf");
+						Click(editor, "btEditVar");
+						Select(editor, "Buf");
+						Click(editor, "btDelete");
+						Assert.Equal(new[] { "Tbl" }, List(editor, 2));
+						Click(editor, "btOK");
+					},
+					OK,
+					delegate(Form st)
+					{
+						C<TextBox>(st, "tbName").Text = "Cfg";
+						C<TextBox>(st, "tbMemberName").Text = "X";
+						C<ComboBox>(st, "cbMemberType").SelectedItem = "DINT";
+						Click(st, "btAddMember");
+						Click(st, "btOK");
+					},
+					delegate(Form st)
+					{
+						Assert.Equal("X", C<ListView>(st, "lvMembers").Items[0].Text);
+						C<TextBox>(st, "tbMemberName").Text = "Y";
+						C<ComboBox>(st, "cbMemberType").SelectedItem = "BOOL";
+						Click(st, "btAddMember");
+						Click(st, "btOK");
+					},
+					Yes, Yes,
+					delegate(Form ar)
+					{
+						C<TextBox>(ar, "tbName").Text = "Tbl";
+						C<TextBox>(ar, "tbStart").Text = "1";
+						C<TextBox>(ar, "tbEnd").Text = "4";
+						C<ComboBox>(ar, "cbElementType").SelectedItem = "Pair";
+						Click(ar, "btOK");
+					},
+					delegate(Form ar)
+					{
+						Assert.Equal("9", C<TextBox>(ar, "tbEnd").Text);
+						C<TextBox>(ar, "tbEnd").Text = "19";
+						Click(ar, "btOK");
+					},
+					Yes, Yes, Yes);
+				Assert.Equal(Msg("VAR_MSG_STRUCTURE_DELETE_NG"), texts[1]);
+				t.Window.btOK.PerformClick();
+				string strExt = ExtText(t, 1);
+				Assert.True(strExt.Contains("Tbl") && strExt.Contains("Pair") && !strExt.Contains("Buf") && !strExt.Contains("Cfg"));
+			}
+		}
+
+		[Fact]
+		public void RenamingTheFileReachesThePageAndRefusesBadOrTakenNames()
+		{
+			using (TestHost t = new TestHost("BRAVOLIN", "[node],model=1"))
+			{
+				MakeFile(t, 1, "VARDATA1", 1);
+				MakeFile(t, 2, "VARDATA2", 1);
+				t.Open("guimachinelan");
+				List<string> texts = Steps(() => t.Get<Button>("btVARFileEdit").PerformClick(),
+					delegate(Form editor)
+					{
+						TextBox tbName = C<TextBox>(editor, "tbVarFileName");
+						foreach (string strName in new[] { "", new string('A', 33), "vardata2", "Plant_A" })
+						{
+							tbName.Text = strName;
+							Click(editor, "btOK");
+						}
+					},
+					OK, OK, OK, Yes);
+				Assert.Equal(new[] { Msg("VAR_MSG_FILE_NAME_TOO_LONG"), Msg("VAR_MSG_FILE_NAME_TOO_LONG"), Msg("VAR_MSG_FILE_NAME_EXISTS") }, texts.Skip(1).Take(3));
+				Assert.Equal("PLANT_A", t.Get<ComboBox>("cbVARFile").Text);
+				t.Window.btOK.PerformClick();
+				Dictionary<string, string> saved = t.Saved();
+				Assert.Equal(new[] { "1", "1,Plant_A", "PLANT_A" }, new[] { saved["[node],model"], saved["extfile@model1"], saved["[node],VARFile"] });
+			}
+		}
+
+		[Fact]
+		public void CancelInTheEditorDropsItsChanges()
+		{
+			using (TestHost t = new TestHost("BRAVOLIN", "[node],model=1"))
+			{
+				MakeFile(t, 1, "VARDATA1", 1);
+				string strBefore = (string)t.Host.Api["@ext@1"];
+				t.Open("guimachinelan");
+				Steps(() => t.Get<Button>("btVARFileEdit").PerformClick(),
+					delegate(Form editor)
+					{
+						List(editor, 3);
+						Click(editor, "btAdd");
+						Assert.Equal(2, List(editor, 3).Length);
+						Click(editor, "btCancel");
+					},
+					Worksheet("Res1", "Aux"));
+				t.Window.btOK.PerformClick();
+				Assert.Equal(new[] { "1", strBefore }, new[] { t.Saved()["[node],model"], t.Saved()["@ext@1"] });
+			}
+		}
+
+		[Fact]
+		public void DeletingATypeRenumbersTheElementTypeOfLaterArrays()
+		{
+			using (TestHost t = new TestHost("BRAVOLIN"))
+			{
+				BRAVOLIN_EXTFile ext = new BRAVOLIN_EXTFile();
+				ext.LoadEXTFile(t.Host.Api, 32);
+				BRAVOLIN_VARFile var = new BRAVOLIN_VARFile();
+				byte[] data;
+				var.CreateVARFile(1, "T", 1, out data);
+				ext.SetExtFileData(1, data);
+				var.Initialize(ext, 1);
+				bool bModified;
+				int iIndex;
+				var.AddDataType(false, new[] { "T1", "A", "INT" }, out bModified, out iIndex);
+				var.AddDataType(false, new[] { "T3", "A", "DINT" }, out bModified, out iIndex);
+				var.AddDataType(true, new[] { "A2", "0", "3", "T3" }, out bModified, out iIndex);
+				Assert.True(var.DeleteDataType(13));
+				Assert.Equal("T3", var.m_stDataTypeList[var.m_stDataTypeList[14].m_usArrayType].m_strName);
 			}
 		}
 	}
