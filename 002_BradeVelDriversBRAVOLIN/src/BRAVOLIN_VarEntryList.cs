@@ -2008,9 +2008,10 @@ namespace BradeVel.Drivers.BRAVOLIN
 				else
 				{
 					// Types added by ImportDataType before a cancel or failure are dropped by
-					// putting back the two objects saved above.
+					// putting back the two objects saved above, and the count from the backup length.
 					m_VARFile.m_stDataTypeList = prevDT;
 					m_VARFile.m_TblDataTypes = prevTbl;
+					m_VARFile.m_DataTypeCount = prevDT.Length;
 
 					if (rsltImport == RESULT_IMPORT.CANCEL)
 					{

@@ -38,6 +38,11 @@ namespace BradeVel.BaseClasses.EditDriver
 				m_Settings[pair.Key] = pair.Value;
 			}
 			m_Devices = DeviceConverter.Create(strDriver, data, this);
+			// BRAVOLIN's direct addresses (%I, %Q, %M forms) before its table.
+			if (strDriver == "BRAVOLIN")
+			{
+				m_Devices = new BravolinDevices(m_Devices);
+			}
 			// The host's own settings that a driver reads (a settings file may change them).
 			m_Settings["@string@appname"] = "HostExample";
 			s_Apis[DriverID] = this;
