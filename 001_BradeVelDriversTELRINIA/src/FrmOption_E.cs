@@ -1102,10 +1102,11 @@ namespace BradeVel.Drivers.TELRINIA {
 						DataTable	objDataTable	= (DataTable)dataGridTCP.DataSource;
 						bool		 bUsedPort		= false;
 						for(int iIndex=0 ; iIndex<objDataTable.Rows.Count ; iIndex++) {
-							// Compares against every other row's display port. Every value put
+							// Compares against the display port of every row but the one being
+							// changed (e.Row, not the grid's current row). Every value put
 							// into this column passes this handler, which never lets keyUnused in,
 							// so uint.Parse on those cells gets a number.
-							if(iIndex != dataGridTCP.CurrentCell.RowNumber && uint.Parse(dataGridTCP[iIndex, (int)enKind].ToString()) == uint.Parse(strNewFmt)) {
+							if(objDataTable.Rows[iIndex] != e.Row && uint.Parse(dataGridTCP[iIndex, (int)enKind].ToString()) == uint.Parse(strNewFmt)) {
 								// Error
 								bUsedPort = true;
 								break;
@@ -1123,9 +1124,10 @@ namespace BradeVel.Drivers.TELRINIA {
 					case enColumnKindTcp.enColumnIpAddress:
 						// If an 'IP address' is not used, 'PortNo' are set 'not used'.
 						if(strNewFmt == keyUnused) {
-							// Setting the port cell raises ColumnChanging for the port column. The
+							// Setting the port cell of the row being changed (e.Row) raises
+							// ColumnChanging for the port column. The
 							// port check accepts keyUnused, so this change goes through.
-							dataGridTCP[dataGridTCP.CurrentCell.RowNumber, (int)enColumnKindTcp.enColumnPortNo] = keyUnused;
+							e.Row[(int)enColumnKindTcp.enColumnPortNo] = keyUnused;
 						}
 						break;
 				}
