@@ -1124,9 +1124,8 @@ namespace BradeVel.Drivers.TELRINIA {
 					case enColumnKindTcp.enColumnIpAddress:
 						// If an 'IP address' is not used, 'PortNo' are set 'not used'.
 						if(strNewFmt == keyUnused) {
-							// Setting the port cell of the row being changed (e.Row) raises
-							// ColumnChanging for the port column. The
-							// port check accepts keyUnused, so this change goes through.
+							// Setting the port cell of the row being changed (e.Row) raises ColumnChanging
+							// for the port column. The port check accepts keyUnused, so this change goes through.
 							e.Row[(int)enColumnKindTcp.enColumnPortNo] = keyUnused;
 						}
 						break;
