@@ -15,7 +15,7 @@ namespace BradeVel.BaseClasses.EditDriver
 			Size = new Size(400, 330);
 			int y = 8;
 			Row(ref y, "lbSpeed", "Speed", Combo("cbSpeed", "9600", "19200", "38400", "57600", "115200"), null);
-			Row(ref y, "lbSioType", "Signal level", Panel("panel1", Radio("rdRS232c", "RS-232C"), Radio("rdRS422_2", "RS-422 2-wire"), Radio("rdRS422_4", "RS-422 4-wire")), null);
+			Row(ref y, "lbSioType", "Signal level", Panel("panel1", Radio("rdRS232c", "RS-232C"), Radio("rdRS422_2", "RS-422 2W"), Radio("rdRS422_4", "RS-422 4W")), null);
 			Row(ref y, "lbLength", "Data length", Panel("panel2", Radio("rdLength7", "7"), Radio("rdLength8", "8")), null);
 			Row(ref y, "lbParity", "Parity", Panel("panel3", Radio("rdParityNone", "None"), Radio("rdParityEven", "Even"), Radio("rdParityOdd", "Odd")), null);
 			Row(ref y, "lbStop", "Stop bit", Panel("panel4", Radio("rdStop1", "1"), Radio("rdStop2", "2")), null);
@@ -169,7 +169,7 @@ namespace BradeVel.BaseClasses.EditDriver
 			foreach (RadioButton rd in radios)
 			{
 				rd.Location = new Point(x, 0);
-				rd.Size = new Size(rd.Text.Length > 3 ? 110 : 60, 22);
+				rd.Size = new Size(Math.Max(50, TextRenderer.MeasureText(rd.Text, rd.Font).Width + 26), 22);
 				x += rd.Width;
 				pn.Controls.Add(rd);
 			}
