@@ -95,7 +95,7 @@ namespace BradeVel.BaseClasses.EditDriver
 		}
 
 		/// <summary>
-		/// Puts the driver's default settings on the page.
+		/// Puts the driver's default settings on the page (a load, as UpdateData(false) does).
 		/// </summary>
 		public void SetDefaultValue(bool bUpdate)
 		{
@@ -107,7 +107,7 @@ namespace BradeVel.BaseClasses.EditDriver
 			api.ReadDefaults = true;
 			try
 			{
-				DoDataExchange(false);
+				UpdateData(false);
 			}
 			finally
 			{

@@ -99,14 +99,6 @@ namespace BradeVel.BaseClasses.EditDriver
 		private void bnDefault_Click(object sender, EventArgs e)
 		{
 			SetDefaultValue(true);
-			// The VCC section is exchanged beside DoDataExchange, so its default is put back here.
-			DriverAPI api = m_api as DriverAPI;
-			if (m_Vcc != null && api != null)
-			{
-				api.ReadDefaults = true;
-				DDX_Check(false, m_Vcc.chVcc, "[sio],vcc");
-				api.ReadDefaults = false;
-			}
 		}
 
 		#region レイアウト
