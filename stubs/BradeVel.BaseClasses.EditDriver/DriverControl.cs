@@ -158,7 +158,13 @@ namespace BradeVel.BaseClasses.EditDriver
 
 		private void Spin_Leave(object sender, EventArgs e)
 		{
-			EventLeaveSpin(sender);
+			// A checked text goes into Value: Mono's spin box takes a single edit after the load
+			// for no edit and would keep the loaded Value.
+			decimal val;
+			if (EventLeaveSpin(sender) && decimal.TryParse(((NumericUpDown)sender).Text, out val))
+			{
+				((NumericUpDown)sender).Value = val;
+			}
 		}
 		#endregion
 

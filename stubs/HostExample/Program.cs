@@ -134,6 +134,8 @@ namespace HostExample
 
 		private void btOK_Click(object sender, EventArgs e)
 		{
+			// The focused control's Leave runs first, as it does when OK is clicked with the mouse.
+			btOK.Focus();
 			if (Page.UpdateData(true) == 0)
 			{
 				m_Host.TakeModelNote();

@@ -264,8 +264,8 @@ namespace BradeVel.Drivers.Tests
 				ComboBox cbVARFile = t.Get<ComboBox>("cbVARFile");
 				cbVARFile.Focus();
 				cbVARFile.SelectedItem = "VARDATA2";
-				t.Get<NumericUpDown>("NudPortNo").Focus();
-				List<string> texts = Steps(() => t.Window.btOK.PerformClick(), Yes);
+				// Enter in the list: the window's accept button
+				List<string> texts = Steps(() => t.Window.AcceptButton.PerformClick(), Yes);
 				Assert.Equal(Msg("VAR_MSG_DELETE_FILE") + "VARDATA1", texts.Single());
 				Dictionary<string, string> saved = t.Saved();
 				Assert.Equal(new[] { "2", "2,VARDATA2", "0,VARDATA1" }, new[] { saved["[node],model"], saved["extfile@model2"], saved["extfile@model1"] });

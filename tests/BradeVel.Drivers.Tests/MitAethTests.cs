@@ -115,10 +115,10 @@ namespace BradeVel.Drivers.Tests
 				Type(ud, "70000");
 				Assert.Equal(new[] { "Enter a value in the range 1024 - 65535." }, Leave(t).ToArray());
 				Assert.Equal("5000", ud.Text);
-				// OK (Enter) while still in the box: the page's own check on saving
+				// Saving while still in the box: the page's own check
 				Type(ud, "80");
-				t.Window.btOK.PerformClick();
-				Assert.Equal("5000", t.Saved()[PORT]);
+				t.Window.Page.UpdateData(true);
+				Assert.Equal("5000", t.Host.Api[PORT]);
 			}
 		}
 
