@@ -14,27 +14,19 @@ namespace BradeVel.BaseClasses.EditDriver
 		}
 
 		private enMode m_Mode = enMode.UDP;
-		private Label lbMode;
 
 		public PortLANControl()
 		{
 			Size = new Size(400, 200);
-			lbMode = new Label();
-			lbMode.Name = "lbMode";
-			lbMode.Location = new Point(8, 8);
-			lbMode.Size = new Size(200, 20);
-			Controls.Add(lbMode);
-			TcpMode = enMode.UDP;
-
 			CheckBox chAutoAlloc = new CheckBox();
 			chAutoAlloc.Name = "chAutoAlloc";
 			chAutoAlloc.Text = "Assign own port automatically";
-			chAutoAlloc.Location = new Point(8, 32);
+			chAutoAlloc.Location = new Point(8, 8);
 			chAutoAlloc.Size = new Size(300, 20);
 			chAutoAlloc.CheckedChanged += new EventHandler(chAutoAlloc_CheckedChanged);
 			Controls.Add(chAutoAlloc);
 
-			int y = 58;
+			int y = 34;
 			Row(ref y, "lbMyPort", "Own port", "udMyPort", 1024, 65535, null);
 			Row(ref y, "lbTimeout", "Timeout", "udTimeout", 1, 127, "sec");
 			Row(ref y, "lbRetry", "Retry", "udRetry", 0, 255, null);
@@ -50,16 +42,12 @@ namespace BradeVel.BaseClasses.EditDriver
 		}
 
 		/// <summary>
-		/// The protocol the driver uses; it is shown on the page.
+		/// The protocol the driver uses.
 		/// </summary>
 		public enMode TcpMode
 		{
 			get { return m_Mode; }
-			set
-			{
-				m_Mode = value;
-				lbMode.Text = "Protocol: " + value.ToString();
-			}
+			set { m_Mode = value; }
 		}
 
 		public override uint DoDataExchange(bool bSave)

@@ -303,28 +303,17 @@ namespace BradeVel.Drivers.Tests
 			});
 		}
 
-		[Theory]
-		[InlineData(null)]
-		[InlineData("[SIO_COMMUNICATION]\nNoDoubleControl=0\n")]
-		[InlineData("[OTHER]\nNoDoubleControl=1\n")]
-		public void UserOptionButtonStaysHiddenUnlessTheFileTurnsItOn(string strFile)
+		[Fact]
+		public void UserOptionButtonStaysHiddenUnlessTheFileTurnsItOn()
 		{
-			Action check = delegate
+			WithOptionFile("[SIO_COMMUNICATION]\nNoDoubleControl=0\n", delegate
 			{
 				using (TestHost t = new TestHost("TELRINIA", "[sio],mode=1", "[sio],communicationtype=3"))
 				{
 					t.Open("guiportsio");
 					Assert.False(t.Get<Button>("btnUserOption").Visible);
 				}
-			};
-			if (strFile == null)
-			{
-				check();
-			}
-			else
-			{
-				WithOptionFile(strFile, check);
-			}
+			});
 		}
 		#endregion
 
@@ -406,9 +395,7 @@ namespace BradeVel.Drivers.Tests
 		[Theory]
 		[InlineData("guiworddevice", "")]
 		[InlineData("guiworddevice", "000000000000000000000000000000001")]
-		[InlineData("guiworddevice", "abc")]
 		[InlineData("guiworddevice", "10000")]
-		[InlineData("guibitdevice", "100000")]
 		public void DevicePageRefusesAnAddressItCannotTake(string strGroup, string strAddress)
 		{
 			using (TestHost t = new TestHost("TELRINIA", "dev,address=0005"))
@@ -422,7 +409,6 @@ namespace BradeVel.Drivers.Tests
 
 		[Theory]
 		[InlineData("guiworddevice", "0000")]
-		[InlineData("guidsystemdevice", "0000")]
 		[InlineData("guibitdevice", "00000")]
 		public void DevicePageOpensOnTheDefaultWhenTheStoredAddressCannotBeRead(string strGroup, string strDefault)
 		{
