@@ -924,7 +924,11 @@ namespace BradeVel.Drivers.TELRINIA {
 							// set visible of TcpDatagrid
 							TcpDataGrid(ckDefineDeviceTCP.Checked);
 							// Set current data cell
-							dataGridTCP.CurrentCell = new DataGridCell(0, 0);
+							// (only on rows: on a grid without rows Mono's DataGrid throws inside the
+							// setter, and its current cell moves no more)
+							if(((DataTable)dataGridTCP.DataSource).Rows.Count > 0) {
+								dataGridTCP.CurrentCell = new DataGridCell(0, 0);
+							}
 						} catch {
 							bTcpFirstTimeTabChanged = true;
 						}
@@ -938,7 +942,11 @@ namespace BradeVel.Drivers.TELRINIA {
 							// set visible of UdpDatagrid
 							UdpDataGrid(ckDefineDeviceUDP.Checked);
 							// Set current data cell
-							dataGridUDP.CurrentCell = new DataGridCell(0, 0);
+							// (only on rows: on a grid without rows Mono's DataGrid throws inside the
+							// setter, and its current cell moves no more)
+							if(((DataTable)dataGridUDP.DataSource).Rows.Count > 0) {
+								dataGridUDP.CurrentCell = new DataGridCell(0, 0);
+							}
 						} catch {
 							bUdpFirstTimeTabChanged = true;
 						}
@@ -1103,7 +1111,7 @@ namespace BradeVel.Drivers.TELRINIA {
 						bool		 bUsedPort		= false;
 						for(int iIndex=0 ; iIndex<objDataTable.Rows.Count ; iIndex++) {
 							// Compares against the display port of every row but the one being
-							// changed (e.Row, not the grid's current row). Every value put
+							// changed. Every value put
 							// into this column passes this handler, which never lets keyUnused in,
 							// so uint.Parse on those cells gets a number.
 							if(objDataTable.Rows[iIndex] != e.Row && uint.Parse(dataGridTCP[iIndex, (int)enKind].ToString()) == uint.Parse(strNewFmt)) {
@@ -1200,7 +1208,12 @@ namespace BradeVel.Drivers.TELRINIA {
 			if(objDataTable.Rows.Count < (int)dValue) {
 				while(objDataTable.Rows.Count < (int)dValue) {
 					DataRow	objRow	= objDataTable.NewRow();
+					// The grid lets go of the table while the row is added: Mono's DataGrid moves its
+					// current cell onto the new row before it knows the row, fails inside and is stale.
+					// Bound again, it starts over on cell (0, 0).
+					dataGridTCP.DataSource = null;
 					objDataTable.Rows.Add(objRow);
+					dataGridTCP.DataSource = objDataTable;
 					// Writing a cell through the grid indexer sets the bound row, which raises
 					// dataGridTCP_ColumnChanging. Stored values are therefore range-checked and
 					// reformatted on the way in. The count passed as iValidCount is the target row
@@ -1231,7 +1244,10 @@ namespace BradeVel.Drivers.TELRINIA {
 							TcpInfo.stConInfo[objDataTable.Rows.Count-1].usPortNo		= ushort.Parse(dataGridTCP[objDataTable.Rows.Count-1, (int)enColumnKindTcp.enColumnPortNo].ToString());
 						}
 					}
+					// The same for a removed row, on which Mono's DataGrid would keep its current cell.
+					dataGridTCP.DataSource = null;
 					objDataTable.Rows.RemoveAt(objDataTable.Rows.Count-1);
+					dataGridTCP.DataSource = objDataTable;
 				}
 			}
 		}
@@ -1478,7 +1494,12 @@ namespace BradeVel.Drivers.TELRINIA {
 			if(objDataTable.Rows.Count < (int)dValue) {
 				while(objDataTable.Rows.Count < (int)dValue) {
 					DataRow	objRow	= objDataTable.NewRow();
+					// The grid lets go of the table while the row is added: Mono's DataGrid moves its
+					// current cell onto the new row before it knows the row, fails inside and is stale.
+					// Bound again, it starts over on cell (0, 0).
+					dataGridUDP.DataSource = null;
 					objDataTable.Rows.Add(objRow);
+					dataGridUDP.DataSource = objDataTable;
 					// UDP rows have no IP use flag. The stored address is written as it is and
 					// then checked by dataGridUDP_ColumnChanging, where keyUnused is rejected.
 					dataGridUDP[objDataTable.Rows.Count-1, (int)enColumnKindUdp.enColumnIpAddress]	= UdpInfo.stConInfo[objDataTable.Rows.Count-1].strIpAddress;
@@ -1496,7 +1517,10 @@ namespace BradeVel.Drivers.TELRINIA {
 						UdpInfo.stConInfo[objDataTable.Rows.Count-1].bUsePort			= true;
 						UdpInfo.stConInfo[objDataTable.Rows.Count-1].usPortNo			= ushort.Parse(dataGridUDP[objDataTable.Rows.Count-1, (int)enColumnKindUdp.enColumnPortNo].ToString());
 					}
+					// The same for a removed row, on which Mono's DataGrid would keep its current cell.
+					dataGridUDP.DataSource = null;
 					objDataTable.Rows.RemoveAt(objDataTable.Rows.Count-1);
+					dataGridUDP.DataSource = objDataTable;
 				}
 			}
 		}

@@ -10,8 +10,8 @@ using Xunit;
 namespace BradeVel.Drivers.Tests
 {
 	/// <summary>
-	/// TELRINIA LAN page and its Ethernet option dialog (FrmOption_E). Mono's DataGrid cannot move its
-	/// current cell once rows are rebuilt, so grid cells are entered through the grid's data source.
+	/// TELRINIA LAN page and its Ethernet option dialog (FrmOption_E). Grid cells are mostly entered
+	/// through the grid's data source; Type enters them through the grid, as a user does.
 	/// </summary>
 	public class TelriniaLanTests
 	{
@@ -88,6 +88,24 @@ namespace BradeVel.Drivers.Tests
 		private static string[] Row(DataTable tbl, int i)
 		{
 			return Array.ConvertAll(tbl.Rows[i].ItemArray, o => o.ToString());
+		}
+
+		/// <summary>
+		/// Moves the grid's current cell there as a click does, types the text into the cell's combo
+		/// and commits it by moving on to the row's first cell (a text box).
+		/// </summary>
+		private static void Type(DataGrid grid, int iRow, int iCol, string strText)
+		{
+			grid.CurrentCell = new DataGridCell(iRow, iCol);
+			Assert.Equal(new DataGridCell(iRow, iCol), grid.CurrentCell);
+			foreach (Control c in grid.Controls)
+			{
+				if (c is ComboBox && c.Visible)
+				{
+					c.Text = strText;
+				}
+			}
+			grid.CurrentCell = new DataGridCell(iRow, 0);
 		}
 
 		[Fact]
@@ -210,6 +228,41 @@ namespace BradeVel.Drivers.Tests
 					Assert.Equal("5000", Row(tbl, 0)[2]);
 					Assert.True(f.IsReadOnlyCulomn(true, 1));
 					Assert.False(f.IsReadOnlyCulomn(false, 1));
+				}));
+			}
+		}
+
+		[Fact]
+		public void TcpTabOnStoredRowsMovesToRowOneAndSavesTheEditThere()
+		{
+			using (TestHost t = new TestHost("TELRINIA", "[lan],tcplimit=1", "[lan],tcpcount=2",
+				"[lan],tcp0=1024,1,10.0.0.1,1,5000", "[lan],tcp1=1025,1,10.0.0.2,1,6000"))
+			{
+				t.Open("guiportlan");
+				Assert.Empty(Option(t, delegate(FrmOption_E f)
+				{
+					Grid(f, 1);
+					Type(C<DataGrid>(f, "dataGridTCP"), 1, 2, "6001");
+					C<Button>(f, "btEnter").PerformClick();
+				}));
+				t.Window.btOK.PerformClick();
+				Assert.Equal("1025,1, 10.  0.  0.  2,1,6001", t.Saved()["[lan],tcp1"]);
+			}
+		}
+
+		[Fact]
+		public void TcpEditSurvivesTheUdpTabAndBack()
+		{
+			using (TestHost t = new TestHost("TELRINIA"))
+			{
+				t.Open("guiportlan");
+				Assert.Empty(Option(t, delegate(FrmOption_E f)
+				{
+					Grid(f, 1);
+					C<CheckBox>(f, "ckDefineDeviceTCP").Checked = true;
+					Type(C<DataGrid>(f, "dataGridTCP"), 0, 1, "10.0.0.9");
+					Grid(f, 2);
+					Assert.Equal(new[] { "1024", " 10.  0.  0.  9", "Unused" }, Row(Grid(f, 1), 0));
 				}));
 			}
 		}
