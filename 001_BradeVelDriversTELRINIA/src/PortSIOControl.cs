@@ -1301,6 +1301,7 @@ namespace BradeVel.Drivers.TELRINIA
 		private void btnMachineAddr_Click(object sender, System.EventArgs e)
 		{
 			TELRINIA_AddressInput frm = new TELRINIA_AddressInput(textMachineAddr.Text, m_api);
+			frm.ParentControl = this;
 			if (frm.ShowDialog() == DialogResult.OK)
 			{
 				this.textMachineAddr.Text	= frm.strAddress;

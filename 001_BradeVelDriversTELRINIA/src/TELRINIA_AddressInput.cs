@@ -8,7 +8,9 @@ namespace BradeVel.Drivers.TELRINIA
 
 	/// <summary>
 	/// 局番のアドレス入力ダイアログ（PortSIOControl の "..." ボタンから開く）。
-	/// The entered text is handed back in strAddress on OK; the page checks and normalises it.
+	/// On OK the entry is checked through the driver API as the page checks a typed one: a bad
+	/// one gets the page's range error and the dialog stays open, a good one is handed back
+	/// normalised in strAddress.
 	/// </summary>
 	public class TELRINIA_AddressInput : System.Windows.Forms.Form
 	{
@@ -26,6 +28,8 @@ namespace BradeVel.Drivers.TELRINIA
 		public string		strAddress;
 		//	ページのドライバ API
 		private IDriverAPIs	m_api;
+		//	ページ（範囲エラーを出す）
+		public DriverControl	ParentControl;
 
 		public TELRINIA_AddressInput(string strAddress, IDriverAPIs api)
 		{
@@ -145,10 +149,23 @@ namespace BradeVel.Drivers.TELRINIA
 
 		private void btEnter_Click(object sender, System.EventArgs e)
 		{
-			//	入力内容を返す（書式チェックは呼び出し側）
-			strAddress = textAddress.Text;
-			DialogResult = DialogResult.OK;
-			this.Close();
+			//	ページの CheckMachineAddress と同じチェック：変換できれば整形して返す
+			string	strCmpStation	= textAddress.Text;
+			byte[]	btDeviceItem	= null;
+			if (	strCmpStation.Length <= 32
+				&&	m_api.StringToDeviceItem(0, strCmpStation, ref btDeviceItem, false) == 0
+				&&	m_api.DeviceItemToString(0, btDeviceItem, ref strCmpStation, false) == 0)
+			{
+				strAddress = strCmpStation;
+				DialogResult = DialogResult.OK;
+				this.Close();
+				return;
+			}
+
+			//	ページと同じ範囲エラーを出して、開いたまま
+			ParentControl.ShowRangeError(lbRange.Text);
+			textAddress.Focus();
+			textAddress.SelectAll();
 		}
 
 		private void btCancel_Click(object sender, System.EventArgs e)

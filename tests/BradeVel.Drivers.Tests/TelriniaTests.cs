@@ -240,6 +240,28 @@ namespace BradeVel.Drivers.Tests
 				Assert.Equal("0300", t.Saved()["[sio],machineaddr"]);
 			}
 		}
+
+		[Fact]
+		public void AddressInputRefusesAnAddressOutOfRangeAndHandsBackAGoodOneNormalised()
+		{
+			using (TestHost t = new TestHost("TELRINIA", "[sio],mode=1", "[sio],machineindirect=1", "[sio],machineaddr=0100"))
+			{
+				t.Open("guiportsio");
+				string[] texts = null;
+				bool bOpen = false;
+				Dialog(t, "btnMachineAddr", delegate(Form f)
+				{
+					Find<TextBox>(f, "textAddress").Text = "10000";
+					texts = Modal.Answer(delegate { Find<Button>(f, "btEnter").PerformClick(); }, DialogResult.OK).ToArray();
+					bOpen = f.Visible;
+					Find<TextBox>(f, "textAddress").Text = "12";
+					Find<Button>(f, "btEnter").PerformClick();
+				});
+				Assert.Equal(new[] { RANGE_ERROR }, texts);
+				Assert.True(bOpen);
+				Assert.Equal("0012", t.Get<TextBox>("textMachineAddr").Text);
+			}
+		}
 		#endregion
 
 		#region オプション
