@@ -165,6 +165,7 @@ namespace BradeVel.Drivers.BRAVOLIN
                     }
                 }
             }
+            outerFrm.Dispose();
         }
 
         /// <summary>
@@ -245,6 +246,7 @@ namespace BradeVel.Drivers.BRAVOLIN
                     this.cbVARFile.Items.RemoveAt(this.cbVARFile.SelectedIndex);
                     this.m_EXTFile.DeleteExtFileData(Model);
                 }
+                outerFrm.Dispose();
             }
         }
 
@@ -484,21 +486,22 @@ namespace BradeVel.Drivers.BRAVOLIN
             }
             else
             {
-                // EXT data is loaded only once per page instance, so reloads keep unsaved slot
-                // changes.
+                // "model" is expected to hold an integer string. int.Parse throws on anything
+                // else.
+                string tmp = (string)base.m_api[string.Format("[node],{0}", "model")];
+                this.m_NewModel = int.Parse(tmp);
+                // EXT data, and with it the model counted as this page's file, is loaded only
+                // once per page instance, so reloads keep unsaved slot changes and a reload
+                // (Default) only chooses a model, as unticking does.
                 if (!this.m_EXTFile.m_bEXTFileLoaded)
                 {
                     this.m_EXTFile.LoadEXTFile(base.m_api, 0x20);
                     this.LoadVARFileList();
+                    this.m_CurrentModel = this.m_NewModel;
+                    this.m_InitModel = this.m_NewModel;
                 }
-                // "model" is expected to hold an integer string. int.Parse throws on anything
-                // else.
-                string tmp = (string)base.m_api[string.Format("[node],{0}", "model")];
-                this.m_CurrentModel = int.Parse(tmp);
-                this.m_NewModel = this.m_CurrentModel;
-                this.m_InitModel = this.m_CurrentModel;
                 this.DDX_VARFileList(bSave);
-                if (this.m_CurrentModel < 1)
+                if (this.m_NewModel < 1)
                 {
                     this.cbVariableData.Checked = false;
                 }

@@ -1484,8 +1484,8 @@ namespace BradeVel.Drivers.BRAVOLIN
                 return false;
             }
 
-			// Check for double ups
-			if (m_TblDataTypes.Contains(dataTypeName))
+			// Check for double ups (other than the edited type keeping its own name)
+			if (m_TblDataTypes.Contains(dataTypeName) && (int)m_TblDataTypes[dataTypeName] != newDataTypeIndex)
 			{
 				if (showError)
 				{

@@ -276,7 +276,9 @@ namespace BradeVel.Drivers.BRAVOLIN
 			stVAREntry.m_usDataType = (ushort)cbDataType.SelectedIndex;
 			bool bBit = (stVAREntry.m_usDataType == (ushort)VARDataType.VARDataTypeID.BOOL);
 			byte[] DeviceItem;
-			if (m_EXTFile.StringToDeviceItem(m_usModel, tbAddress.Text, out DeviceItem, bBit) != ERRDrv.SUCCESS)
+			// 変数名（コードのビット15が立つ）はI/Oアドレスではない
+			if (m_EXTFile.StringToDeviceItem(m_usModel, tbAddress.Text, out DeviceItem, bBit) != ERRDrv.SUCCESS
+				|| (DeviceItem[3] & 0x80) != 0)
 			{
 				ShowError(tbAddress, "VAR_MSG_ILLEGAL_ADDRESS");
 				return;

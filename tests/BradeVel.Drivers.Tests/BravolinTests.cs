@@ -254,6 +254,21 @@ namespace BradeVel.Drivers.Tests
 		}
 
 		[Fact]
+		public void DefaultThenOKDeletesTheUnusedFileAfterAskingAsUntickingDoes()
+		{
+			using (TestHost t = new TestHost("BRAVOLIN", "[node],model=1"))
+			{
+				MakeFile(t, 1, "VARDATA1", 1);
+				t.Open("guimachinelan");
+				t.Get<Button>("BtnDefault").PerformClick();
+				List<string> texts = Steps(() => t.Window.btOK.PerformClick(), Yes);
+				Assert.Equal(Msg("VAR_MSG_DELETE_FILE") + "VARDATA1", texts.Single());
+				Dictionary<string, string> saved = t.Saved();
+				Assert.Equal(new[] { "0", "0,VARDATA1" }, new[] { saved["[node],model"], saved["extfile@model1"] });
+			}
+		}
+
+		[Fact]
 		public void ChoosingAnotherFileMovesTheCountersAndAsksBeforeDeletingTheOldOne()
 		{
 			using (TestHost t = new TestHost("BRAVOLIN", "[node],model=1"))
@@ -380,6 +395,30 @@ namespace BradeVel.Drivers.Tests
 		}
 
 		[Fact]
+		public void VariableDialogRefusesAVariableNameAsTheAddress()
+		{
+			using (TestHost t = new TestHost("BRAVOLIN", "[node],model=1"))
+			{
+				MakeFile(t, 1, "VARDATA1", 1);
+				t.Open("guimachinelan");
+				List<string> texts = Steps(() => t.Get<Button>("btVARFileEdit").PerformClick(),
+					delegate(Form editor)
+					{
+						Click(editor, "btAdd");
+						Assert.Equal(new[] { "Level", "Motor", "Speed" }, List(editor, 0));
+						Click(editor, "btCancel");
+					},
+					delegate(Form var)
+					{
+						Variable("Level", "INT", "Res1.Main.Speed")(var);
+						Variable("Level", "INT", "%MW1.100")(var);
+					},
+					OK);
+				Assert.Equal(Msg("VAR_MSG_ILLEGAL_ADDRESS"), texts[2]);
+			}
+		}
+
+		[Fact]
 		public void EditorAddsEditsAndDeletesStructuresAndArraysButNotOnesInUse()
 		{
 			using (TestHost t = new TestHost("BRAVOLIN", "[node],model=1"))
@@ -424,7 +463,7 @@ namespace BradeVel.Drivers.Tests
 						Click(st, "btAddMember");
 						Click(st, "btOK");
 					},
-					Yes, Yes,
+					Yes,
 					delegate(Form ar)
 					{
 						C<TextBox>(ar, "tbName").Text = "Tbl";
@@ -439,11 +478,53 @@ namespace BradeVel.Drivers.Tests
 						C<TextBox>(ar, "tbEnd").Text = "19";
 						Click(ar, "btOK");
 					},
-					Yes, Yes, Yes);
+					Yes, Yes);
 				Assert.Equal(Msg("VAR_MSG_STRUCTURE_DELETE_NG"), texts[1]);
 				t.Window.btOK.PerformClick();
 				string strExt = ExtText(t, 1);
 				Assert.True(strExt.Contains("Tbl") && strExt.Contains("Pair") && !strExt.Contains("Buf") && !strExt.Contains("Cfg"));
+			}
+		}
+
+		[Fact]
+		public void EditingATypeAsksToOverwriteOnlyWhenRenamedToAnotherTypesName()
+		{
+			using (TestHost t = new TestHost("BRAVOLIN", "[node],model=1"))
+			{
+				MakeFile(t, 1, "VARDATA1", 1);
+				t.Open("guimachinelan");
+				// OK, then Cancel should a question have kept the dialog open.
+				Action<Form> ok = f => { Click(f, "btOK"); Click(f, "btCancel"); };
+				List<string> texts = Steps(() => t.Get<Button>("btVARFileEdit").PerformClick(),
+					delegate(Form editor)
+					{
+						List(editor, 1);
+						Click(editor, "btAdd");
+						Select(editor, "Cfg");
+						Click(editor, "btEditVar");
+						Select(editor, "Cfg");
+						Click(editor, "btEditVar");
+						List(editor, 2);
+						Select(editor, "Buf");
+						Click(editor, "btEditVar");
+						Click(editor, "btCancel");
+					},
+					delegate(Form st)
+					{
+						C<TextBox>(st, "tbName").Text = "Cfg";
+						C<TextBox>(st, "tbMemberName").Text = "X";
+						Click(st, "btAddMember");
+						Click(st, "btOK");
+					},
+					ok,
+					delegate(Form st)
+					{
+						C<TextBox>(st, "tbName").Text = "Buf";		// another unused type's name
+						ok(st);
+					},
+					No, ok);
+				Assert.Equal(6, texts.Count);
+				Assert.Equal("Buf\n" + Msg("VAR_MSG_STRUCTURE_EXISTS"), texts[4]);
 			}
 		}
 
