@@ -367,17 +367,20 @@ namespace BradeVel.Drivers.BRAVOLIN
 		/// </summary>
 		public uint	StringToDeviceItem(ushort Model, string strAddress, out byte[] DeviceItem, bool bBit)
 		{
-			DeviceItem = null; return	m_api.StringToDeviceItem(Model, strAddress, ref DeviceItem, bBit);
+			DeviceItem = null;
+			return	m_api.StringToDeviceItem(Model, strAddress, ref DeviceItem, bBit);
 		}
 
 		public uint	DeviceItemToString(ushort Model, byte[] DeviceItem, out string strAddress, bool bBit)
 		{
-			strAddress = null; return	m_api.DeviceItemToString(Model, DeviceItem, ref strAddress, bBit);
+			strAddress = null;
+			return	m_api.DeviceItemToString(Model, DeviceItem, ref strAddress, bBit);
 		}
 
 		public uint GetDefaultAddress(ushort Model, byte Type, out byte[] DeviceItem)
 		{
-			DeviceItem = null; return	m_api.GetDefaultAddress(Model, Type, ref DeviceItem);
+			DeviceItem = null;
+			return	m_api.GetDefaultAddress(Model, Type, ref DeviceItem);
 		}
 	}
 }

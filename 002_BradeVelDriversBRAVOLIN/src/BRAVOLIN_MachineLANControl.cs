@@ -195,11 +195,14 @@ namespace BradeVel.Drivers.BRAVOLIN
             int Model;
             string strVARFileName;
             // The page as it was before "new file", put back when the editor is cancelled.
-            int iOldModel = this.m_CurrentModel, iOldCounter = this.m_CurrentCounter, iOldNewModel = this.m_NewModel;
-            string strOldVARFileName = this.m_CurrentVARFileName, strOldText = this.cbVARFile.Text;
+            int iOldModel = this.m_CurrentModel;
+            int iOldCounter = this.m_CurrentCounter;
+            int iOldNewModel = this.m_NewModel;
+            string strOldVARFileName = this.m_CurrentVARFileName;
+            string strOldText = this.cbVARFile.Text;
             bool bOldNewVARFile = this.m_bNewVARFile;
-            byte[] oldData;
-            this.m_EXTFile.GetExtFileData(iOldModel, out oldData);
+            byte[] byOldData;
+            this.m_EXTFile.GetExtFileData(iOldModel, out byOldData);
             if (this.CreateNewVARFile(out Model, out strVARFileName))
             {
                 this.m_NewModel = Model;
@@ -216,7 +219,7 @@ namespace BradeVel.Drivers.BRAVOLIN
                         // On cancel the new slot is emptied, and the file, its counter and the
                         // selection the page had before "new file" are put back.
                         this.m_EXTFile.DeleteExtFileData(Model);
-                        this.m_EXTFile.SetExtFileData(iOldModel, oldData);
+                        this.m_EXTFile.SetExtFileData(iOldModel, byOldData);
                         this.m_EXTFile.SetEXTModelInfo(iOldModel, strOldVARFileName, iOldCounter);
                         this.m_CurrentModel = iOldModel;
                         this.m_CurrentCounter = iOldCounter;

@@ -2128,7 +2128,10 @@ namespace BradeVel.Drivers.BRAVOLIN
 						}
 					}
 				}
-				else if (stDataTypeList[i1].m_usArrayType > DataTypeIndex) stDataTypeList[i1].m_usArrayType--;
+				else if (stDataTypeList[i1].m_usArrayType > DataTypeIndex)
+				{
+					stDataTypeList[i1].m_usArrayType--;
+				}
 				i2++;
 			}
 

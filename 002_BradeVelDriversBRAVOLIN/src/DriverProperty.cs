@@ -10,6 +10,9 @@ namespace BradeVel.Drivers.BRAVOLIN
 	/// </summary>
 	public class DriverProperty : BradeVel.BaseClasses.EditDriver.DriverProperty
 	{
+		/// <summary>
+		/// DriverPropertyクラスのコンストラクタ
+		/// </summary>
 		public DriverProperty()
 		{
 		}
@@ -51,6 +54,13 @@ namespace BradeVel.Drivers.BRAVOLIN
 			return guiDriverControl;
 		}
 
+		/// <summary>
+		/// ドライバ存在確認要求
+		/// <para>ドライバがInQuiry命令をサポートしているかを判断する</para>
+		/// </summary>
+		/// <param name="DriverID">ドライバＩＤ</param>
+		/// <param name="Key">ドライバに引き渡す文字列</param>
+		/// <returns>InQuiry命令をサポートしているかの情報</returns>
 		public override uint InQuiry(uint DriverID, string Key)
 		{
 			return base.InQuiry(DriverID, Key);
@@ -87,27 +97,25 @@ namespace BradeVel.Drivers.BRAVOLIN
 		/// <summary>
 		/// ドライバの名称を引き渡す
 		/// </summary>
+		/// <param name="DriverID">ドライバＩＤ</param>
+		/// <returns>ドライバ名称（文字列リソース BradeVel.Drivers.BRAVOLIN.String の Name）</returns>
 		public override object GetPropertyName(uint DriverID)
 		{
-			return GetString("Name");
+			string path = string.Format("{0}.String", this.GetType().Namespace);
+			ResourceManager res = new ResourceManager(path, Assembly.GetExecutingAssembly());
+			return res.GetString("Name");
 		}
 
 		/// <summary>
 		/// ドライバの開発元の名称を引き渡す
 		/// </summary>
+		/// <param name="DriverID">ドライバＩＤ</param>
+		/// <returns>開発元名称（同じ文字列リソースの MakerName）</returns>
 		public override object GetPropertyMakerName(uint DriverID)
-		{
-			return GetString("MakerName");
-		}
-
-		/// <summary>
-		/// 文字列リソース（BradeVel.Drivers.BRAVOLIN.String）から読み出す
-		/// </summary>
-		private string GetString(string strName)
 		{
 			string path = string.Format("{0}.String", this.GetType().Namespace);
 			ResourceManager res = new ResourceManager(path, Assembly.GetExecutingAssembly());
-			return res.GetString(strName);
+			return res.GetString("MakerName");
 		}
 	}
 }
