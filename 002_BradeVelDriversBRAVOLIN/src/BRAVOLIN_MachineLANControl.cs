@@ -165,6 +165,7 @@ namespace BradeVel.Drivers.BRAVOLIN
                     }
                 }
             }
+            outerFrm.Dispose();
         }
 
         /// <summary>
@@ -194,11 +195,14 @@ namespace BradeVel.Drivers.BRAVOLIN
             int Model;
             string strVARFileName;
             // The page as it was before "new file", put back when the editor is cancelled.
-            int iOldModel = this.m_CurrentModel, iOldCounter = this.m_CurrentCounter, iOldNewModel = this.m_NewModel;
-            string strOldVARFileName = this.m_CurrentVARFileName, strOldText = this.cbVARFile.Text;
+            int iOldModel = this.m_CurrentModel;
+            int iOldCounter = this.m_CurrentCounter;
+            int iOldNewModel = this.m_NewModel;
+            string strOldVARFileName = this.m_CurrentVARFileName;
+            string strOldText = this.cbVARFile.Text;
             bool bOldNewVARFile = this.m_bNewVARFile;
-            byte[] oldData;
-            this.m_EXTFile.GetExtFileData(iOldModel, out oldData);
+            byte[] byOldData;
+            this.m_EXTFile.GetExtFileData(iOldModel, out byOldData);
             if (this.CreateNewVARFile(out Model, out strVARFileName))
             {
                 this.m_NewModel = Model;
@@ -215,7 +219,7 @@ namespace BradeVel.Drivers.BRAVOLIN
                         // On cancel the new slot is emptied, and the file, its counter and the
                         // selection the page had before "new file" are put back.
                         this.m_EXTFile.DeleteExtFileData(Model);
-                        this.m_EXTFile.SetExtFileData(iOldModel, oldData);
+                        this.m_EXTFile.SetExtFileData(iOldModel, byOldData);
                         this.m_EXTFile.SetEXTModelInfo(iOldModel, strOldVARFileName, iOldCounter);
                         this.m_CurrentModel = iOldModel;
                         this.m_CurrentCounter = iOldCounter;
@@ -245,6 +249,7 @@ namespace BradeVel.Drivers.BRAVOLIN
                     this.cbVARFile.Items.RemoveAt(this.cbVARFile.SelectedIndex);
                     this.m_EXTFile.DeleteExtFileData(Model);
                 }
+                outerFrm.Dispose();
             }
         }
 
@@ -484,21 +489,22 @@ namespace BradeVel.Drivers.BRAVOLIN
             }
             else
             {
-                // EXT data is loaded only once per page instance, so reloads keep unsaved slot
-                // changes.
+                // "model" is expected to hold an integer string. int.Parse throws on anything
+                // else.
+                string tmp = (string)base.m_api[string.Format("[node],{0}", "model")];
+                this.m_NewModel = int.Parse(tmp);
+                // EXT data, and with it the model counted as this page's file, is loaded only
+                // once per page instance, so reloads keep unsaved slot changes and a reload
+                // (Default) only chooses a model, as unticking does.
                 if (!this.m_EXTFile.m_bEXTFileLoaded)
                 {
                     this.m_EXTFile.LoadEXTFile(base.m_api, 0x20);
                     this.LoadVARFileList();
+                    this.m_CurrentModel = this.m_NewModel;
+                    this.m_InitModel = this.m_NewModel;
                 }
-                // "model" is expected to hold an integer string. int.Parse throws on anything
-                // else.
-                string tmp = (string)base.m_api[string.Format("[node],{0}", "model")];
-                this.m_CurrentModel = int.Parse(tmp);
-                this.m_NewModel = this.m_CurrentModel;
-                this.m_InitModel = this.m_CurrentModel;
                 this.DDX_VARFileList(bSave);
-                if (this.m_CurrentModel < 1)
+                if (this.m_NewModel < 1)
                 {
                     this.cbVariableData.Checked = false;
                 }
