@@ -376,9 +376,10 @@ namespace BradeVel.Drivers.Tests
 						Variable("Speed", "INT", "%MW1.300")(var);		// taken
 						Variable("Level", "INT", "%MW1.300.2")(var);	// a word with a bit
 						Variable("Level", "BOOL", "%MW1.300")(var);	// a bit without one
+						Variable("Level", "INT", "Res1.Main.Speed")(var);	// a variable's name
 						Variable("Level", "BOOL", "%MX1.300.2")(var);
 					},
-					OK, OK, OK,
+					OK, OK, OK, OK,
 					delegate(Form var)
 					{
 						Assert.Equal(new[] { "BOOL", "%MX1.300.02" }, new[] { C<ComboBox>(var, "cbDataType").Text, C<TextBox>(var, "tbAddress").Text });
@@ -386,35 +387,11 @@ namespace BradeVel.Drivers.Tests
 						Variable("Flag", "BOOL", "%MX1.300.3")(var);
 					},
 					Yes, Yes);
-				Assert.Equal(new[] { Msg("VAR_MSG_SAME_VAR_NAME"), Msg("VAR_MSG_ILLEGAL_ADDRESS"), Msg("VAR_MSG_ILLEGAL_ADDRESS") }, texts.Skip(2).Take(3));
+				Assert.Equal(new[] { Msg("VAR_MSG_SAME_VAR_NAME"), Msg("VAR_MSG_ILLEGAL_ADDRESS"), Msg("VAR_MSG_ILLEGAL_ADDRESS"), Msg("VAR_MSG_ILLEGAL_ADDRESS") }, texts.Skip(2).Take(4));
 				t.Window.btOK.PerformClick();
 				Assert.Equal("1", t.Saved()["[node],model"]);
 				Assert.Contains("Flagtank full", ExtText(t, 1));
 				Assert.DoesNotContain("Speed", ExtText(t, 1));
-			}
-		}
-
-		[Fact]
-		public void VariableDialogRefusesAVariableNameAsTheAddress()
-		{
-			using (TestHost t = new TestHost("BRAVOLIN", "[node],model=1"))
-			{
-				MakeFile(t, 1, "VARDATA1", 1);
-				t.Open("guimachinelan");
-				List<string> texts = Steps(() => t.Get<Button>("btVARFileEdit").PerformClick(),
-					delegate(Form editor)
-					{
-						Click(editor, "btAdd");
-						Assert.Equal(new[] { "Level", "Motor", "Speed" }, List(editor, 0));
-						Click(editor, "btCancel");
-					},
-					delegate(Form var)
-					{
-						Variable("Level", "INT", "Res1.Main.Speed")(var);
-						Variable("Level", "INT", "%MW1.100")(var);
-					},
-					OK);
-				Assert.Equal(Msg("VAR_MSG_ILLEGAL_ADDRESS"), texts[2]);
 			}
 		}
 
