@@ -320,11 +320,11 @@ namespace BradeVel.Drivers.MIT_AETH
         private void SetDestPortNo( bool bSave )
         {
             // データのチェック
-            if ( this.udDestPortNo.Text.Length <= 5 )
+            ulong ulTmpVal;
+            if ( this.udDestPortNo.Text.Length <= 5 && ulong.TryParse( this.udDestPortNo.Text, out ulTmpVal ) )
             {
-                // At most five digits always fits in a ulong. Empty or non-digit text makes Parse
-                // throw.
-                ulong ulTmpVal = ulong.Parse( this.udDestPortNo.Text );
+                // At most five digits always fits in a ulong. Empty or non-digit text reverts
+                // below.
                 // The range is enforced only when bSave is true. With false the text is passed on
                 // unchecked.
                 if ( bSave == true )
@@ -339,8 +339,8 @@ namespace BradeVel.Drivers.MIT_AETH
             }
             else
             {
-                // Text longer than five characters cannot be in the port range, so it reverts
-                // whether or not bSave is set.
+                // Text longer than five characters cannot be in the port range, and text that is
+                // no number has no port, so it reverts whether or not bSave is set.
                 this.udDestPortNo.Text = decDestPortNoOldVal.ToString();
                 this.udDestPortNo.Value = decDestPortNoOldVal;
             }
@@ -362,9 +362,9 @@ namespace BradeVel.Drivers.MIT_AETH
         private void SetPlcNo( bool bSave )
         {
             // データのチェック
-            if ( this.udPlcNo.Text.Length <= 3 )
+            uint uiTmpVal;
+            if ( this.udPlcNo.Text.Length <= 3 && uint.TryParse( this.udPlcNo.Text, out uiTmpVal ) )
             {
-                uint uiTmpVal = uint.Parse( this.udPlcNo.Text );
                 if ( bSave == true )
                 {
                     // The accepted station numbers are 0–64 plus the single value 255. Anything
@@ -410,7 +410,9 @@ namespace BradeVel.Drivers.MIT_AETH
         {            
             // 64(0x40)より大きく、255（0xff)より小さい値が入力された場合
             // 入力より上の場合は255（0xff）,入力より下の場合は64（0x40)になるようにする
-            uint uiTmpVal = uint.Parse( this.udPlcNo.Text );
+            // Empty text gives 0 and no jump.
+            uint uiTmpVal;
+            uint.TryParse( this.udPlcNo.Text, out uiTmpVal );
             // Text still shows the previous number while Value already holds the new one, so
             // comparing the two tells the step direction. Stepping up from 64 gives Text "64" and
             // Value 65, which jumps to 255. Stepping down from 255 gives Text "255" and Value 254,

@@ -58,7 +58,8 @@ namespace BradeVel.Drivers.Tests
 		{
 			if (Window != null && !Window.IsDisposed)
 			{
-				Window.Dispose();
+				// A failed test may leave a refused entry in the focused box: answer its message
+				Modal.Answer(delegate { Window.Dispose(); }, DialogResult.OK);
 			}
 			System.IO.File.Delete(File);
 		}

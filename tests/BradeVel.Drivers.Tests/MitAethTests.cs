@@ -85,6 +85,9 @@ namespace BradeVel.Drivers.Tests
 				Assert.Equal(64m, ud.Value);
 				ud.DownButton();
 				Assert.Equal(63m, ud.Value);
+				Type(ud, "");
+				ud.UpButton();
+				Assert.Equal(64m, ud.Value);
 			}
 		}
 
@@ -99,6 +102,9 @@ namespace BradeVel.Drivers.Tests
 				Assert.Equal(255m, ud.Value);
 				Type(ud, "100");
 				Assert.Equal(new[] { "Enter a value in the range 0 - 64, 255." }, Leave(t).ToArray());
+				Assert.Equal("10", ud.Text);
+				Type(ud, "");
+				t.Window.Page.UpdateData(true);
 				Assert.Equal("10", ud.Text);
 				t.Window.btOK.PerformClick();
 				Assert.Equal("10", t.Saved()[PLC]);
@@ -117,6 +123,9 @@ namespace BradeVel.Drivers.Tests
 				Assert.Equal("5000", ud.Text);
 				// Saving while still in the box: the page's own check
 				Type(ud, "80");
+				t.Window.Page.UpdateData(true);
+				Assert.Equal("5000", t.Host.Api[PORT]);
+				Type(ud, "");
 				t.Window.Page.UpdateData(true);
 				Assert.Equal("5000", t.Host.Api[PORT]);
 			}
