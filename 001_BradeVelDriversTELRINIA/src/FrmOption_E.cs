@@ -1009,6 +1009,8 @@ namespace BradeVel.Drivers.TELRINIA {
 			for(enColumnKindTcp enKind=enColumnKindTcp.enColumnDispPort ; enKind<enColumnKindTcp.enColumnCount ; enKind++) {
 				g.MeasureString(objColStyle[(int)enKind].HeaderText, objFont);
 			}
+			objFont.Dispose();
+			g.Dispose();
 			
 			objColStyle[(int)enColumnKindTcp.enColumnDispPort].Width			= 50;
 			objColStyle[(int)enColumnKindTcp.enColumnIpAddress].Width			= 120;
@@ -1346,6 +1348,8 @@ namespace BradeVel.Drivers.TELRINIA {
 			for(enColumnKindUdp enKind=enColumnKindUdp.enColumnIpAddress ; enKind<enColumnKindUdp.enColumnCount ; enKind++) {
 				g.MeasureString(objColStyle[(int)enKind].HeaderText, objFont);
 			}
+			objFont.Dispose();
+			g.Dispose();
 
 			objColStyle[(int)enColumnKindUdp.enColumnIpAddress].Width			= 150;
 			objColStyle[(int)enColumnKindUdp.enColumnPortNo].Width				= 100;

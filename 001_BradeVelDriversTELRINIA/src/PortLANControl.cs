@@ -216,6 +216,7 @@ namespace BradeVel.Drivers.TELRINIA
 				this.m_stTcpInfo		= frmOption.TcpInfo;
 				this.m_stUdpInfo		= frmOption.UdpInfo;
 			}
+			frmOption.Dispose();
 		}
 	}
 }

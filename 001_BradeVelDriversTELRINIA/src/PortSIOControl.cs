@@ -1289,6 +1289,7 @@ namespace BradeVel.Drivers.TELRINIA
 			{
 				this.m_iStrLang			= frmOption.LanguageSetting;
 			}
+			frmOption.Dispose();
 		}
 
 
@@ -1306,6 +1307,7 @@ namespace BradeVel.Drivers.TELRINIA
 			{
 				this.textMachineAddr.Text	= frm.strAddress;
 			}
+			frm.Dispose();
 		}
 
 		//------------------------------------------------------------------
@@ -1339,6 +1341,7 @@ namespace BradeVel.Drivers.TELRINIA
 					this.m_usSpecialControl	|= usSpecialControl;
 				}
 			}
+			frm.Dispose();
 		}
 	}
 }
