@@ -1750,12 +1750,12 @@ namespace BradeVel.Drivers.BRAVOLIN
             // 16 bit applications.
             for (int i = 0; i < stDataType.m_stSubItems.Length; i++)
             {
-                // The first pass places only word-aligned members: nested structures, and any
-                // member whose base type is two words long. Each gets its own word offset. An
-                // odd-sized structure is rounded up to the next even word, so the following member
-                // starts on a 32-bit border.
-                if (((m_stDataTypeList[(ushort)stDataType.m_stSubItems[i].m_usDataType].m_usArraySize == 0) &&
-                     (m_stDataTypeList[(ushort)stDataType.m_stSubItems[i].m_usDataType].m_sSubItemsInfo != 0) ||
+                // The first pass places only word-aligned members: nested structures and arrays of
+                // them, and any member whose base type is two words long. Each gets its own word
+                // offset. An odd-sized structure is rounded up to the next even word, so the
+                // following member starts on a 32-bit border.
+                if (((m_stDataTypeList[(ushort)GetBaseDataType(stDataType.m_stSubItems[i].m_usDataType)].m_usArraySize == 0) &&
+                     (m_stDataTypeList[(ushort)GetBaseDataType(stDataType.m_stSubItems[i].m_usDataType)].m_sSubItemsInfo != 0) ||
                      m_stDataTypeList[(ushort)GetBaseDataType(stDataType.m_stSubItems[i].m_usDataType)].m_usDataTypeSize == 2))
                 {
                     stDataType.m_stSubItems[i].m_usWordOffset = (ushort)WordCount;
@@ -1789,10 +1789,10 @@ namespace BradeVel.Drivers.BRAVOLIN
                         stDataType.m_stSubItems[i].m_usWordOffset = (ushort)WordCount;
                         stDataType.m_stSubItems[i].m_usBitOffset = 0;
 
-                        int iArraySize = (int)(m_stDataTypeList[(ushort)stDataType.m_stSubItems[i].m_usDataType].m_usArraySize);
-                        // An array of BOOL uses one word per 16 bits. For example, 20 elements
-                        // give ((20-1) & 0xFFF0) >> 4 = 1, plus 1, so 2 words.
-                        WordCount += (UInt16)(((iArraySize - 1) & 0xFFF0) >> 4) + 1;
+                        // An array of BOOL takes its type size, one word per 16 bits of all its
+                        // elements. For example, 20 elements give 2 words, and 3 elements of a
+                        // 10-bit array give 30 bits, so 2 words as well.
+                        WordCount += m_stDataTypeList[(ushort)stDataType.m_stSubItems[i].m_usDataType].m_usDataTypeSize;
                     }
                     else if ((m_stDataTypeList[(ushort)GetBaseDataType(stDataType.m_stSubItems[i].m_usDataType)].m_usDataTypeSize == 1))
                     {
@@ -2055,10 +2055,10 @@ namespace BradeVel.Drivers.BRAVOLIN
                 return false;
             }
 
-            // Array data types need no further check.
+            // An array is checked through its element type.
             if (m_stDataTypeList[iIndex].m_usArraySize != 0)
             {
-                return true;
+                return IsValidSubElementDataType(strStructureName, m_stDataTypeList[m_stDataTypeList[iIndex].m_usArrayType].m_strName);
             }
 
             // Check Structures is not allowed to include loopbacks.

@@ -555,7 +555,7 @@ namespace BradeVel.Drivers.Tests
 		}
 
 		[Fact]
-		public void DeletingATypeRenumbersTheElementTypeOfLaterArrays()
+		public void TypesAreLaidOutRefusedWhenHoldingThemselvesAndRenumberedOnDelete()
 		{
 			using (TestHost t = new TestHost("BRAVOLIN"))
 			{
@@ -569,8 +569,19 @@ namespace BradeVel.Drivers.Tests
 				bool bModified;
 				int iIndex;
 				var.AddDataType(false, new[] { "T1", "A", "INT" }, out bModified, out iIndex);
-				var.AddDataType(false, new[] { "T3", "A", "DINT" }, out bModified, out iIndex);
+				var.AddDataType(false, new[] { "T3", "A", "DINT", "B", "INT" }, out bModified, out iIndex);
 				var.AddDataType(true, new[] { "A2", "0", "3", "T3" }, out bModified, out iIndex);
+				// an array of 4-word structures, an array of BOOL arrays (20 bits), an INT: words 0, 16, 18 of 20
+				var.AddDataType(true, new[] { "Bits", "0", "9", "BOOL" }, out bModified, out iIndex);
+				var.AddDataType(true, new[] { "AB", "0", "1", "Bits" }, out bModified, out iIndex);
+				var.AddDataType(false, new[] { "Rec", "P", "A2", "Q", "AB", "R", "INT" }, out bModified, out iIndex);
+				VARDataType rec = var.m_stDataTypeList[iIndex];
+				Assert.Equal(new[] { 0, 16, 18, 20 }, rec.m_stSubItems.Select(s => (int)s.m_usWordOffset).Concat(new[] { (int)rec.m_usDataTypeSize }));
+				// T3 may not take a member that holds T3 through arrays
+				var.AddDataType(true, new[] { "AR", "0", "1", "Rec" }, out bModified, out iIndex);
+				string strError;
+				Assert.False(var.EditStructDataType(new[] { "T3", "A", "DINT", "C", "AR" }, 14, out bModified, false, out strError));
+				Assert.Equal(Msg("VAR_MSG_STRUCTURE_RECURSION"), strError);
 				Assert.True(var.DeleteDataType(13));
 				Assert.Equal("T3", var.m_stDataTypeList[var.m_stDataTypeList[14].m_usArrayType].m_strName);
 			}
