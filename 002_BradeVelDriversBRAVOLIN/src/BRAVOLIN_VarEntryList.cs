@@ -847,34 +847,32 @@ namespace BradeVel.Drivers.BRAVOLIN
 			AddVarNameTable(stVAREntryIn, m_VAREntryCount - 1);
 
 			// Since a variable is added, set the FileChanged to True.
-			SetFileChanged(true);
+			SetFileChanged();
 		}
 
 		/// <summary>
 		/// Add a new Variable Entry to Imported Variable List.
 		/// </summary>
-		private void AddImpVAREntry(VAREntry stVAREntryIn)
+		private bool AddImpVAREntry(VAREntry stVAREntryIn)
 		{
 			// This needs the array prepared by ImportCSVFile; empty names are ignored.
 			if ((m_ImpVAREntryList == null) || (m_ImpVAREntryList.Length == 0) || (stVAREntryIn.m_strVarName.Length == 0))
 			{
-				return ;
+				return false;
 			}
 
-			// check for the max allowed count
+			// check for the max allowed count: the row fails and goes to the import's log
 			if (m_XMLSettings.m_MaxVARCount < m_ImpVAREntryCount+1)
 			{
 				// 変数の数は%dを超えたため、これ以上追加出来ません。
-				MessageBox.Show(this,
-					m_rmString.GetString( "VAR_MSG_VAR_COUNT_OVER" ),			// "変数の数は%dを超えたため、これ以上追加出来ません。"
-					m_rmString.GetString( "VAR_TITLE_ADD_VAR_ERROR" ),			// "変数の追加(エラー)"
-					MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-				return ;
+				m_FailedVariablesLog.Add(stVAREntryIn.m_strVarName + ":" + m_rmString.GetString( "VAR_MSG_VAR_COUNT_OVER" ));
+				m_ImportFailCount ++;
+				return false;
 			}
 
 			if (m_ImpVAREntryList.Length <= m_ImpVAREntryCount)		// not happen
 			{
-				return;
+				return false;
 			}
 
 			// 空き配列をもとめる
@@ -888,6 +886,7 @@ namespace BradeVel.Drivers.BRAVOLIN
 
 			// Since a variable is added, set the FileChanged to True.
 			SetFileChanged(true);
+			return true;
 		}
 
 		/// <summary>
@@ -1957,6 +1956,7 @@ namespace BradeVel.Drivers.BRAVOLIN
 				// バックアップから戻す
 				//
 				VarWorksheet[] prevWS = (VarWorksheet[])m_VARFile.m_stWorkSheetList.Clone();
+				int iPrevFileChanged = m_iFileChanged;
 
 				int iImportedVarCount = 0;
 				rsltImport = ImportCSVFile(ImportFileDialog.FileName, ref impDlg, ref iImportedVarCount);
@@ -1970,9 +1970,10 @@ namespace BradeVel.Drivers.BRAVOLIN
 					// AddWorkSheet puts sheets named in the CSV straight into m_VARFile, not into
 					// the copies, so they are undone here from the backup. The count comes from
 					// the backup length, and the name table and combo box are rebuilt from the
-					// restored list.
+					// restored list. The change flag goes back with the data.
 					m_VARFile.m_stWorkSheetList = prevWS;
 					m_VARFile.m_WorkSheetCount = prevWS.Length;
+					m_iFileChanged = iPrevFileChanged;
 
 					SyncVarNameTable();
 					LoadWorkSheetList();
@@ -2659,8 +2660,8 @@ namespace BradeVel.Drivers.BRAVOLIN
 			else
 			{
 				// New names are appended after the existing entries; AddImpVAREntry updates the
-				// count and the name table.
-				AddImpVAREntry(newVar);
+				// count and the name table, or fails the row once the count is at its limit.
+				return AddImpVAREntry(newVar);
 			}
 
 			return true;
@@ -2670,7 +2671,8 @@ namespace BradeVel.Drivers.BRAVOLIN
 		{
 			string strAddress = strInAddress;
 
-			if (strInAddress.Length == 0)
+			// '%', the area letter and the size letter come first
+			if (strInAddress.Length < 3)
 			{
 				return null;
 			}
@@ -3015,7 +3017,7 @@ namespace BradeVel.Drivers.BRAVOLIN
 							//
 							// if "STRUCT" : val { : val}005 END_STRUCT ;
 							//
-							if ((iPos = strLine.IndexOf("STRUCT", 0, 6)) != -1)
+							if ((iPos = strLine.IndexOf("STRUCT", 0, Math.Min(6, strLine.Length))) != -1)
 							{
 								// STRUCT and ARRAY are searched only in the first 6 and 5
 								// characters, so the keyword must open the value. Members are then
@@ -3118,7 +3120,7 @@ namespace BradeVel.Drivers.BRAVOLIN
 							//
 							// if "ARRAY" $d .. $d "OF" val
 							//
-							else if ((iPos = strLine.IndexOf("ARRAY", 0, 5)) != -1)
+							else if ((iPos = strLine.IndexOf("ARRAY", 0, Math.Min(5, strLine.Length))) != -1)
 							{
 								bool bReadError = false;
 								// "A : ARRAY [0..9] OF INT;" yields start "0", end "9" and element
@@ -3514,8 +3516,8 @@ namespace BradeVel.Drivers.BRAVOLIN
 				return null;
 			}
 
-			// Check if the end mark is found.
-			if (curLine.IndexOf(endMark) != curLine.Length - 1)
+			// Check if the end mark is found. A line left empty by its comments has none.
+			if (curLine.Length == 0 || curLine.IndexOf(endMark) != curLine.Length - 1)
 			{
 				string nextLine;
 				// If no more lines to read, then break.
@@ -3530,7 +3532,7 @@ namespace BradeVel.Drivers.BRAVOLIN
 					curLine = curLine + nextLine;
 					
 					// 末尾が ';'だったら終了
-					if (curLine.LastIndexOf(endMark) == curLine.Length - 1)
+					if (curLine.Length > 0 && curLine.LastIndexOf(endMark) == curLine.Length - 1)
 					{
 						return curLine;
 					}

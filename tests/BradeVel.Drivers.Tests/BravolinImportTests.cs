@@ -34,25 +34,31 @@ namespace BradeVel.Drivers.Tests
 		}
 
 		[Fact]
-		public void CsvImportCountsRowsWithUnknownTypeOrBadAddressAsFailedAndSavesTheLog()
+		public void CsvImportCountsRowsWithUnknownTypeBadAddressOrOverTheLimitAsFailedAndSavesTheLog()
 		{
 			using (TestHost t = new TestHost("BRAVOLIN"))
 			using (ImportFiles files = new ImportFiles())
 			{
 				string csv = files.Write("vars.csv", CSV_HEADER, "Good,POE\\Res1\\Main.VB,INT,%MD10,,VAR",
-					"Odd,POE\\Res1\\Main.VB,FOO,%MW1.2,,VAR", "Far,POE\\Res1\\Main.VB,INT,%MW5.3,,VAR");
+					"Odd,POE\\Res1\\Main.VB,FOO,%MW1.2,,VAR", "Far,POE\\Res1\\Main.VB,INT,%MW5.3,,VAR",
+					"Over,POE\\Res1\\Main.VB,INT,%MW1.20,,VAR", "More,POE\\Res1\\Main.VB,INT,%MW1.21,,VAR");
 				string log = files.Path("fail.log");
 				InNewVarFile(t, delegate(Form editor)
 				{
+					// a limit of one variable, as a BRAVOLIN.xml beside the driver sets it
+					((BRAVOLIN.BRAVOLIN_XMLFile)typeof(BRAVOLIN.BRAVOLIN_VarEntryList).GetField("m_XMLSettings",
+						System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(editor)).m_MaxVARCount = 1;
 					Assert.Equal(new[] { "Import the comments of the CSV file as well?",
-						"1 variables were imported.\n2 variables could not be imported.\n\nSave the list of the failed entries to a log file?",
+						"1 variables were imported.\n4 variables could not be imported.\n\nSave the list of the failed entries to a log file?",
 						"Save the import log" },
 						Import(editor, csv, Answers(DialogResult.No, DialogResult.Yes, log)));
 					Assert.Equal(new[] { "Good" }, Nodes(editor, 0));
 					Assert.Equal(new[] { "%MW1.10", "" }, VarFields(editor, "Good"));
 				});
-				Assert.Equal(new[] { csv, "", "1 variables were imported.", "2 variables could not be imported.", "",
-					"Variables that could not be imported:", "Odd:The data type does not exist.", "Far:The address is wrong." },
+				Assert.Equal(new[] { csv, "", "1 variables were imported.", "4 variables could not be imported.", "",
+					"Variables that could not be imported:", "Odd:The data type does not exist.", "Far:The address is wrong.",
+					"Over:The number of variables has reached its limit; no more can be added.",
+					"More:The number of variables has reached its limit; no more can be added." },
 					System.IO.File.ReadAllLines(log, System.Text.Encoding.GetEncoding(932)));
 			}
 		}
@@ -108,7 +114,7 @@ namespace BradeVel.Drivers.Tests
 			using (TestHost t = new TestHost("BRAVOLIN"))
 			using (ImportFiles files = new ImportFiles())
 			{
-				string iec = files.Write("types.iec", "TYPE", "  Motor : STRUCT  (* モーター *)", "    Speed : INT;", "    Run : BOOL;",
+				string iec = files.Write("types.iec", "TYPE", "  Motor : STRUCT  (* モーター *)", "    Speed : INT;", "    (* 運転 *)", "  ", "    Run : BOOL;",
 					"  END_STRUCT;", "  Motors : ARRAY [1..4] OF Motor;", "END_TYPE");
 				InNewVarFile(t, delegate(Form editor)
 				{

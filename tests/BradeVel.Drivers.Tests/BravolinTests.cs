@@ -364,6 +364,7 @@ namespace BradeVel.Drivers.Tests
 					delegate(Form editor)
 					{
 						Click(editor, "btAdd");
+						Assert.Equal(-1, ((BRAVOLIN_VarEntryList)editor).GetFileChanged());	// more variables, not names only
 						Select(editor, "Level");
 						Click(editor, "btEditVar");
 						Select(editor, "Speed");
