@@ -1003,6 +1003,9 @@ namespace BradeVel.Drivers.BRAVOLIN
 		{
 			// The dot key is shown only for bit addresses, which need a word.bit separator.
 			BtnDot.Visible=false;
+			// A group set again starts from an empty list, with no codes left from the old group.
+			ComboDeviceType.Items.Clear();
+			m_Tbl.Clear();
 
 			switch (strGroup)
 			{

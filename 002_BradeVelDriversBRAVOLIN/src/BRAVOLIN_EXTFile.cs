@@ -291,7 +291,8 @@ namespace BradeVel.Drivers.BRAVOLIN
 			{
 				m_ExtFileInfo[Model].m_Counter = Counter;
 			}
-			m_ExtFileInfo[Model].m_strFileName = FileName;
+			// A null name is kept as the empty name it is written as, so GetEXTModelInfo can read it.
+			m_ExtFileInfo[Model].m_strFileName = (FileName == null) ? "" : FileName;
 
 			ushort wModel				= (ushort)(Model); 
 			// Stored as 16 bits, so a counter of 70000 is written as 4464.
@@ -320,11 +321,11 @@ namespace BradeVel.Drivers.BRAVOLIN
 			{
 				m_ExtFileInfo[Model].m_FileData[i]	= 0;
 			}
-			for (i = 0; i < chF.Length; i++)
+			for (i = 0; i < chF.Length && i < EDIT_EXT_FILE_NAME_MAX; i++)
 			{
 				c	= (ushort)chF[i];
 				// Two bytes per char, so at most 32 chars (EDIT_EXT_FILE_NAME_MAX) fit before the
-				// size field at offset 68.
+				// size field at offset 68; a longer name is cut there.
 				System.BitConverter.GetBytes(c).CopyTo(m_ExtFileInfo[Model].m_FileData, EDIT_EXT_NAME_OFFSET + i * 2);
 			}
 			// 2007/09/11 変更フラグのセット

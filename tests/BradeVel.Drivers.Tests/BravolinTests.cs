@@ -555,6 +555,29 @@ namespace BradeVel.Drivers.Tests
 		}
 
 		[Fact]
+		public void ModelInfoCutsALongNameAtItsFieldAndReadsANullNameAsEmpty()
+		{
+			using (TestHost t = new TestHost("BRAVOLIN"))
+			{
+				BRAVOLIN_EXTFile ext = new BRAVOLIN_EXTFile();
+				ext.LoadEXTFile(t.Host.Api, 32);
+				byte[] data;
+				new BRAVOLIN_VARFile().CreateVARFile(1, "T", 1, out data);
+				ext.SetExtFileData(1, data);
+				uint ulSize = BitConverter.ToUInt32(data, 68);
+				string strLong = new string('N', 36);
+				Assert.True(ext.SetEXTModelInfo(1, strLong, 1));
+				Assert.Equal(ulSize, BitConverter.ToUInt32(data, 68));
+				Assert.True(ext.SetEXTModelInfo(2, strLong, 1));	// an empty slot: the header alone
+				string strName;
+				int iCounter;
+				Assert.True(ext.SetEXTModelInfo(3, null, 1));
+				Assert.True(ext.GetEXTModelInfo(3, out strName, out iCounter));
+				Assert.Equal("", strName);
+			}
+		}
+
+		[Fact]
 		public void DeletingATypeRenumbersTheElementTypeOfLaterArrays()
 		{
 			using (TestHost t = new TestHost("BRAVOLIN"))
