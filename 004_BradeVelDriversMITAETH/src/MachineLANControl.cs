@@ -369,8 +369,8 @@ namespace BradeVel.Drivers.MIT_AETH
                 {
                     // The accepted station numbers are 0–64 plus the single value 255. Anything
                     // else reverts to the last accepted number.
-                    if ( uiTmpVal < 0x00 
-                     || ( 64 < uiTmpVal && uiTmpVal != 0xFF ))
+                    if ( uiTmpVal < PLCNO_SPIN_RANGE_MIN 
+                     || ( PLCNO_SPIN_RANGE_MAX < uiTmpVal && uiTmpVal != PLCNO_SPIN_RANGE_EXCEPT ))
                     {
                         this.udPlcNo.Text = decPlcNoOldVal.ToString();
                         this.udPlcNo.Value = decPlcNoOldVal;
@@ -417,15 +417,15 @@ namespace BradeVel.Drivers.MIT_AETH
             // comparing the two tells the step direction. Stepping up from 64 gives Text "64" and
             // Value 65, which jumps to 255. Stepping down from 255 gives Text "255" and Value 254,
             // which jumps to 64.
-            if ( 64 <= uiTmpVal && uiTmpVal < 255 && uiTmpVal < this.udPlcNo.Value )
+            if ( PLCNO_SPIN_RANGE_MAX <= uiTmpVal && uiTmpVal < PLCNO_SPIN_RANGE_EXCEPT && uiTmpVal < this.udPlcNo.Value )
             {
-                udPlcNo.Value = (int)255;
+                udPlcNo.Value = PLCNO_SPIN_RANGE_EXCEPT;
             }
-            else if ( 64 < uiTmpVal && uiTmpVal <= 255 && uiTmpVal > this.udPlcNo.Value )
+            else if ( PLCNO_SPIN_RANGE_MAX < uiTmpVal && uiTmpVal <= PLCNO_SPIN_RANGE_EXCEPT && uiTmpVal > this.udPlcNo.Value )
             {
                 // Setting Value here raises ValueChanged again. Text is still the old number then,
                 // so the second pass sets the same value and raises no further event.
-                udPlcNo.Value = (int)64;
+                udPlcNo.Value = PLCNO_SPIN_RANGE_MAX;
             }
         }
 
@@ -457,7 +457,7 @@ namespace BradeVel.Drivers.MIT_AETH
             }
 
             // フラグ  
-            bool flag = false;
+            bool bRangeError = false;
 
             Control ctrl = sender as Control;
             try
@@ -467,18 +467,18 @@ namespace BradeVel.Drivers.MIT_AETH
                 {
                     if (val != PLCNO_SPIN_RANGE_EXCEPT)
                     {
-                        flag = true;
+                        bRangeError = true;
                     }
                 }
             }
             catch
             {
                 // Text that does not parse as a number counts as a range error.
-                flag = true;
+                bRangeError = true;
             }
 
             // エラーレンジが入力された場合  
-            if (flag)
+            if (bRangeError)
             {
                 // エラーを表示  
                 try
@@ -504,7 +504,7 @@ namespace BradeVel.Drivers.MIT_AETH
             }
 
             // フラグを返す  
-            return !flag;
+            return !bRangeError;
         }
     }
 }
