@@ -19,23 +19,23 @@ namespace BradeVel.Drivers.MIT_ACPU
         /// </summary>
         public override void ControlInitialize(string strGroup, ushort usModel, string strAddress)
         {
-            ComboBox tbc = (ComboBox)ControlGet("ComboDeviceType");
+            ComboBox cbDeviceType = (ComboBox)ControlGet("ComboDeviceType");
 
             // Both are cleared first so a repeated call for another group does not keep the
             // previous group's entries.
-            tbc.Items.Clear();
+            cbDeviceType.Items.Clear();
             m_Tbl.Clear();
 
             switch (strGroup) {
                 case "guidsystemdevice":
-                    tbc.Items.Add("D");
+                    cbDeviceType.Items.Add("D");
                     m_Tbl[0] = "D";
                     break;
                 case "guibitdevice":
                     {
                         SetSeparator(".");
 
-                        tbc.Items.AddRange(new object[] {
+                        cbDeviceType.Items.AddRange(new object[] {
                                     "X",
                                     "Y",
                                     "M",
@@ -70,7 +70,7 @@ namespace BradeVel.Drivers.MIT_ACPU
                     }
                     break;
                 case "guiworddevice":
-                    tbc.Items.AddRange(new object[] {
+                    cbDeviceType.Items.AddRange(new object[] {
                                     "X",
                                     "Y",
                                     "M",

@@ -18,9 +18,9 @@ namespace BradeVel.Drivers.MIT_ACPU
                 ControlEnable("rdRS422_2", false);        	
          
             { // コンボボックスで使用する文字列の設定
-                ComboBox tbc = (ComboBox)ControlGet("cbSpeed");
-                tbc.Items.Clear();
-                tbc.Items.AddRange(new object[] {
+                ComboBox cbSpeed = (ComboBox)ControlGet("cbSpeed");
+                cbSpeed.Items.Clear();
+                cbSpeed.Items.AddRange(new object[] {
                     "9600",
                     "19200"});
             }
