@@ -53,9 +53,8 @@ namespace BradeVel.Drivers.MIT_ACPU
                 Button bn = (Button)ControlGet("bnDefault");
                 // Pins the button to the bottom-right corner: a 400x300 control and a 75x23 button
                 // give (325,277).
-                Point pos = new Point(Size.Width - bn.Size.Width,
+                bn.Location = new Point(Size.Width - bn.Size.Width,
                                       Size.Height - bn.Size.Height);
-                bn.Location = pos;
             }
 
             // This key must match the one used for the adapter in DoDataExchange.
@@ -94,8 +93,7 @@ namespace BradeVel.Drivers.MIT_ACPU
         #endregion
         public override VccControl NewVccControl()
         {
-            MIT_ACPU_VccControl ctrl = new MIT_ACPU_VccControl();
-            return ctrl;
+            return new MIT_ACPU_VccControl();
         }
     }
 }
