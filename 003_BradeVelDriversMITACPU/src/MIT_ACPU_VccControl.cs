@@ -25,17 +25,17 @@ namespace BradeVel.Drivers.MIT_ACPU
 			InitializeComponent();
 
 			//コメント文字枠位置を変更する
-			Label lbKecommnet = (Label)ControlGet("lbVccComment");
+			Label lbVccComment = (Label)ControlGet("lbVccComment");
 			// The base comment label is hidden and this driver's label takes its place.
-			lbKecommnet.Visible = false;
-			lbComment.Location = lbKecommnet.Location;
+			lbVccComment.Visible = false;
+			lbComment.Location = lbVccComment.Location;
 			
 			//コントロールの移動
 			GroupBox grSet = (GroupBox)ControlGet("gpVccSet");
 			// The group box grows by the height difference: a 60-pixel label replacing a 20-pixel
 			// one adds 40. A shorter label gives a negative value and shrinks the box.
-			int ixSyn = lbComment.Size.Height - lbKecommnet.Size.Height;
-			ChangeSize(new Size(grSet.Size.Width, grSet.Size.Height + ixSyn));
+			int nHeightDiff = lbComment.Size.Height - lbVccComment.Size.Height;
+			ChangeSize(new Size(grSet.Size.Width, grSet.Size.Height + nHeightDiff));
 		}
 
 		/// <summary>
