@@ -64,9 +64,9 @@ namespace BradeVel.BaseClasses.EditDriver
 
 		private ushort Model()
 		{
-			object obj = m_api == null ? null : m_api["dev,model"];
+			object value = m_api == null ? null : m_api["dev,model"];
 			ushort usModel;
-			return obj != null && ushort.TryParse(obj.ToString(), out usModel) ? usModel : (ushort)0;
+			return value != null && ushort.TryParse(value.ToString(), out usModel) ? usModel : (ushort)0;
 		}
 
 		public override uint DoDataExchange(bool bSave)

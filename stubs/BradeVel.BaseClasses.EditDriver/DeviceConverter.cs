@@ -157,8 +157,8 @@ namespace BradeVel.BaseClasses.EditDriver
 			string strNumber = strUpper.Substring(found.Name.Length);
 			uint uBit = 0;
 			int iSep = m_strBitSeparator.Length;
-			int dot = iSep > 0 ? strNumber.IndexOf(m_strBitSeparator) : bBit && !found.IsBit ? strNumber.Length - 1 : -1;
-			bool bHasBit = dot >= 0;
+			int iSplit = iSep > 0 ? strNumber.IndexOf(m_strBitSeparator) : bBit && !found.IsBit ? strNumber.Length - 1 : -1;
+			bool bHasBit = iSplit >= 0;
 			// A word device on the bit page needs its bit; a bit device or the word page takes none.
 			if (bHasBit != (bBit && !found.IsBit))
 			{
@@ -166,11 +166,11 @@ namespace BradeVel.BaseClasses.EditDriver
 			}
 			if (bHasBit)
 			{
-				if (!ParseNumber(strNumber.Substring(dot + iSep), 16, out uBit) || uBit > 15)
+				if (!ParseNumber(strNumber.Substring(iSplit + iSep), 16, out uBit) || uBit > 15)
 				{
 					return ERRDrv.ERROR;
 				}
-				strNumber = strNumber.Substring(0, dot);
+				strNumber = strNumber.Substring(0, iSplit);
 			}
 			uint uAddress;
 			if (!ParseNumber(strNumber, found.Radix, out uAddress) || uAddress > found.Max)

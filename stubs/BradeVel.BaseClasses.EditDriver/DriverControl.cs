@@ -197,8 +197,8 @@ namespace BradeVel.BaseClasses.EditDriver
 		#region データ交換
 		private string GetValue(string strKey)
 		{
-			object obj = m_api == null ? null : m_api[strKey];
-			return obj == null ? null : obj.ToString();
+			object value = m_api == null ? null : m_api[strKey];
+			return value == null ? null : value.ToString();
 		}
 
 		public void DDX_Text(bool bSave, Control ctrl, string strKey)

@@ -66,8 +66,8 @@ namespace BradeVel.BaseClasses.EditDriver
 
 		private static bool HostFlag(IDriverAPIs api, string strKey)
 		{
-			object obj = api == null ? null : api[strKey];
-			return obj == null || obj.ToString() != "0";
+			object value = api == null ? null : api[strKey];
+			return value == null || value.ToString() != "0";
 		}
 	}
 }
