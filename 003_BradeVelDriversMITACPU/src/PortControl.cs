@@ -54,7 +54,7 @@ namespace BradeVel.Drivers.MIT_ACPU
                 // Pins the button to the bottom-right corner: a 400x300 control and a 75x23 button
                 // give (325,277).
                 bn.Location = new Point(Size.Width - bn.Size.Width,
-                                      Size.Height - bn.Size.Height);
+                                        Size.Height - bn.Size.Height);
             }
 
             // This key must match the one used for the adapter in DoDataExchange.
