@@ -30,9 +30,9 @@ namespace BradeVel.Drivers.BRAVOLIN
         {
             // Defaults are set before reading so they hold when the file is absent, malformed or
             // out of range.
-            m_MaxVARCount = VAR_COUNT_MAX;
-            // Default limit in bytes: 0x80000 = 524288, i.e. 512 KiB.
-            m_ulMaxEXTFileSize = 0x80000; // 512KB
+            m_MaxVARCount = VAR_COUNT_DEFAULT;
+            // Default limit in bytes: 512 KiB = 524288.
+            m_ulMaxEXTFileSize = BRAVOLIN_EXTFile.EXT_FILE_SIZE_DEFAULT * 1024; // 512KB
 
             GetMicrexSXVariableSettings();
         }
@@ -58,13 +58,13 @@ namespace BradeVel.Drivers.BRAVOLIN
                 FileStream fileStream;
 
                 fileStream = new FileStream(strPath, FileMode.Open, FileAccess.Read);
-                CMicrexSXVariableSettings microrSXVarSettings;
+                CMicrexSXVariableSettings micrexSXVarSettings;
 
                 try
                 {
                     // A file that is unreadable or does not match the schema is ignored as a
                     // whole, so neither value changes and both defaults stay in force.
-                    microrSXVarSettings = (CMicrexSXVariableSettings)serializer.Deserialize(fileStream);
+                    micrexSXVarSettings = (CMicrexSXVariableSettings)serializer.Deserialize(fileStream);
                 }
                 catch
                 {
@@ -75,18 +75,18 @@ namespace BradeVel.Drivers.BRAVOLIN
 
                 // Each value is checked on its own: one out of range falls back to its default
                 // without affecting the other.
-                if ((microrSXVarSettings.MaxVARCount >= VAR_COUNT_MIN) &&
-                    (microrSXVarSettings.MaxVARCount <= VAR_COUNT_MAX))
+                if ((micrexSXVarSettings.MaxVARCount >= VAR_COUNT_MIN) &&
+                    (micrexSXVarSettings.MaxVARCount <= VAR_COUNT_MAX))
                 {
-                    m_MaxVARCount = microrSXVarSettings.MaxVARCount;
+                    m_MaxVARCount = micrexSXVarSettings.MaxVARCount;
                 }
                 // The file gives this size in KiB while m_ulMaxEXTFileSize holds bytes, so 5..1024
                 // becomes 5120..1048576 bytes; the range check also keeps the multiply from
                 // overflowing.
-                if ((microrSXVarSettings.MaxEXTFileSize >= 5) &&        // 5KiB minimum size
-                    (microrSXVarSettings.MaxEXTFileSize <= 1024))       // 1024KiB (1MB) maximum size
+                if ((micrexSXVarSettings.MaxEXTFileSize >= BRAVOLIN_EXTFile.EXT_FILE_SIZE_MIN) &&        // 5KiB minimum size
+                    (micrexSXVarSettings.MaxEXTFileSize <= BRAVOLIN_EXTFile.EXT_FILE_SIZE_MAX))       // 1024KiB (1MB) maximum size
                 {
-                    m_ulMaxEXTFileSize = microrSXVarSettings.MaxEXTFileSize * 1024;
+                    m_ulMaxEXTFileSize = micrexSXVarSettings.MaxEXTFileSize * 1024;
                 }
             }
         }
