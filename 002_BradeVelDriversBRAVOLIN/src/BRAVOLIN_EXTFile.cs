@@ -55,7 +55,7 @@ namespace BradeVel.Drivers.BRAVOLIN
 			m_rmString		= new System.Resources.ResourceManager(classPath, System.Reflection.Assembly.GetExecutingAssembly()); 
 
 			// 512 KB, or 524,288 bytes, for the whole archive including its 8-byte header.
-			m_ulMaxEXTFileSize	= 512 * 1024;
+			m_ulMaxEXTFileSize	= EXT_FILE_SIZE_DEFAULT * 1024;
 		}
 
 		public const string		EDIT_PROP_EXTFILEMODEL		= "extfile@model";	// General変数名
@@ -171,15 +171,15 @@ namespace BradeVel.Drivers.BRAVOLIN
 		public void DeleteExtFileData(int Model)
 		{
 			ushort wModel				= (ushort)Model;
-			ushort wFileName			= (ushort)0;
-			uint   dwFileSize			= (uint)0;
+			ushort wCounter				= 0;
+			uint   dwFileSize			= 0;
 			// A header-only entry of 72 bytes: the model number, counter 0, an empty name and size
 			// 0, which marks no file data.
 			byte[] buff					= new byte[EDIT_EXT_HEADER_SIZE];
 
 			System.BitConverter.GetBytes(wModel).CopyTo(buff, EDIT_EXT_MODEL_OFFSET);	// ModelNo
-			System.BitConverter.GetBytes(wFileName).CopyTo(buff, EDIT_EXT_COUNTER_OFFSET);	// File Counter
-			for (int i = 4; i < EDIT_EXT_SIZE_OFFSET; i++) {
+			System.BitConverter.GetBytes(wCounter).CopyTo(buff, EDIT_EXT_COUNTER_OFFSET);	// File Counter
+			for (int i = EDIT_EXT_NAME_OFFSET; i < EDIT_EXT_SIZE_OFFSET; i++) {
 				buff[i]	= 0;
 			}
 			System.BitConverter.GetBytes(dwFileSize).CopyTo(buff, EDIT_EXT_SIZE_OFFSET);	// 0はファイルデータなしのみ！
@@ -314,7 +314,7 @@ namespace BradeVel.Drivers.BRAVOLIN
 				chF	= FileName.ToCharArray();
 			}
 			ushort c;
-			int i = 4;
+			int i = EDIT_EXT_NAME_OFFSET;
 			// Clears the whole name area, bytes 4 to 67, so a shorter name leaves no old
 			// characters behind.
 			for (; i < EDIT_EXT_SIZE_OFFSET; i++)
@@ -342,7 +342,7 @@ namespace BradeVel.Drivers.BRAVOLIN
 		public bool	CheckEXTFileSize(int Model, uint NewSize)
 		{
 			// Archive Header size
-			uint ArBlockSize = 8;
+			uint ArBlockSize = EDIT_EXT_ARCHIVE_HEADER_SIZE;
 			// The model's own current data is left out, so NewSize replaces it rather than adding
 			// to it. With others at 100,000 and 200,000 bytes, NewSize may be up to 224,280.
 			for (int i=0; i<=m_ModelNo_Max; i++)
