@@ -95,9 +95,9 @@ namespace BradeVel.Drivers.BRAVOLIN
 			if (m_api == null)
 				return 0xFFFFFFFF;
 			
-			uint n = DoDataExchange(bSave);
+			uint uRet = DoDataExchange(bSave);
 						
-			if (n != 0)
+			if (uRet != 0)
 			{
 				// Feedback is given only on a visible save, so silent loads do not beep.
 				if (bSave && Visible) 
@@ -107,7 +107,7 @@ namespace BradeVel.Drivers.BRAVOLIN
 					MessageBeep(0);
 				}
 			}
-			return n;
+			return uRet;
 		}
 
 		private void InitializeComponent()
@@ -1059,13 +1059,11 @@ namespace BradeVel.Drivers.BRAVOLIN
 				return 0xFFFFFFFF;
 
 			byte[] DeviceItem=null,pDeviceItem=null;
-			object objModel;
 			ushort usModel;
 
 			try 
 			{
-				objModel=m_api["dev,model"];
-				usModel=System.Convert.ToUInt16(objModel);
+				usModel=System.Convert.ToUInt16(m_api["dev,model"]);
 				if (bSave)
 				{
 					// Only the bit group uses the word.bit form, so the dot is inserted only when
@@ -1168,8 +1166,8 @@ namespace BradeVel.Drivers.BRAVOLIN
 							// has no CPU segment.
 							cpuNum=pDeviceItem[7];
 
-							int tmpInt=0;
-							string tmpStr;
+							int iDot=0;
+							string strAfterCPU;
 							if (strBaseAddress != null && strBaseAddress!="") 
 							{
 								ComboDeviceType.Text=strBaseAddress;
@@ -1183,8 +1181,8 @@ namespace BradeVel.Drivers.BRAVOLIN
 									udCPUNo.Maximum=238;
 									if (cpuNum!=0) 
 									{
-										tmpInt=strAddress.IndexOf('.');
-										EditAddress.Text=strAddress.Substring(tmpInt+=1);
+										iDot=strAddress.IndexOf('.');
+										EditAddress.Text=strAddress.Substring(iDot+1);
 									}
 									else 
 									{
@@ -1202,10 +1200,10 @@ namespace BradeVel.Drivers.BRAVOLIN
 									// dot.
 									if (cpuNum!=0) 
 									{
-										tmpInt=strAddress.IndexOf('.');
-										tmpStr=strAddress.Substring(tmpInt+=1);
-										tmpInt=tmpStr.IndexOf('.');
-										EditAddress.Text=tmpStr.Substring(tmpInt+=1);
+										iDot=strAddress.IndexOf('.');
+										strAfterCPU=strAddress.Substring(iDot+1);
+										iDot=strAfterCPU.IndexOf('.');
+										EditAddress.Text=strAfterCPU.Substring(iDot+1);
 									}
 									else 
 									{
@@ -1303,8 +1301,7 @@ namespace BradeVel.Drivers.BRAVOLIN
 			if (m_TblVAREntryIndex.Count == 0)
 				return 0xFFFFFFFF;
 			
-			object objModel=m_api["dev,model"];
-			ushort usModel=System.Convert.ToUInt16(objModel);
+			ushort usModel=System.Convert.ToUInt16(m_api["dev,model"]);
 			string strVariableName;
 
 			if (bSave)
@@ -1352,11 +1349,11 @@ namespace BradeVel.Drivers.BRAVOLIN
 						// m_TblVAREntryIndex. Bytes 4 to 7 form a 32-bit device code, and the low
 						// 5 bits of byte 0 form the bit number.
 						usBaseOfAddress=DeviceItem[2];
-						usBaseOfAddress |= (ushort)((int)DeviceItem[3] << 8);
+						usBaseOfAddress |= (ushort)(DeviceItem[3] << 8);
 						SelectedDeviceCode=DeviceItem[4];
-						SelectedDeviceCode |= (uint)((int)DeviceItem[5] << 8);
-						SelectedDeviceCode |= (uint)((int)DeviceItem[6] << 16);
-						SelectedDeviceCode |= (uint)((int)DeviceItem[7] << 24);
+						SelectedDeviceCode |= (uint)(DeviceItem[5] << 8);
+						SelectedDeviceCode |= (uint)(DeviceItem[6] << 16);
+						SelectedDeviceCode |= (uint)(DeviceItem[7] << 24);
 						ucBitNo=(byte)(DeviceItem[0] & 0x1F);
 
 						VAREntry stVAREntry;
@@ -1428,9 +1425,9 @@ namespace BradeVel.Drivers.BRAVOLIN
 								uint DeviceCode;
 								uint offsetByte;
 								DeviceCode=DeviceItemBool[4];
-								DeviceCode |= (uint)((int)DeviceItemBool[5] << 8);
-								DeviceCode |= (uint)((int)DeviceItemBool[6] << 16);
-								DeviceCode |= (uint)((int)DeviceItemBool[7] << 24);
+								DeviceCode |= (uint)(DeviceItemBool[5] << 8);
+								DeviceCode |= (uint)(DeviceItemBool[6] << 16);
+								DeviceCode |= (uint)(DeviceItemBool[7] << 24);
 
 								// For 32-bit variables the bit address may fall one device code
 								// past the variable's base. Bits 0 to 15 in that upper word are
@@ -1484,8 +1481,8 @@ namespace BradeVel.Drivers.BRAVOLIN
 		{
 			ushort usBaseOfAddress;
 			usBaseOfAddress=DeviceItem[2];
-			usBaseOfAddress |= (ushort)((int)DeviceItem[3] << 8);
-			if ((usBaseOfAddress & 0x8000) == 0x8000)
+			usBaseOfAddress |= (ushort)(DeviceItem[3] << 8);
+			if ((usBaseOfAddress & BRAVOLIN_VARFile.BRAVOLIN_VAR_VARIABLE_MASK) == BRAVOLIN_VARFile.BRAVOLIN_VAR_VARIABLE_MASK)
 				return true;
 			else
 				return false;
@@ -1532,21 +1529,21 @@ namespace BradeVel.Drivers.BRAVOLIN
 				return;
 			}
 
-			BRAVOLIN_VarEntryForSort[] bravolinVarEntryForSortList = new BRAVOLIN_VarEntryForSort[sizeOfEntryForSortList];
-			System.Array.Copy(EntryForSortList,bravolinVarEntryForSortList,sizeOfEntryForSortList);
+			BRAVOLIN_VarEntryForSort[] SortedEntryList = new BRAVOLIN_VarEntryForSort[sizeOfEntryForSortList];
+			System.Array.Copy(EntryForSortList,SortedEntryList,sizeOfEntryForSortList);
 			BRAVOLIN_VarEntryComparer varEntryComparer = new BRAVOLIN_VarEntryComparer();
 			// A trimmed copy is sorted because the working array is sized for all entries, and its
 			// unfilled slots would take part in the sort.
-			System.Array.Sort(bravolinVarEntryForSortList,varEntryComparer);
+			System.Array.Sort(SortedEntryList,varEntryComparer);
 
 			for (iIdx=0; iIdx<sizeOfEntryForSortList; iIdx++) 
 			{
 				TreeNode rootNode;
-				rootNode=tvEntryList.Nodes.Add(bravolinVarEntryForSortList[iIdx].m_strVarName);
-				rootNode.Tag=bravolinVarEntryForSortList[iIdx].m_usDataType;
+				rootNode=tvEntryList.Nodes.Add(SortedEntryList[iIdx].m_strVarName);
+				rootNode.Tag=SortedEntryList[iIdx].m_usDataType;
 
 				VAREntry stVAREntry;
-				stVAREntry=stVAREntryList[bravolinVarEntryForSortList[iIdx].m_iIndex];
+				stVAREntry=stVAREntryList[SortedEntryList[iIdx].m_iIndex];
 				string strComment;
 				strComment=m_VARFile.m_stDataTypeList[stVAREntry.m_usDataType].m_strName;
 				if (stVAREntry.m_strComment!=null &&
@@ -1575,7 +1572,7 @@ namespace BradeVel.Drivers.BRAVOLIN
 							}
 							// In the system group only one-word variables of device type 0x80 or
 							// 0x81 stay selectable. Every other variable is greyed out.
-							if (stVAREntry.m_ucDeviceType != (byte)0x80 && stVAREntry.m_ucDeviceType != (byte)0x81)
+							if (stVAREntry.m_ucDeviceType != 0x80 && stVAREntry.m_ucDeviceType != 0x81)
 							{
 								rootNode.ForeColor = System.Drawing.Color.LightGray;
 							}
@@ -1885,7 +1882,7 @@ namespace BradeVel.Drivers.BRAVOLIN
 		{
 			int iStart=EditAddress.SelectionStart;
 			int iLen=EditAddress.SelectionLength;
-			string strEdit=EditAddress.Text.ToString();
+			string strEdit=EditAddress.Text;
 
 			if (iLen==0 && iStart==0)
 			{
@@ -2028,7 +2025,7 @@ namespace BradeVel.Drivers.BRAVOLIN
 		{
 			int iStart=EditAddress.SelectionStart;
 			int iLen=EditAddress.SelectionLength;
-			string strEdit=EditAddress.Text.ToString();
+			string strEdit=EditAddress.Text;
 
 			// A selection is replaced by the key press, in the same way as typing.
 			if (iLen>0)
