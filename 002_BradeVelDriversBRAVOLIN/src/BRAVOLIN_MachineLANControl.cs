@@ -47,11 +47,11 @@ namespace BradeVel.Drivers.BRAVOLIN
             this.m_TitleTbl[string.Format("[node],{0}", "portno")] = this.LblPortNo.Text;
             this.m_TitleTbl[string.Format("[node],{0}", "VARFile")] = this.gbxVariableData.Text;
             string baseName = string.Format("{0}.String", base.GetType().Namespace);
-            this.m_MyrmString = new System.Resources.ResourceManager(baseName, global::System.Reflection.Assembly.GetExecutingAssembly());
+            this.m_MyrmString = new System.Resources.ResourceManager(baseName, System.Reflection.Assembly.GetExecutingAssembly());
             this.m_XMLSettings = new BRAVOLIN_XMLFile();
             this.m_EXTFile = new BRAVOLIN_EXTFile();
             this.m_EXTFile.m_ulMaxEXTFileSize = this.m_XMLSettings.m_ulMaxEXTFileSize;
-            this.cbVARFile.DropDownWidth = 0x170;
+            this.cbVARFile.DropDownWidth = 368;
         }
 
         /// <summary>
@@ -64,7 +64,7 @@ namespace BradeVel.Drivers.BRAVOLIN
         {
             Model = 0;
             strVARFileName = "VarData";
-            bool fileCountOver = false;
+            bool bSlotFound = false;
             int Counter;
             for (int i = 1; i < 0x20; i++)
             {
@@ -81,7 +81,7 @@ namespace BradeVel.Drivers.BRAVOLIN
                 }
                 // Marks that a slot was found, so the "too many files" message is shown only when
                 // the loop runs out without a free slot.
-                fileCountOver = true;
+                bSlotFound = true;
                 DialogResult result = MessageBox.Show(base.FindForm(), this.m_MyrmString.GetString("VAR_MSG_CREATE_FILE"), this.m_MyrmString.GetString("VAR_TITLE_CREATE_FILE"), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
                 if (result == DialogResult.Yes)
                 {
@@ -100,8 +100,7 @@ namespace BradeVel.Drivers.BRAVOLIN
                         this.m_CurrentCounter--;
                     }
                     this.m_EXTFile.SetEXTModelInfo(this.m_CurrentModel, this.m_CurrentVARFileName, this.m_CurrentCounter);
-                    string tmpFileName = this.m_MyrmString.GetString("VAR_FILENAME");
-                    strVARFileName = string.Format(tmpFileName, i);
+                    strVARFileName = string.Format(this.m_MyrmString.GetString("VAR_FILENAME"), i);
                     this.m_EXTFile.SetEXTModelInfo(i, strVARFileName, Counter + 1);
                     this.LoadVARFileList();
                     this.cbVARFile.Text = strVARFileName;
@@ -124,7 +123,7 @@ namespace BradeVel.Drivers.BRAVOLIN
                 }
                 return false;
             }
-            if (!fileCountOver)
+            if (!bSlotFound)
             {
                 MessageBox.Show(base.FindForm(), this.m_MyrmString.GetString("VAR_MSG_TOO_MANY_FILES"), this.m_MyrmString.GetString("VAR_TITLE_TOO_MANY_FILES"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 this.cbVARFile.SelectedIndex = 0;
@@ -144,28 +143,28 @@ namespace BradeVel.Drivers.BRAVOLIN
         /// </summary>
         private void btVARFileEdit_Click(object sender, EventArgs e)
         {
-            BRAVOLIN_VarEntryList outerFrm = new BRAVOLIN_VarEntryList();
-            if (outerFrm.Initialize(this.m_EXTFile, this.m_XMLSettings, (ushort)this.m_NewModel, this.cbVARFile.Text, this.m_bEnableEdit, base.DriverProperty.IsSupportRenameVariable(base.m_api)))
+            BRAVOLIN_VarEntryList frmVarEntryList = new BRAVOLIN_VarEntryList();
+            if (frmVarEntryList.Initialize(this.m_EXTFile, this.m_XMLSettings, (ushort)this.m_NewModel, this.cbVARFile.Text, this.m_bEnableEdit, base.DriverProperty.IsSupportRenameVariable(base.m_api)))
             {
-                DialogResult bRet = outerFrm.ShowDialog(this);
-                if ((bRet == DialogResult.OK) && outerFrm.IsFileChanged())
+                DialogResult result = frmVarEntryList.ShowDialog(this);
+                if ((result == DialogResult.OK) && frmVarEntryList.IsFileChanged())
                 {
                     // The nonzero change code is kept so that a save can write it to "model" when
                     // the model is unchanged.
-                    this.m_iRefreshVARFile = outerFrm.GetFileChanged();
-                    if (outerFrm.m_strVARFileName != this.cbVARFile.Text)
+                    this.m_iRefreshVARFile = frmVarEntryList.GetFileChanged();
+                    if (frmVarEntryList.m_strVARFileName != this.cbVARFile.Text)
                     {
                         int Counter;
                         string tmpFileName;
                         this.m_EXTFile.GetEXTModelInfo(this.m_NewModel, out tmpFileName, out Counter);
-                        this.m_EXTFile.SetEXTModelInfo(this.m_NewModel, outerFrm.m_strVARFileName, Counter);
+                        this.m_EXTFile.SetEXTModelInfo(this.m_NewModel, frmVarEntryList.m_strVARFileName, Counter);
                         this.LoadVARFileList();
-                        this.cbVARFile.Text = outerFrm.m_strVARFileName;
-                        this.m_CurrentVARFileName = outerFrm.m_strVARFileName;
+                        this.cbVARFile.Text = frmVarEntryList.m_strVARFileName;
+                        this.m_CurrentVARFileName = frmVarEntryList.m_strVARFileName;
                     }
                 }
             }
-            outerFrm.Dispose();
+            frmVarEntryList.Dispose();
         }
 
         /// <summary>
@@ -210,10 +209,10 @@ namespace BradeVel.Drivers.BRAVOLIN
                 byte[] varData;
                 varFile.CreateVARFile((ushort)Model, strVARFileName, 1, out varData);
                 this.m_EXTFile.SetExtFileData(Model, varData);
-                BRAVOLIN_VarEntryList outerFrm = new BRAVOLIN_VarEntryList();
-                if (outerFrm.Initialize(this.m_EXTFile, this.m_XMLSettings, (ushort)Model, strVARFileName, true, base.DriverProperty.IsSupportRenameVariable(base.m_api)))
+                BRAVOLIN_VarEntryList frmVarEntryList = new BRAVOLIN_VarEntryList();
+                if (frmVarEntryList.Initialize(this.m_EXTFile, this.m_XMLSettings, (ushort)Model, strVARFileName, true, base.DriverProperty.IsSupportRenameVariable(base.m_api)))
                 {
-                    DialogResult result = outerFrm.ShowDialog(this);
+                    DialogResult result = frmVarEntryList.ShowDialog(this);
                     if (result == DialogResult.Cancel)
                     {
                         // On cancel the new slot is emptied, and the file, its counter and the
@@ -231,16 +230,16 @@ namespace BradeVel.Drivers.BRAVOLIN
                     }
                     else
                     {
-                        if (outerFrm.m_strVARFileName != strVARFileName)
+                        if (frmVarEntryList.m_strVARFileName != strVARFileName)
                         {
                             int Counter;
                             this.m_EXTFile.GetEXTModelInfo(Model, out strVARFileName, out Counter);
-                            this.m_EXTFile.SetEXTModelInfo(Model, outerFrm.m_strVARFileName, Counter);
+                            this.m_EXTFile.SetEXTModelInfo(Model, frmVarEntryList.m_strVARFileName, Counter);
                             this.LoadVARFileList();
-                            this.cbVARFile.Text = outerFrm.m_strVARFileName;
-                            this.m_CurrentVARFileName = outerFrm.m_strVARFileName;
+                            this.cbVARFile.Text = frmVarEntryList.m_strVARFileName;
+                            this.m_CurrentVARFileName = frmVarEntryList.m_strVARFileName;
                         }
-                        this.m_iRefreshVARFile = outerFrm.GetFileChanged();
+                        this.m_iRefreshVARFile = frmVarEntryList.GetFileChanged();
                     }
                 }
                 else
@@ -249,7 +248,7 @@ namespace BradeVel.Drivers.BRAVOLIN
                     this.cbVARFile.Items.RemoveAt(this.cbVARFile.SelectedIndex);
                     this.m_EXTFile.DeleteExtFileData(Model);
                 }
-                outerFrm.Dispose();
+                frmVarEntryList.Dispose();
             }
         }
 
@@ -279,27 +278,27 @@ namespace BradeVel.Drivers.BRAVOLIN
         {
             if (this.cbVARFile.Text != "")
             {
-                bool newFile = false;
+                bool bInList = false;
                 int n = this.cbVARFile.Items.Count;
                 for (int i = 0; i < n; i++)
                 {
                     if (this.cbVARFile.Text == this.cbVARFile.Items[i].ToString())
                     {
-                        newFile = true;
+                        bInList = true;
                         break;
                     }
                 }
-                if (newFile)
+                if (bInList)
                 {
                     int Model;
                     // Name matching uses the first slot found. With duplicate names, the lower
                     // model wins.
                     for (Model = 1; Model < 0x20; Model++)
                     {
-                        string strTemp;
+                        string strFileName;
                         int Counter;
-                        this.m_EXTFile.GetEXTModelInfo(Model, out strTemp, out Counter);
-                        if (strTemp == this.cbVARFile.Text)
+                        this.m_EXTFile.GetEXTModelInfo(Model, out strFileName, out Counter);
+                        if (strFileName == this.cbVARFile.Text)
                         {
                             this.m_NewModel = Model;
                             break;
@@ -323,8 +322,8 @@ namespace BradeVel.Drivers.BRAVOLIN
             {
                 return true;
             }
-            string tmpMsg = this.m_MyrmString.GetString("VAR_MSG_DELETE_FILE") + VARFileName;
-            DialogResult result = MessageBox.Show(base.FindForm(), tmpMsg, this.m_MyrmString.GetString("VAR_TITLE_DELETE_FILE"), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
+            string strMessage = this.m_MyrmString.GetString("VAR_MSG_DELETE_FILE") + VARFileName;
+            DialogResult result = MessageBox.Show(base.FindForm(), strMessage, this.m_MyrmString.GetString("VAR_TITLE_DELETE_FILE"), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
             if (result == DialogResult.No)
             {
                 return false;
@@ -396,7 +395,7 @@ namespace BradeVel.Drivers.BRAVOLIN
                     }
                     // A name must be 1 to 32 characters long, which matches
                     // EDIT_EXT_FILE_NAME_MAX.
-                    if ((this.cbVARFile.Text.Length == 0) || (this.cbVARFile.Text.Length > 0x20))
+                    if ((this.cbVARFile.Text.Length == 0) || (this.cbVARFile.Text.Length > EDIT_EXT_FILE_NAME_MAX))
                     {
                         MessageBox.Show(base.FindForm(), this.m_MyrmString.GetString("VAR_MSG_FILE_NAME_TOO_LONG"), this.m_MyrmString.GetString("VAR_TITLE_FILE_NAME_ERROR"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         this.cbVARFile.Focus();
@@ -491,8 +490,7 @@ namespace BradeVel.Drivers.BRAVOLIN
             {
                 // "model" is expected to hold an integer string. int.Parse throws on anything
                 // else.
-                string tmp = (string)base.m_api[string.Format("[node],{0}", "model")];
-                this.m_NewModel = int.Parse(tmp);
+                this.m_NewModel = int.Parse((string)base.m_api[string.Format("[node],{0}", "model")]);
                 // EXT data, and with it the model counted as this page's file, is loaded only
                 // once per page instance, so reloads keep unsaved slot changes and a reload
                 // (Default) only chooses a model, as unticking does.
