@@ -360,21 +360,21 @@ namespace BradeVel.Drivers.BRAVOLIN
 			// Configuration may be left empty; resource and worksheet always go through the name
 			// check. The first bad field gets focus and is selected.
 			if ((tbConfiguration.Text != "")&&
-                (!BRAVOLIN_VARFile.IsValidVarName(tbConfiguration.Text, 24)))
+                (!BRAVOLIN_VARFile.IsValidVarName(tbConfiguration.Text, BRAVOLIN_VARFile.VAR_WORKSHEET_NAME_MAX)))
 			{
 				tbConfiguration.Focus();
 				tbConfiguration.SelectAll();
 				return false;
 			}
 
-			if (!BRAVOLIN_VARFile.IsValidVarName(tbResource.Text, 24))
+			if (!BRAVOLIN_VARFile.IsValidVarName(tbResource.Text, BRAVOLIN_VARFile.VAR_WORKSHEET_NAME_MAX))
 			{
 				tbResource.Focus();
 				tbResource.SelectAll();
 				return false;
 			}
 
-			if (!BRAVOLIN_VARFile.IsValidVarName(tbWorksheet.Text, 24))
+			if (!BRAVOLIN_VARFile.IsValidVarName(tbWorksheet.Text, BRAVOLIN_VARFile.VAR_WORKSHEET_NAME_MAX))
 			{
 				tbWorksheet.Focus();
 				tbWorksheet.SelectAll();
