@@ -32,9 +32,9 @@ namespace BradeVel.Drivers.BRAVOLIN
         /// <summary>
 		/// BRAVOLIN_ImportDlg クラスの新しいインスタンスを初期化します。
         /// </summary>
-        /// <param name="onwer">親ウインドウ。</param>
+        /// <param name="owner">親ウインドウ。</param>
 		/// <param name="ft">インポートするファイルの種類。</param>
-		public BRAVOLIN_ImportDlg(System.Windows.Forms.Form onwer, IMPORT_FILE_TYPE ft)
+		public BRAVOLIN_ImportDlg(System.Windows.Forms.Form owner, IMPORT_FILE_TYPE ft)
 		{
 			//
 			// Windows フォーム デザイナ サポートに必要です。
@@ -47,7 +47,7 @@ namespace BradeVel.Drivers.BRAVOLIN
 			string classPath	= String.Format("{0}.String", this.GetType().Namespace );
 			m_rmString			= new System.Resources.ResourceManager(classPath, System.Reflection.Assembly.GetExecutingAssembly()); 
 
-			Owner				= onwer;
+			Owner				= owner;
 			_fileType			= ft;
 
 			switch ( _fileType )
