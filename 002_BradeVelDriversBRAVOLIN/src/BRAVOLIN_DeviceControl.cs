@@ -958,8 +958,8 @@ namespace BradeVel.Drivers.BRAVOLIN
 			{
 				string strAddress;
 
-				string strKey=m_api["dev,model"] as string;
-				ushort usModel=System.Convert.ToUInt16(strKey,10);
+				string strModel=m_api["dev,model"] as string;
+				ushort usModel=System.Convert.ToUInt16(strModel,10);
 				strAddress=m_api["dev,address"] as string;
 				ControlInitialize(value,usModel,strAddress);
 				ControlInitializeVariable(value,usModel,strAddress);
@@ -1423,7 +1423,7 @@ namespace BradeVel.Drivers.BRAVOLIN
 								if (m_api.StringToDeviceItem(usModel,strName,ref DeviceItemBool,false) != ERRDrv.SUCCESS)
 									return 0xFFFFFFFF;
 								uint DeviceCode;
-								uint offsetByte;
+								uint CodeOffset;
 								DeviceCode=DeviceItemBool[4];
 								DeviceCode |= (uint)(DeviceItemBool[5] << 8);
 								DeviceCode |= (uint)(DeviceItemBool[6] << 16);
@@ -1432,8 +1432,8 @@ namespace BradeVel.Drivers.BRAVOLIN
 								// For 32-bit variables the bit address may fall one device code
 								// past the variable's base. Bits 0 to 15 in that upper word are
 								// shown as 16 to 31, so bit 3 one code up is displayed as 19.
-								offsetByte= SelectedDeviceCode-DeviceCode;
-								if (offsetByte==1 && ucBitNo<16)
+								CodeOffset= SelectedDeviceCode-DeviceCode;
+								if (CodeOffset==1 && ucBitNo<16)
 									ucBitNo=(byte)(ucBitNo+16);
 
 								cbVariableBit.SelectedIndex = ucBitNo;
