@@ -2096,43 +2096,43 @@ namespace BradeVel.Drivers.BRAVOLIN
 
 			VARDataType[] stDataTypeList = new VARDataType[this.m_DataTypeCount];
 
-			int i2 = 0;
-			for (int i1=0; i1 < this.m_DataTypeCount; i1++)
+			int iOldIndex = 0;
+			for (int iNewIndex=0; iNewIndex < this.m_DataTypeCount; iNewIndex++)
 			{
 				// The deleted slot is skipped by advancing the source index once it reaches
 				// DataTypeIndex.
-				if (i2 == DataTypeIndex) i2++;
+				if (iOldIndex == DataTypeIndex) iOldIndex++;
 
-				stDataTypeList[i1].m_strName = m_stDataTypeList[i2].m_strName;
-				stDataTypeList[i1].m_sSubItemsInfo = m_stDataTypeList[i2].m_sSubItemsInfo;
-				stDataTypeList[i1].m_usArraySize = m_stDataTypeList[i2].m_usArraySize;
-				stDataTypeList[i1].m_usArrayType = m_stDataTypeList[i2].m_usArrayType;
-				stDataTypeList[i1].m_usDataTypeSize = m_stDataTypeList[i2].m_usDataTypeSize;
+				stDataTypeList[iNewIndex].m_strName = m_stDataTypeList[iOldIndex].m_strName;
+				stDataTypeList[iNewIndex].m_sSubItemsInfo = m_stDataTypeList[iOldIndex].m_sSubItemsInfo;
+				stDataTypeList[iNewIndex].m_usArraySize = m_stDataTypeList[iOldIndex].m_usArraySize;
+				stDataTypeList[iNewIndex].m_usArrayType = m_stDataTypeList[iOldIndex].m_usArrayType;
+				stDataTypeList[iNewIndex].m_usDataTypeSize = m_stDataTypeList[iOldIndex].m_usDataTypeSize;
 
-				if ((m_stDataTypeList[i2].m_usArraySize == 0) && (m_stDataTypeList[i2].m_sSubItemsInfo > 0))
+				if ((m_stDataTypeList[iOldIndex].m_usArraySize == 0) && (m_stDataTypeList[iOldIndex].m_sSubItemsInfo > 0))
 				{
-					stDataTypeList[i1].m_stSubItems = (VARSubItem[])m_stDataTypeList[i2].m_stSubItems.Clone();
+					stDataTypeList[iNewIndex].m_stSubItems = (VARSubItem[])m_stDataTypeList[iOldIndex].m_stSubItems.Clone();
 				}
 
-				this.m_TblDataTypes[stDataTypeList[i1].m_strName] = i1;
+				this.m_TblDataTypes[stDataTypeList[iNewIndex].m_strName] = iNewIndex;
 
-				if (m_stDataTypeList[i2].m_usArraySize == 0)
+				if (m_stDataTypeList[iOldIndex].m_usArraySize == 0)
 				{
-					for (int i3 = 0; i3 < (int)stDataTypeList[i1].m_sSubItemsInfo; i3++)
+					for (int iter = 0; iter < stDataTypeList[iNewIndex].m_sSubItemsInfo; iter++)
 					{
 						// Member references above the deleted index move down by one to follow the
 						// shift, as do the element types of arrays (m_usArrayType) below.
-						if (stDataTypeList[i1].m_stSubItems[i3].m_usDataType > DataTypeIndex)
+						if (stDataTypeList[iNewIndex].m_stSubItems[iter].m_usDataType > DataTypeIndex)
 						{
-							stDataTypeList[i1].m_stSubItems[i3].m_usDataType--;
+							stDataTypeList[iNewIndex].m_stSubItems[iter].m_usDataType--;
 						}
 					}
 				}
-				else if (stDataTypeList[i1].m_usArrayType > DataTypeIndex)
+				else if (stDataTypeList[iNewIndex].m_usArrayType > DataTypeIndex)
 				{
-					stDataTypeList[i1].m_usArrayType--;
+					stDataTypeList[iNewIndex].m_usArrayType--;
 				}
-				i2++;
+				iOldIndex++;
 			}
 
 			// Release memory of the current arrays
