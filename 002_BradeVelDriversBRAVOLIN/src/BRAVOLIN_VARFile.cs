@@ -752,10 +752,10 @@ namespace BradeVel.Drivers.BRAVOLIN
 			byFileData = new byte[ulVarSize];
 
 			//Model number
-			BitConverter.GetBytes((UInt16)usModel).CopyTo(byFileData, VAR_HEADER_MODEL_OFFSET);
+			BitConverter.GetBytes(usModel).CopyTo(byFileData, VAR_HEADER_MODEL_OFFSET);
 
 			//usCounter
-			BitConverter.GetBytes((UInt16)usCounter).CopyTo(byFileData, VAR_HEADER_COUNTER_OFFSET);
+			BitConverter.GetBytes(usCounter).CopyTo(byFileData, VAR_HEADER_COUNTER_OFFSET);
 
 			//Var name            
 			char[] chArrName = strName.ToCharArray();
@@ -766,23 +766,23 @@ namespace BradeVel.Drivers.BRAVOLIN
 			for (int iter=0; iter < chArrName.Length; iter++)
 			{
 				UInt16 usBytes = chArrName[iter];
-				BitConverter.GetBytes((UInt16)usBytes).CopyTo(byFileData, VAR_HEADER_NAME_OFFSET + (iter * 2));
+				BitConverter.GetBytes(usBytes).CopyTo(byFileData, VAR_HEADER_NAME_OFFSET + (iter * 2));
 			}
 
 			//Var Size
-			BitConverter.GetBytes((UInt32)ulVarSize-VAR_HEADER_WORKSHEET_COUNT_OFFSET).CopyTo(byFileData, VAR_HEADER_SIZE_OFFSET);
+			BitConverter.GetBytes(ulVarSize-VAR_HEADER_WORKSHEET_COUNT_OFFSET).CopyTo(byFileData, VAR_HEADER_SIZE_OFFSET);
 
 			//WorkSheet Count
-			BitConverter.GetBytes((UInt16)usWorkSheet).CopyTo(byFileData, VAR_HEADER_WORKSHEET_COUNT_OFFSET);
+			BitConverter.GetBytes(usWorkSheet).CopyTo(byFileData, VAR_HEADER_WORKSHEET_COUNT_OFFSET);
 
 			//DataCount
-			BitConverter.GetBytes((UInt16)usDataType).CopyTo(byFileData, VAR_HEADER_DATA_COUNT_OFFSET);
+			BitConverter.GetBytes(usDataType).CopyTo(byFileData, VAR_HEADER_DATA_COUNT_OFFSET);
 
 			//SubItemCount
-			BitConverter.GetBytes((UInt16)usSubItems).CopyTo(byFileData, VAR_HEADER_SUBITEM_COUNT_OFFSET);
+			BitConverter.GetBytes(usSubItems).CopyTo(byFileData, VAR_HEADER_SUBITEM_COUNT_OFFSET);
             
 			// Entry Count
-			BitConverter.GetBytes((UInt16)usEntries).CopyTo(byFileData, VAR_HEADER_ENTRY_COUNT_OFFSET);
+			BitConverter.GetBytes(usEntries).CopyTo(byFileData, VAR_HEADER_ENTRY_COUNT_OFFSET);
 
 			return true;
         }
@@ -804,7 +804,7 @@ namespace BradeVel.Drivers.BRAVOLIN
             UInt16 usWorkSheet = (UInt16)m_stWorkSheetList.Length;
             UInt16 usDataType = (UInt16)(m_stDataTypeList.Length - m_StandardDataTypesCount);
             UInt16 usSubItems = 0;
-            UInt16 usySubItemsOffset = 0;
+            UInt16 usSubItemsOffset = 0;
                        
             // Count the sub items of the structures
             for (int iter = m_StandardDataTypesCount; iter < m_stDataTypeList.Length; iter++)
@@ -905,19 +905,19 @@ namespace BradeVel.Drivers.BRAVOLIN
             }
 
             //Var Size
-            BitConverter.GetBytes((UInt32)ulVarSize-VAR_HEADER_WORKSHEET_COUNT_OFFSET).CopyTo(arrby, VAR_HEADER_SIZE_OFFSET);
+            BitConverter.GetBytes(ulVarSize-VAR_HEADER_WORKSHEET_COUNT_OFFSET).CopyTo(arrby, VAR_HEADER_SIZE_OFFSET);
 
             //WorkSheet Count
-            BitConverter.GetBytes((UInt16)usWorkSheet).CopyTo(arrby, VAR_HEADER_WORKSHEET_COUNT_OFFSET);
+            BitConverter.GetBytes(usWorkSheet).CopyTo(arrby, VAR_HEADER_WORKSHEET_COUNT_OFFSET);
 
             //DataCount
-            BitConverter.GetBytes((UInt16)usDataType).CopyTo(arrby, VAR_HEADER_DATA_COUNT_OFFSET);
+            BitConverter.GetBytes(usDataType).CopyTo(arrby, VAR_HEADER_DATA_COUNT_OFFSET);
 
             //SubItemCount
-            BitConverter.GetBytes((UInt16)usSubItems).CopyTo(arrby, VAR_HEADER_SUBITEM_COUNT_OFFSET);
+            BitConverter.GetBytes(usSubItems).CopyTo(arrby, VAR_HEADER_SUBITEM_COUNT_OFFSET);
             
             // Entry Count
-            BitConverter.GetBytes((UInt16)usEntries).CopyTo(arrby, VAR_HEADER_ENTRY_COUNT_OFFSET);
+            BitConverter.GetBytes(usEntries).CopyTo(arrby, VAR_HEADER_ENTRY_COUNT_OFFSET);
 
             // Store byFileData the WorkSheets information
             // Set offset value of the worksheets list
@@ -963,9 +963,9 @@ namespace BradeVel.Drivers.BRAVOLIN
                 // The sub-item list index is the running total of the members of the structures
                 // before this one. For example, structures with 3 and 2 members get indexes 0 and
                 // 3. Arrays do not advance it.
-                BitConverter.GetBytes((UInt16)usySubItemsOffset).CopyTo(arrby, iDataTypeBase + VAR_DATA_SUB_ITEM_LIST_INDEX_OFFSET);
+                BitConverter.GetBytes(usSubItemsOffset).CopyTo(arrby, iDataTypeBase + VAR_DATA_SUB_ITEM_LIST_INDEX_OFFSET);
                 if (m_stDataTypeList[i].m_usArraySize == 0)
-                    usySubItemsOffset += (UInt16)iThisSubItemsCount;
+                    usSubItemsOffset += (UInt16)iThisSubItemsCount;
 
 
                 // Copy name
@@ -1002,13 +1002,13 @@ namespace BradeVel.Drivers.BRAVOLIN
                     for (int iter = 0; iter < iThisSubItemsCount; iter++)
                     {
                         UInt16 usSubitemDataType = m_stDataTypeList[i].m_stSubItems[iter].m_usDataType;
-                        BitConverter.GetBytes((UInt16)usSubitemDataType).CopyTo(arrby, iSubItemBase + VAR_SUB_ITEM_DATA_TYPE_OFFSET);
+                        BitConverter.GetBytes(usSubitemDataType).CopyTo(arrby, iSubItemBase + VAR_SUB_ITEM_DATA_TYPE_OFFSET);
 
                         UInt16 usWordOffset = m_stDataTypeList[i].m_stSubItems[iter].m_usWordOffset;
-                        BitConverter.GetBytes((UInt16)usWordOffset).CopyTo(arrby, iSubItemBase + VAR_SUB_ITEM_WORD_OFFSET_OFFSET);
+                        BitConverter.GetBytes(usWordOffset).CopyTo(arrby, iSubItemBase + VAR_SUB_ITEM_WORD_OFFSET_OFFSET);
 
                         UInt16 usBitOffset = m_stDataTypeList[i].m_stSubItems[iter].m_usBitOffset;
-                        BitConverter.GetBytes((UInt16)usBitOffset).CopyTo(arrby, iSubItemBase + VAR_SUB_ITEM_BIT_OFFSET_OFFSET);
+                        BitConverter.GetBytes(usBitOffset).CopyTo(arrby, iSubItemBase + VAR_SUB_ITEM_BIT_OFFSET_OFFSET);
 
                         // Get Name
                         charsName = m_stDataTypeList[i].m_stSubItems[iter].m_strName.ToCharArray();
@@ -1040,7 +1040,7 @@ namespace BradeVel.Drivers.BRAVOLIN
                 BitConverter.GetBytes(VAREntryList[iter].m_ulAddress).CopyTo(arrby, iSubItemBase + VAR_ENTRY_ADDRESS_OFFSET);
 
                 // Set variable name offset
-                BitConverter.GetBytes((UInt32)ulVarNameOffset).CopyTo(arrby, iSubItemBase + VAR_ENTRY_VAR_POINTER_OFFSET);
+                BitConverter.GetBytes(ulVarNameOffset).CopyTo(arrby, iSubItemBase + VAR_ENTRY_VAR_POINTER_OFFSET);
 
                 // Set variable name length
                 BitConverter.GetBytes(usEntryLengths[iter]).CopyTo(arrby, iSubItemBase + VAR_ENTRY_VAR_LENGTH_OFFSET);
@@ -1058,7 +1058,7 @@ namespace BradeVel.Drivers.BRAVOLIN
                 BitConverter.GetBytes(VAREntryList[iter].m_usWorkSheet).CopyTo(arrby, iSubItemBase + VAR_ENTRY_WORKSHEET_ID_OFFSET);
 
                 // Set Comment offset
-                BitConverter.GetBytes((UInt32)ulVarNameOffset).CopyTo(arrby, iSubItemBase + VAR_ENTRY_COMMENT_POINTER_OFFSET);
+                BitConverter.GetBytes(ulVarNameOffset).CopyTo(arrby, iSubItemBase + VAR_ENTRY_COMMENT_POINTER_OFFSET);
 
                 // Set Comment length
                 BitConverter.GetBytes(usCommentLength[iter]).CopyTo(arrby, iSubItemBase + VAR_ENTRY_COMMENT_LENGTH_OFFSET);
@@ -1094,9 +1094,7 @@ namespace BradeVel.Drivers.BRAVOLIN
         private UInt16 MakeDeviceCode(int EntryID)
         {
             // The entry index is combined with the 0x8000 variable tag.
-            UInt16 deviceCode = (UInt16)(EntryID | BRAVOLIN_VAR_VARIABLE_MASK);
-
-            return deviceCode;
+            return (UInt16)(EntryID | BRAVOLIN_VAR_VARIABLE_MASK);
         }
 
         public bool AddDataType(bool bArray, string[] strDataType, out bool bDataTypeModified, out int NewDataTypeIndex)
@@ -1231,7 +1229,7 @@ namespace BradeVel.Drivers.BRAVOLIN
             destData.m_usArrayType = (ushort)((int)m_TblDataTypes[srcDataType[3]]);
 
             // Calculate array datatype size
-            decimal decSize = this.CalcArrayDataTypeSize((int)(destData.m_usArraySize), srcDataType[3]);
+            decimal decSize = this.CalcArrayDataTypeSize(destData.m_usArraySize, srcDataType[3]);
             // The size must be between 1 and 65534 words. An array of a zero-size type, or one too
             // large, is rejected.
             if (!ValidateDataTypeSize(decSize, bShowErrors, out strError))
@@ -1754,18 +1752,18 @@ namespace BradeVel.Drivers.BRAVOLIN
                 // them, and any member whose base type is two words long. Each gets its own word
                 // offset. An odd-sized structure is rounded up to the next even word, so the
                 // following member starts on a 32-bit border.
-                if (((m_stDataTypeList[(ushort)GetBaseDataType(stDataType.m_stSubItems[i].m_usDataType)].m_usArraySize == 0) &&
-                     (m_stDataTypeList[(ushort)GetBaseDataType(stDataType.m_stSubItems[i].m_usDataType)].m_sSubItemsInfo != 0) ||
-                     m_stDataTypeList[(ushort)GetBaseDataType(stDataType.m_stSubItems[i].m_usDataType)].m_usDataTypeSize == 2))
+                if (((m_stDataTypeList[GetBaseDataType(stDataType.m_stSubItems[i].m_usDataType)].m_usArraySize == 0) &&
+                     (m_stDataTypeList[GetBaseDataType(stDataType.m_stSubItems[i].m_usDataType)].m_sSubItemsInfo != 0) ||
+                     m_stDataTypeList[GetBaseDataType(stDataType.m_stSubItems[i].m_usDataType)].m_usDataTypeSize == 2))
                 {
                     stDataType.m_stSubItems[i].m_usWordOffset = (ushort)WordCount;
 
                     stDataType.m_stSubItems[i].m_usBitOffset = 0;
 
-                    WordCount += m_stDataTypeList[(ushort)stDataType.m_stSubItems[i].m_usDataType].m_usDataTypeSize;
+                    WordCount += m_stDataTypeList[stDataType.m_stSubItems[i].m_usDataType].m_usDataTypeSize;
 
                     //rounding to the 16-bit border.
-                    if ((m_stDataTypeList[(ushort)stDataType.m_stSubItems[i].m_usDataType].m_usDataTypeSize & 0x0001) == 1)
+                    if ((m_stDataTypeList[stDataType.m_stSubItems[i].m_usDataType].m_usDataTypeSize & 0x0001) == 1)
                     {
                         WordCount++;
                     }
@@ -1778,12 +1776,12 @@ namespace BradeVel.Drivers.BRAVOLIN
                 // The second pass places one-word members and arrays of BOOL after all the
                 // two-word members. Ordering by size this way avoids gaps between two-word
                 // members.
-                if (((m_stDataTypeList[(ushort)stDataType.m_stSubItems[i].m_usDataType].m_usArraySize != 0)
-                     || (m_stDataTypeList[(ushort)stDataType.m_stSubItems[i].m_usDataType].m_sSubItemsInfo <= 0)))
+                if (((m_stDataTypeList[stDataType.m_stSubItems[i].m_usDataType].m_usArraySize != 0)
+                     || (m_stDataTypeList[stDataType.m_stSubItems[i].m_usDataType].m_sSubItemsInfo <= 0)))
                 {
-                    if (((ushort)GetBaseDataType(stDataType.m_stSubItems[i].m_usDataType)) ==
+                    if (GetBaseDataType(stDataType.m_stSubItems[i].m_usDataType) ==
                             (ushort)DRV_BRAVOLIN_VAR_DATA_TYPES.BRAVOLIN_VAR_DATA_TYPE_BOOL &&
-                            (m_stDataTypeList[(ushort)stDataType.m_stSubItems[i].m_usDataType].m_usArraySize != 0))
+                            (m_stDataTypeList[stDataType.m_stSubItems[i].m_usDataType].m_usArraySize != 0))
                     {
                         // Array of Bool
                         stDataType.m_stSubItems[i].m_usWordOffset = (ushort)WordCount;
@@ -1792,21 +1790,21 @@ namespace BradeVel.Drivers.BRAVOLIN
                         // An array of BOOL takes its type size, one word per 16 bits of all its
                         // elements. For example, 20 elements give 2 words, and 3 elements of a
                         // 10-bit array give 30 bits, so 2 words as well.
-                        WordCount += m_stDataTypeList[(ushort)stDataType.m_stSubItems[i].m_usDataType].m_usDataTypeSize;
+                        WordCount += m_stDataTypeList[stDataType.m_stSubItems[i].m_usDataType].m_usDataTypeSize;
                     }
-                    else if ((m_stDataTypeList[(ushort)GetBaseDataType(stDataType.m_stSubItems[i].m_usDataType)].m_usDataTypeSize == 1))
+                    else if ((m_stDataTypeList[GetBaseDataType(stDataType.m_stSubItems[i].m_usDataType)].m_usDataTypeSize == 1))
                     {
                         stDataType.m_stSubItems[i].m_usWordOffset = (ushort)WordCount;
                         stDataType.m_stSubItems[i].m_usBitOffset = 0;
-                        UInt16 usDataTypeSize = m_stDataTypeList[(ushort)stDataType.m_stSubItems[i].m_usDataType].m_usDataTypeSize;
-                        if (m_stDataTypeList[(ushort)stDataType.m_stSubItems[i].m_usDataType].m_usArraySize != 0)
+                        UInt16 usDataTypeSize = m_stDataTypeList[stDataType.m_stSubItems[i].m_usDataType].m_usDataTypeSize;
+                        if (m_stDataTypeList[stDataType.m_stSubItems[i].m_usDataType].m_usArraySize != 0)
                         {
-                            usDataTypeSize *= m_stDataTypeList[(ushort)stDataType.m_stSubItems[i].m_usDataType].m_usArraySize;
+                            usDataTypeSize *= m_stDataTypeList[stDataType.m_stSubItems[i].m_usDataType].m_usArraySize;
                         }
 
                         // Only the element size is added to the running word count. The product
                         // computed in usDataTypeSize above is not used here.
-                        WordCount += m_stDataTypeList[(ushort)stDataType.m_stSubItems[i].m_usDataType].m_usDataTypeSize;
+                        WordCount += m_stDataTypeList[stDataType.m_stSubItems[i].m_usDataType].m_usDataTypeSize;
                     }
                 }
             }
@@ -1816,20 +1814,18 @@ namespace BradeVel.Drivers.BRAVOLIN
             {
                 // The third pass packs single BOOL members bit by bit into shared words, after
                 // every other member. Bit 16 moves on to the next word, and usBits restarts at 0.
-                if ((m_stDataTypeList[(ushort)stDataType.m_stSubItems[i].m_usDataType].m_usArraySize != 0
-                    || m_stDataTypeList[(ushort)stDataType.m_stSubItems[i].m_usDataType].m_sSubItemsInfo <= 0))
+                if ((m_stDataTypeList[stDataType.m_stSubItems[i].m_usDataType].m_usArraySize != 0
+                    || m_stDataTypeList[stDataType.m_stSubItems[i].m_usDataType].m_sSubItemsInfo <= 0))
                 {
-                    if (((ushort)GetBaseDataType(stDataType.m_stSubItems[i].m_usDataType)) ==
+                    if (GetBaseDataType(stDataType.m_stSubItems[i].m_usDataType) ==
                             (ushort)DRV_BRAVOLIN_VAR_DATA_TYPES.BRAVOLIN_VAR_DATA_TYPE_BOOL &&
-                            (m_stDataTypeList[(ushort)stDataType.m_stSubItems[i].m_usDataType].m_usArraySize == 0))
+                            (m_stDataTypeList[stDataType.m_stSubItems[i].m_usDataType].m_usArraySize == 0))
                     {
                         // Bit
                         stDataType.m_stSubItems[i].m_usWordOffset = (ushort)WordCount;
                         stDataType.m_stSubItems[i].m_usBitOffset = usBits;
                                                     
-                        int iSize = 1;
-
-                        usBits += (ushort)iSize;
+                        usBits += 1;
                         WordCount += ((ushort)((usBits & 0xFFF0) >> 4));
                         usBits &= 15;
                     }
@@ -1863,11 +1859,11 @@ namespace BradeVel.Drivers.BRAVOLIN
         public ushort GetBaseDataType(ushort usDataType)
         {
 	        // Resolves arrays down to the base type, i.e. not arrays
-            if (m_stDataTypeList[(int)usDataType].m_usArraySize == 0) 
+            if (m_stDataTypeList[usDataType].m_usArraySize == 0) 
 		        return usDataType;
             // Nested arrays are followed until a non-array type is reached. For example, an array
             // of an array of INT gives INT (1).
-            return GetBaseDataType(m_stDataTypeList[(int)usDataType].m_usArrayType);
+            return GetBaseDataType(m_stDataTypeList[usDataType].m_usArrayType);
         } //End of GetBaseDataType()
 
         /////////////////////////////////////////////////////////////////////////////
