@@ -1043,14 +1043,14 @@ namespace BradeVel.Drivers.BRAVOLIN
 				return;
 			}
 
-			int valInt = (int) m_ImpVarNameTable[strOldKey];
+			int iEntryIndex = (int) m_ImpVarNameTable[strOldKey];
 
 			// Remove the hash key for the old entry.
 			m_ImpVarNameTable.Remove(strOldKey);
 
 			if (!m_ImpVarNameTable.ContainsKey(strNewKey))
 			{
-				m_ImpVarNameTable.Add(strNewKey, valInt);
+				m_ImpVarNameTable.Add(strNewKey, iEntryIndex);
 			}
 		}
 
@@ -1066,7 +1066,7 @@ namespace BradeVel.Drivers.BRAVOLIN
 
 			// The old entry.
 			string strOldKey = CreateHashKey(oldVarEntry);
-			int valInt = (int) m_VarNameTable[strOldKey];
+			int iEntryIndex = (int) m_VarNameTable[strOldKey];
 
 			// Remove the hash key for the old entry.
 			m_VarNameTable.Remove(strOldKey);
@@ -1077,7 +1077,7 @@ namespace BradeVel.Drivers.BRAVOLIN
 			// entry is left out of the table until the next SyncVarNameTable.
 			if(!m_VarNameTable.ContainsKey(strNewKey))
 			{
-				m_VarNameTable.Add(strNewKey, valInt);
+				m_VarNameTable.Add(strNewKey, iEntryIndex);
 			}
 		}
 
@@ -3987,15 +3987,15 @@ namespace BradeVel.Drivers.BRAVOLIN
 			}
 
 			int index = (int)(trSelectedNode.Tag);
-			bool m_SupportEdit;
+			bool bSupportEdit;
 			// A type in use opens read-only, as does every type in read-only mode.
-			m_SupportEdit = !DataTypeUsed((ushort)index);
+			bSupportEdit = !DataTypeUsed((ushort)index);
 
 			if (!m_bEnableEdit)
-				m_SupportEdit = m_bEnableEdit;
+				bSupportEdit = m_bEnableEdit;
 
 			BRAVOLIN_DataType fxDataType = new BRAVOLIN_DataType(BRAVOLIN_VARFile.DATA_TYPE_EDITOR_MODE.MODIFY);
-			fxDataType.Initialize(m_VARFile, m_MyVAREntryList, m_SupportEdit);
+			fxDataType.Initialize(m_VARFile, m_MyVAREntryList, bSupportEdit);
 
 			fxDataType.m_DataTypeIndex = index;
 
@@ -4028,14 +4028,14 @@ namespace BradeVel.Drivers.BRAVOLIN
 				return ;
 
 			int index = (int)(trSelectedNode.Tag);
-			bool m_SupportEdit;
-			m_SupportEdit = !DataTypeUsed((ushort)index);
+			bool bSupportEdit;
+			bSupportEdit = !DataTypeUsed((ushort)index);
 
 			if (!m_bEnableEdit)
-				m_SupportEdit = m_bEnableEdit;
+				bSupportEdit = m_bEnableEdit;
 
 			BRAVOLIN_Array fxArray = new BRAVOLIN_Array(BRAVOLIN_VARFile.DATA_TYPE_EDITOR_MODE.MODIFY);
-			fxArray.Initialize(m_VARFile, m_MyVAREntryList, m_SupportEdit);
+			fxArray.Initialize(m_VARFile, m_MyVAREntryList, bSupportEdit);
 			fxArray.m_DataTypeIndex = index;
 
 			DialogResult rsltDlg = fxArray.ShowDialog(this);
