@@ -1506,7 +1506,7 @@ namespace BradeVel.Drivers.BRAVOLIN
 				// check string Length
 				// check white space
 				if ((tbVarFileName.Text != tbVarFileName.Text.Trim()) ||
-					tbVarFileName.Text.Length == 0 || tbVarFileName.Text.Length > 32)
+					tbVarFileName.Text.Length == 0 || tbVarFileName.Text.Length > BRAVOLIN_VARFile.VAR_FILENAME_MAX)
 				{
 					MessageBox.Show (
 						this.FindForm () ,
@@ -1652,7 +1652,7 @@ namespace BradeVel.Drivers.BRAVOLIN
 			p_varEdit.m_stVAREntry.m_strVarName = "";
 			p_varEdit.m_stVAREntry.m_ulVarNameOffset = 0;
 
-			p_varEdit.m_stVAREntry.m_usDataType = (ushort)(1);
+			p_varEdit.m_stVAREntry.m_usDataType = (ushort)VARDataType.VARDataTypeID.INT;
 			p_varEdit.m_stVAREntry.m_usVarNameLength = 0;
 
 			p_varEdit.m_stVAREntry.m_strComment = "";
@@ -1705,7 +1705,7 @@ namespace BradeVel.Drivers.BRAVOLIN
 		private void btAddDataType_Click()
 		{
 			// check for the max allowed count
-			if(m_VARFile.m_DataTypeCount + 1 > 0xFFFF)
+			if(m_VARFile.m_DataTypeCount + 1 > BRAVOLIN_VARFile.DATA_TYPE_MAX)
 			{
 				// Can't add any more DataType
 				return;
@@ -1745,7 +1745,7 @@ namespace BradeVel.Drivers.BRAVOLIN
 		private void btAddArray_Click()
 		{
 			// check for the max allowed count
-			if(m_VARFile.m_DataTypeCount + 1 > 0xFFFF)
+			if(m_VARFile.m_DataTypeCount + 1 > BRAVOLIN_VARFile.DATA_TYPE_MAX)
 			{
 				return;
 			}
@@ -1779,7 +1779,7 @@ namespace BradeVel.Drivers.BRAVOLIN
 		private void btAddWorkSheet_Click()
 		{
 			// check for the max allowed count
-			if(m_VARFile.m_WorkSheetCount + 1 > 0xFFFF)
+			if(m_VARFile.m_WorkSheetCount + 1 > BRAVOLIN_VARFile.WORKSHEET_COUNT_MAX)
 			{
 				//  Can't add any more WorkSheet
 				return;
@@ -1827,14 +1827,14 @@ namespace BradeVel.Drivers.BRAVOLIN
 			// 文字チェック
 			// 未記入の場合は、空文字を入れる前提
 			if (strConfiguratonName != "" &&
-				BRAVOLIN_VARFile.IsValidVarName(strConfiguratonName, 24) == false)
+				BRAVOLIN_VARFile.IsValidVarName(strConfiguratonName, BRAVOLIN_VARFile.VAR_WORKSHEET_NAME_MAX) == false)
 			{
 				return -1;
 			}
 			// The configuration name may be empty; resource and worksheet names are always
 			// checked.
-			if (BRAVOLIN_VARFile.IsValidVarName(strResourceName, 24) == false ||
-				BRAVOLIN_VARFile.IsValidVarName(strWorkSheetName, 24) == false)
+			if (BRAVOLIN_VARFile.IsValidVarName(strResourceName, BRAVOLIN_VARFile.VAR_WORKSHEET_NAME_MAX) == false ||
+				BRAVOLIN_VARFile.IsValidVarName(strWorkSheetName, BRAVOLIN_VARFile.VAR_WORKSHEET_NAME_MAX) == false)
 			{
 				return -1;
 			}
@@ -1865,7 +1865,7 @@ namespace BradeVel.Drivers.BRAVOLIN
 			}
 
 			// check for the max allowed count
-			if(m_VARFile.m_WorkSheetCount + 1 > 0xFFFF)
+			if(m_VARFile.m_WorkSheetCount + 1 > BRAVOLIN_VARFile.WORKSHEET_COUNT_MAX)
 			{
 				// Can't add any more WorkSheet
 				return -1;
@@ -2568,7 +2568,7 @@ namespace BradeVel.Drivers.BRAVOLIN
 			byte []devEntry;
 			bool bBit = false;
 			// Type ID 0 is taken as a bit type and gets only the single conversion below.
-			if (newVar.m_usDataType == 0)
+			if (newVar.m_usDataType == (ushort)VARDataType.VARDataTypeID.BOOL)
 			{
 				bBit = true;
 			}
