@@ -1146,7 +1146,7 @@ namespace BradeVel.Drivers.BRAVOLIN
 			string infoMessage;
 			TreeNode theNode;
 
-			if (cbListType.SelectedIndex == (int)VARIABLE_LIST &&
+			if (cbListType.SelectedIndex == VARIABLE_LIST &&
 				(theNode = tvEntryList.GetNodeAt(e.X, e.Y)) != null)
 			{
 				// Only variable nodes carry list indexes; child nodes carry -1 and get no tooltip
@@ -1158,7 +1158,7 @@ namespace BradeVel.Drivers.BRAVOLIN
 				}
 				else
 				{
-					infoMessage = m_VARFile.m_stDataTypeList[(int)m_MyVAREntryList[variableIndex].m_usDataType].m_strName;
+					infoMessage = m_VARFile.m_stDataTypeList[m_MyVAREntryList[variableIndex].m_usDataType].m_strName;
 
 					if (m_MyVAREntryList[variableIndex].m_strComment != null && m_MyVAREntryList[variableIndex].m_strComment.Length > 0)
 						infoMessage = infoMessage + "\n" + m_MyVAREntryList[variableIndex].m_strComment;
@@ -2332,7 +2332,7 @@ namespace BradeVel.Drivers.BRAVOLIN
 				// 変数情報部分を解釈
 				// 第0行目はタイトル行なので、インポートしない
 				//
-				for (int i=(1); i<iLinecount; i++)
+				for (int i=1; i<iLinecount; i++)
 				{
 					// check for cancel
 					if(impDlg.Abort)
@@ -3743,18 +3743,18 @@ namespace BradeVel.Drivers.BRAVOLIN
 				node.Tag = (tempList[i].m_iIndex);
 
 				// Arrays and structures get their elements as child nodes.
-				if( this.m_VARFile.m_stDataTypeList[(int)(stVAREntryList[tempList[i].m_iIndex].m_usDataType)].m_usArraySize > 0 )
+				if( this.m_VARFile.m_stDataTypeList[stVAREntryList[tempList[i].m_iIndex].m_usDataType].m_usArraySize > 0 )
 				{
 					AddArrayItemsToNode(
 						node,
-						this.m_VARFile.m_stDataTypeList[(int)(stVAREntryList[tempList[i].m_iIndex].m_usDataType)]
+						this.m_VARFile.m_stDataTypeList[stVAREntryList[tempList[i].m_iIndex].m_usDataType]
 						);
 				}
-				else if( this.m_VARFile.m_stDataTypeList[(int)(stVAREntryList[tempList[i].m_iIndex].m_usDataType)].m_sSubItemsInfo > 0 )
+				else if( this.m_VARFile.m_stDataTypeList[stVAREntryList[tempList[i].m_iIndex].m_usDataType].m_sSubItemsInfo > 0 )
 				{
 					AddSubItemsToNode(
 						node,
-						this.m_VARFile.m_stDataTypeList[(int)(stVAREntryList[tempList[i].m_iIndex].m_usDataType)].m_stSubItems
+						this.m_VARFile.m_stDataTypeList[stVAREntryList[tempList[i].m_iIndex].m_usDataType].m_stSubItems
 						);
 				}
 			}
@@ -3860,15 +3860,15 @@ namespace BradeVel.Drivers.BRAVOLIN
 				// Child nodes carry -1, which the handlers' Tag checks reject.
 				trSubNode.Tag = (-1);
 
-				if((m_VARFile.m_stDataTypeList[(int)(itemRef.m_usDataType)]).m_usArraySize > 0)
+				if((m_VARFile.m_stDataTypeList[itemRef.m_usDataType]).m_usArraySize > 0)
 				{
 					AddArrayItemsToNode
-						(trSubNode, m_VARFile.m_stDataTypeList[(int)(itemRef.m_usDataType)]);
+						(trSubNode, m_VARFile.m_stDataTypeList[itemRef.m_usDataType]);
 				}
-				else if( (m_VARFile.m_stDataTypeList[(int)(itemRef.m_usDataType)]).m_sSubItemsInfo > 0)
+				else if( (m_VARFile.m_stDataTypeList[itemRef.m_usDataType]).m_sSubItemsInfo > 0)
 				{
 					AddSubItemsToNode
-						(trSubNode, m_VARFile.m_stDataTypeList[(int)(itemRef.m_usDataType)].m_stSubItems);
+						(trSubNode, m_VARFile.m_stDataTypeList[itemRef.m_usDataType].m_stSubItems);
 				}
 			}
 		}
@@ -3882,20 +3882,20 @@ namespace BradeVel.Drivers.BRAVOLIN
 				// Labels start at m_sSubItemsInfo: with 1 there and size 3 the nodes read [1],
 				// [2], [3]. Each element gets its own full subtree, so 100 elements of a 5-member
 				// structure add 600 nodes.
-				int localindex = (int) (i + stDataType.m_sSubItemsInfo);
+				int localindex = i + stDataType.m_sSubItemsInfo;
 				string strMsg = "[" + (localindex).ToString() + "]";
 
 				trSubNode = new TreeNode(strMsg);
 				trParentNode.Nodes.Add (trSubNode);
-				trSubNode.Tag = (int) -1;
+				trSubNode.Tag = -1;
 
-				if(m_VARFile.m_stDataTypeList[(int)(stDataType.m_usArrayType)].m_usArraySize > 0)
+				if(m_VARFile.m_stDataTypeList[stDataType.m_usArrayType].m_usArraySize > 0)
 				{
-					AddArrayItemsToNode(trSubNode, m_VARFile.m_stDataTypeList[(int)(stDataType.m_usArrayType)]);
+					AddArrayItemsToNode(trSubNode, m_VARFile.m_stDataTypeList[stDataType.m_usArrayType]);
 				}
-				else if(m_VARFile.m_stDataTypeList[(int)(stDataType.m_usArrayType)].m_sSubItemsInfo > 0)
+				else if(m_VARFile.m_stDataTypeList[stDataType.m_usArrayType].m_sSubItemsInfo > 0)
 				{
-					AddSubItemsToNode(trSubNode, m_VARFile.m_stDataTypeList[(int)(stDataType.m_usArrayType)].m_stSubItems);
+					AddSubItemsToNode(trSubNode, m_VARFile.m_stDataTypeList[stDataType.m_usArrayType].m_stSubItems);
 				}
 			}
 		}
