@@ -9,11 +9,11 @@ namespace BradeVel.Drivers.BRAVOLIN
     {
         public int Compare(object x, object y)
         {
-            BRAVOLIN_VarEntryForSort sort = (BRAVOLIN_VarEntryForSort) x;
-            BRAVOLIN_VarEntryForSort sort2 = (BRAVOLIN_VarEntryForSort) y;
+            BRAVOLIN_VarEntryForSort stEntryX = (BRAVOLIN_VarEntryForSort) x;
+            BRAVOLIN_VarEntryForSort stEntryY = (BRAVOLIN_VarEntryForSort) y;
             // Culture-sensitive, case-insensitive-first comparison; null names sort before any
             // other name.
-            return string.Compare(sort.m_strVarName, sort2.m_strVarName);
+            return string.Compare(stEntryX.m_strVarName, stEntryY.m_strVarName);
         }
     }
 }
