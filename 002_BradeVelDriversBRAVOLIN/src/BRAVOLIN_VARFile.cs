@@ -799,7 +799,7 @@ namespace BradeVel.Drivers.BRAVOLIN
             // The entry count and all section sizes come from the current in-memory lists. The
             // counts are written as 16-bit values, so counts above 65535 wrap around.
             m_VAREntryCount = VAREntryList.Length;
-            byte[] arrby;
+            byte[] byFileData;
             UInt16 usEntries = (UInt16)m_VAREntryCount;
             UInt16 usWorkSheet = (UInt16)m_stWorkSheetList.Length;
             UInt16 usDataType = (UInt16)(m_stDataTypeList.Length - m_StandardDataTypesCount);
@@ -887,37 +887,37 @@ namespace BradeVel.Drivers.BRAVOLIN
             }
 
 			// Create byFileData of the Var file
-            arrby = new byte[ulVarSize];
+            byFileData = new byte[ulVarSize];
 
             // Store byFileData headerInformation
             //Model number
-            BitConverter.GetBytes(m_usModel).CopyTo(arrby, VAR_HEADER_MODEL_OFFSET);
+            BitConverter.GetBytes(m_usModel).CopyTo(byFileData, VAR_HEADER_MODEL_OFFSET);
             
             // m_usCounter
-            BitConverter.GetBytes(m_usCounter).CopyTo(arrby, VAR_HEADER_COUNTER_OFFSET);
+            BitConverter.GetBytes(m_usCounter).CopyTo(byFileData, VAR_HEADER_COUNTER_OFFSET);
 
             //Var name
             int iterat;
             for (iterat = 0; iterat < m_chVARFileName.Length; iterat++)
             {
                 UInt16 usBytes = m_chVARFileName[iterat];
-                BitConverter.GetBytes(usBytes).CopyTo(arrby, VAR_HEADER_NAME_OFFSET + (iterat * 2));
+                BitConverter.GetBytes(usBytes).CopyTo(byFileData, VAR_HEADER_NAME_OFFSET + (iterat * 2));
             }
 
             //Var Size
-            BitConverter.GetBytes(ulVarSize-VAR_HEADER_WORKSHEET_COUNT_OFFSET).CopyTo(arrby, VAR_HEADER_SIZE_OFFSET);
+            BitConverter.GetBytes(ulVarSize-VAR_HEADER_WORKSHEET_COUNT_OFFSET).CopyTo(byFileData, VAR_HEADER_SIZE_OFFSET);
 
             //WorkSheet Count
-            BitConverter.GetBytes(usWorkSheet).CopyTo(arrby, VAR_HEADER_WORKSHEET_COUNT_OFFSET);
+            BitConverter.GetBytes(usWorkSheet).CopyTo(byFileData, VAR_HEADER_WORKSHEET_COUNT_OFFSET);
 
             //DataCount
-            BitConverter.GetBytes(usDataType).CopyTo(arrby, VAR_HEADER_DATA_COUNT_OFFSET);
+            BitConverter.GetBytes(usDataType).CopyTo(byFileData, VAR_HEADER_DATA_COUNT_OFFSET);
 
             //SubItemCount
-            BitConverter.GetBytes(usSubItems).CopyTo(arrby, VAR_HEADER_SUBITEM_COUNT_OFFSET);
+            BitConverter.GetBytes(usSubItems).CopyTo(byFileData, VAR_HEADER_SUBITEM_COUNT_OFFSET);
             
             // Entry Count
-            BitConverter.GetBytes(usEntries).CopyTo(arrby, VAR_HEADER_ENTRY_COUNT_OFFSET);
+            BitConverter.GetBytes(usEntries).CopyTo(byFileData, VAR_HEADER_ENTRY_COUNT_OFFSET);
 
             // Store byFileData the WorkSheets information
             // Set offset value of the worksheets list
@@ -933,21 +933,21 @@ namespace BradeVel.Drivers.BRAVOLIN
                 {
                     // Names are written with no terminator. The zero-filled new array supplies the
                     // null that the loader stops at when a name is shorter than its field.
-                    BitConverter.GetBytes(charsName[iter]).CopyTo(arrby, iWorkSheetBase + VAR_WORKSHEET_CONFIG_OFFSET + (iter * 2));
+                    BitConverter.GetBytes(charsName[iter]).CopyTo(byFileData, iWorkSheetBase + VAR_WORKSHEET_CONFIG_OFFSET + (iter * 2));
                 }
 
                 charsName = m_stWorkSheetList[i].m_strResourceName.ToCharArray();
 
                 for (int iter = 0; iter < charsName.Length; iter++)
                 {
-                    BitConverter.GetBytes(charsName[iter]).CopyTo(arrby, iWorkSheetBase + VAR_WORKSHEET_RESOURCE_OFFSET + (iter * 2));
+                    BitConverter.GetBytes(charsName[iter]).CopyTo(byFileData, iWorkSheetBase + VAR_WORKSHEET_RESOURCE_OFFSET + (iter * 2));
                 }
 
                 charsName = m_stWorkSheetList[i].m_strWorkSheetName.ToCharArray();
 
                 for (int iter = 0; iter < charsName.Length; iter++)
                 {
-                    BitConverter.GetBytes(charsName[iter]).CopyTo(arrby, iWorkSheetBase + (iter * 2));
+                    BitConverter.GetBytes(charsName[iter]).CopyTo(byFileData, iWorkSheetBase + (iter * 2));
                 }
 
                 iWorkSheetBase += VAR_WORKSHEET_SIZE;
@@ -959,11 +959,11 @@ namespace BradeVel.Drivers.BRAVOLIN
             for (int i = m_StandardDataTypesCount; i < m_stDataTypeList.Length; i++)
             {
                 Int16 iThisSubItemsCount = m_stDataTypeList[i].m_sSubItemsInfo;
-                BitConverter.GetBytes((UInt16)iThisSubItemsCount).CopyTo(arrby, iDataTypeBase + VAR_DATA_THIS_SUB_ITEM_COUNT_OFFSET);
+                BitConverter.GetBytes((UInt16)iThisSubItemsCount).CopyTo(byFileData, iDataTypeBase + VAR_DATA_THIS_SUB_ITEM_COUNT_OFFSET);
                 // The sub-item list index is the running total of the members of the structures
                 // before this one. For example, structures with 3 and 2 members get indexes 0 and
                 // 3. Arrays do not advance it.
-                BitConverter.GetBytes(usSubItemsOffset).CopyTo(arrby, iDataTypeBase + VAR_DATA_SUB_ITEM_LIST_INDEX_OFFSET);
+                BitConverter.GetBytes(usSubItemsOffset).CopyTo(byFileData, iDataTypeBase + VAR_DATA_SUB_ITEM_LIST_INDEX_OFFSET);
                 if (m_stDataTypeList[i].m_usArraySize == 0)
                     usSubItemsOffset += (UInt16)iThisSubItemsCount;
 
@@ -973,17 +973,17 @@ namespace BradeVel.Drivers.BRAVOLIN
 
                 for (int iter = 0; iter < charsName.Length; iter++)
                 {
-                    BitConverter.GetBytes(charsName[iter]).CopyTo(arrby, iDataTypeBase + VAR_DATA_TYPE_NAME_OFFSET + (iter * 2));
+                    BitConverter.GetBytes(charsName[iter]).CopyTo(byFileData, iDataTypeBase + VAR_DATA_TYPE_NAME_OFFSET + (iter * 2));
                 }
 
                 UInt16 usArraySize = m_stDataTypeList[i].m_usArraySize;
-                BitConverter.GetBytes(usArraySize).CopyTo(arrby, iDataTypeBase + VAR_DATA_TYPE_ARRAY_SIZE_OFFSET);
+                BitConverter.GetBytes(usArraySize).CopyTo(byFileData, iDataTypeBase + VAR_DATA_TYPE_ARRAY_SIZE_OFFSET);
 
                 UInt16 usArrayType = m_stDataTypeList[i].m_usArrayType;
-                BitConverter.GetBytes(usArrayType).CopyTo(arrby, iDataTypeBase + VAR_DATA_TYPE_ARRAY_TYPE_OFFSET);
+                BitConverter.GetBytes(usArrayType).CopyTo(byFileData, iDataTypeBase + VAR_DATA_TYPE_ARRAY_TYPE_OFFSET);
 
                 UInt16 usDataTypeSize = m_stDataTypeList[i].m_usDataTypeSize;
-                BitConverter.GetBytes(usDataTypeSize).CopyTo(arrby, iDataTypeBase + VAR_DATA_TYPE_SIZE_OFFSET);
+                BitConverter.GetBytes(usDataTypeSize).CopyTo(byFileData, iDataTypeBase + VAR_DATA_TYPE_SIZE_OFFSET);
 
                 iDataTypeBase += VAR_DATA_TYPE_SIZE;
             }
@@ -1002,19 +1002,19 @@ namespace BradeVel.Drivers.BRAVOLIN
                     for (int iter = 0; iter < iThisSubItemsCount; iter++)
                     {
                         UInt16 usSubitemDataType = m_stDataTypeList[i].m_stSubItems[iter].m_usDataType;
-                        BitConverter.GetBytes(usSubitemDataType).CopyTo(arrby, iSubItemBase + VAR_SUB_ITEM_DATA_TYPE_OFFSET);
+                        BitConverter.GetBytes(usSubitemDataType).CopyTo(byFileData, iSubItemBase + VAR_SUB_ITEM_DATA_TYPE_OFFSET);
 
                         UInt16 usWordOffset = m_stDataTypeList[i].m_stSubItems[iter].m_usWordOffset;
-                        BitConverter.GetBytes(usWordOffset).CopyTo(arrby, iSubItemBase + VAR_SUB_ITEM_WORD_OFFSET_OFFSET);
+                        BitConverter.GetBytes(usWordOffset).CopyTo(byFileData, iSubItemBase + VAR_SUB_ITEM_WORD_OFFSET_OFFSET);
 
                         UInt16 usBitOffset = m_stDataTypeList[i].m_stSubItems[iter].m_usBitOffset;
-                        BitConverter.GetBytes(usBitOffset).CopyTo(arrby, iSubItemBase + VAR_SUB_ITEM_BIT_OFFSET_OFFSET);
+                        BitConverter.GetBytes(usBitOffset).CopyTo(byFileData, iSubItemBase + VAR_SUB_ITEM_BIT_OFFSET_OFFSET);
 
                         // Get Name
                         charsName = m_stDataTypeList[i].m_stSubItems[iter].m_strName.ToCharArray();
                         for (int iter2 = 0; iter2 < charsName.Length; iter2++)
                         {
-                            BitConverter.GetBytes(charsName[iter2]).CopyTo(arrby, iSubItemBase + VAR_SUB_ITEM_NAME_OFFSET + (iter2 * 2));
+                            BitConverter.GetBytes(charsName[iter2]).CopyTo(byFileData, iSubItemBase + VAR_SUB_ITEM_NAME_OFFSET + (iter2 * 2));
                         }
 
                         iSubItemBase += VAR_DATA_TYPE_SUB_ITEM_SIZE;
@@ -1031,49 +1031,49 @@ namespace BradeVel.Drivers.BRAVOLIN
             for (int iter = 0; iter < m_VAREntryCount; iter++)
             {     
 				// Set device code
-				BitConverter.GetBytes(MakeDeviceCode(iter)).CopyTo(arrby, iSubItemBase + VAR_ENTRY_DEVICE_CODE_OFFSET);
+				BitConverter.GetBytes(MakeDeviceCode(iter)).CopyTo(byFileData, iSubItemBase + VAR_ENTRY_DEVICE_CODE_OFFSET);
 
                 // Set device type
-                BitConverter.GetBytes(VAREntryList[iter].m_usDataType).CopyTo(arrby, iSubItemBase + VAR_ENTRY_DATA_TYPE_OFFSET);
+                BitConverter.GetBytes(VAREntryList[iter].m_usDataType).CopyTo(byFileData, iSubItemBase + VAR_ENTRY_DATA_TYPE_OFFSET);
 
                 // Set device address
-                BitConverter.GetBytes(VAREntryList[iter].m_ulAddress).CopyTo(arrby, iSubItemBase + VAR_ENTRY_ADDRESS_OFFSET);
+                BitConverter.GetBytes(VAREntryList[iter].m_ulAddress).CopyTo(byFileData, iSubItemBase + VAR_ENTRY_ADDRESS_OFFSET);
 
                 // Set variable name offset
-                BitConverter.GetBytes(ulVarNameOffset).CopyTo(arrby, iSubItemBase + VAR_ENTRY_VAR_POINTER_OFFSET);
+                BitConverter.GetBytes(ulVarNameOffset).CopyTo(byFileData, iSubItemBase + VAR_ENTRY_VAR_POINTER_OFFSET);
 
                 // Set variable name length
-                BitConverter.GetBytes(usEntryLengths[iter]).CopyTo(arrby, iSubItemBase + VAR_ENTRY_VAR_LENGTH_OFFSET);
+                BitConverter.GetBytes(usEntryLengths[iter]).CopyTo(byFileData, iSubItemBase + VAR_ENTRY_VAR_LENGTH_OFFSET);
 
 				// Write variable name 
 				// 2007/09/05: The encoding of the string in the ext file should be Unicode
 				foreach (char ch in VAREntryList[iter].m_strVarName.ToCharArray())
 				{
-					BitConverter.GetBytes(ch).CopyTo(arrby, iVarNameBase);
+					BitConverter.GetBytes(ch).CopyTo(byFileData, iVarNameBase);
 					iVarNameBase += 2;
 					ulVarNameOffset += 2;
 				}
 
                 // Set SheetID
-                BitConverter.GetBytes(VAREntryList[iter].m_usWorkSheet).CopyTo(arrby, iSubItemBase + VAR_ENTRY_WORKSHEET_ID_OFFSET);
+                BitConverter.GetBytes(VAREntryList[iter].m_usWorkSheet).CopyTo(byFileData, iSubItemBase + VAR_ENTRY_WORKSHEET_ID_OFFSET);
 
                 // Set Comment offset
-                BitConverter.GetBytes(ulVarNameOffset).CopyTo(arrby, iSubItemBase + VAR_ENTRY_COMMENT_POINTER_OFFSET);
+                BitConverter.GetBytes(ulVarNameOffset).CopyTo(byFileData, iSubItemBase + VAR_ENTRY_COMMENT_POINTER_OFFSET);
 
                 // Set Comment length
-                BitConverter.GetBytes(usCommentLength[iter]).CopyTo(arrby, iSubItemBase + VAR_ENTRY_COMMENT_LENGTH_OFFSET);
+                BitConverter.GetBytes(usCommentLength[iter]).CopyTo(byFileData, iSubItemBase + VAR_ENTRY_COMMENT_LENGTH_OFFSET);
 
                 // Set Comment
                 foreach (char ch in VAREntryList[iter].m_strComment.ToCharArray())
                 {
-                    BitConverter.GetBytes(ch).CopyTo(arrby, iVarNameBase);
+                    BitConverter.GetBytes(ch).CopyTo(byFileData, iVarNameBase);
                     iVarNameBase += 2;
                     ulVarNameOffset += 2;
                 }
 
                 // Set device type and Bit position
-                arrby[iSubItemBase + VAR_ENTRY_DEVICE_TYPE_OFFSET] = VAREntryList[iter].m_ucDeviceType;
-                arrby[iSubItemBase + VAR_ENTRY_BIT_POS_OFFSET] = VAREntryList[iter].m_ucBitPosition;
+                byFileData[iSubItemBase + VAR_ENTRY_DEVICE_TYPE_OFFSET] = VAREntryList[iter].m_ucDeviceType;
+                byFileData[iSubItemBase + VAR_ENTRY_BIT_POS_OFFSET] = VAREntryList[iter].m_ucBitPosition;
 
                 // iSubItemBase now walks the entry records. Entry i is at the end of the sub-items
                 // plus i * 24.
@@ -1081,7 +1081,7 @@ namespace BradeVel.Drivers.BRAVOLIN
             }
 
             //Write byte data to EXT file
-            m_EXTFile.SetExtFileData(m_usModel, arrby);
+            m_EXTFile.SetExtFileData(m_usModel, byFileData);
 
             return true;
         }
