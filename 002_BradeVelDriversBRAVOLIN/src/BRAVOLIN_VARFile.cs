@@ -573,11 +573,11 @@ namespace BradeVel.Drivers.BRAVOLIN
 				m_TblDataTypes[strName] = i;
 
 				Int16 iThisSubItemsCount = BitConverter.ToInt16(m_VARData, iDataTypeBase + VAR_DATA_THIS_SUB_ITEM_COUNT_OFFSET);
-				UInt16 usDataTypeListIndex = BitConverter.ToUInt16(m_VARData, iDataTypeBase + VAR_DATA_SUB_ITEM_LIST_INDEX_OFFSET);
+				UInt16 usSubItemListIndex = BitConverter.ToUInt16(m_VARData, iDataTypeBase + VAR_DATA_SUB_ITEM_LIST_INDEX_OFFSET);
 			
 				m_stDataTypeList[i].m_strName = strName;
 				m_stDataTypeList[i].m_sSubItemsInfo = iThisSubItemsCount;
-				m_stDataTypeList[i].m_usSubItemListIndex = usDataTypeListIndex;
+				m_stDataTypeList[i].m_usSubItemListIndex = usSubItemListIndex;
 
 				m_stDataTypeList[i].m_usArraySize = BitConverter.ToUInt16(m_VARData, iDataTypeBase + VAR_DATA_TYPE_ARRAY_SIZE_OFFSET);
 				m_stDataTypeList[i].m_usArrayType = BitConverter.ToUInt16(m_VARData, iDataTypeBase + VAR_DATA_TYPE_ARRAY_TYPE_OFFSET);
@@ -1355,8 +1355,8 @@ namespace BradeVel.Drivers.BRAVOLIN
 
             for (int i = 0; i < iSubItemCount; i++ )
             {
-                // Get Index
-                string strTypeIndex = strDataType[i * 2 + 2];
+                // Get type name
+                string strTypeName = strDataType[i * 2 + 2];
                                 
                 // Check name is valid
                 if (!IsValidVarName(strDataType[i * 2 + 1]))
@@ -1386,7 +1386,7 @@ namespace BradeVel.Drivers.BRAVOLIN
                 }
                 
                 // Check data type array
-                if (!m_TblDataTypes.ContainsKey(strTypeIndex))
+                if (!m_TblDataTypes.ContainsKey(strTypeName))
                 {
                     if (bShowErrors)
                     {
@@ -1398,7 +1398,7 @@ namespace BradeVel.Drivers.BRAVOLIN
                 }                
                 
                 // Check the data type is in the loop
-                if (!IsValidSubElementDataType(strDataType[0], strTypeIndex))
+                if (!IsValidSubElementDataType(strDataType[0], strTypeName))
                 {
                     if (bShowErrors)
                     {
@@ -1410,7 +1410,7 @@ namespace BradeVel.Drivers.BRAVOLIN
                 }
                 
                 // Check for the String in the sub item
-                stDataTypeSubItem[i].m_usDataType = (UInt16)((int)m_TblDataTypes[strTypeIndex]);
+                stDataTypeSubItem[i].m_usDataType = (UInt16)((int)m_TblDataTypes[strTypeName]);
                 if (stDataTypeSubItem[i].m_usDataType == (UInt16)DRV_BRAVOLIN_VAR_DATA_TYPES.BRAVOLIN_VAR_DATA_TYPE_STRING)
                 {
                     if (bShowErrors)
@@ -1654,15 +1654,15 @@ namespace BradeVel.Drivers.BRAVOLIN
                 return false;
             }
 
-            VARDataType stNewDataTypeList = m_stDataTypeList[modifyTypeIndex];
+            VARDataType stNewDataType = m_stDataTypeList[modifyTypeIndex];
             string strOldName = m_stDataTypeList[modifyTypeIndex].m_strName;
 
-            if (!CopyArrayData(ref stNewDataTypeList, newDataType, showErrors, out err))
+            if (!CopyArrayData(ref stNewDataType, newDataType, showErrors, out err))
             {
                 return false;
             }
 
-            m_stDataTypeList[modifyTypeIndex] = stNewDataTypeList;
+            m_stDataTypeList[modifyTypeIndex] = stNewDataType;
 
             // The old name is removed before the new one is added, so keeping the same name does
             // not make Hashtable.Add throw a duplicate-key exception.
@@ -1687,14 +1687,14 @@ namespace BradeVel.Drivers.BRAVOLIN
                 return false;
             }
 
-            VARDataType stNewDataTypeList = m_stDataTypeList[dataTypeIndex];
-            if (!CopyStructData(ref stNewDataTypeList, newDataType, showErrors, out err))
+            VARDataType stNewDataType = m_stDataTypeList[dataTypeIndex];
+            if (!CopyStructData(ref stNewDataType, newDataType, showErrors, out err))
             {
                 return false;
             }
 
             string strOldName = m_stDataTypeList[dataTypeIndex].m_strName;
-            m_stDataTypeList[dataTypeIndex] = stNewDataTypeList;
+            m_stDataTypeList[dataTypeIndex] = stNewDataType;
             modified = true;
 
             // The table is updated only after the copy succeeds. A failed edit leaves both the

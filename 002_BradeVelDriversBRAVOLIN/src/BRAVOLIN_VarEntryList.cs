@@ -3468,14 +3468,14 @@ namespace BradeVel.Drivers.BRAVOLIN
 			//
 			// データ型を追加
 			//
-			bool bWasExisting;
+			bool bDataTypeModified;
 			string strErrmsg;
-			int iVARIndex;
+			int iNewDataTypeIndex;
 			bool bResult = m_VARFile.AddDataType(
 				bIsArray,
 				localArray,
-				out bWasExisting,
-				out iVARIndex,
+				out bDataTypeModified,
+				out iNewDataTypeIndex,
 				false,
 				out strErrmsg);
 			if (!bResult)
