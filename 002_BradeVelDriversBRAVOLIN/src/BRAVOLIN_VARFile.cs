@@ -451,8 +451,7 @@ namespace BradeVel.Drivers.BRAVOLIN
 			// Data no longer than the entry-count offset (78 bytes) is rejected as too short to
 			// hold a header. Only the header is checked against the data length; the later
 			// sections are not.
-			var varSize = (UInt64)m_VARData.Length;
-			if (varSize <= VAR_HEADER_ENTRY_COUNT_OFFSET)
+			if (m_VARData.Length <= VAR_HEADER_ENTRY_COUNT_OFFSET)
 			{
 				return false;
 			}
