@@ -451,8 +451,7 @@ namespace BradeVel.Drivers.BRAVOLIN
 			// Data no longer than the entry-count offset (78 bytes) is rejected as too short to
 			// hold a header. Only the header is checked against the data length; the later
 			// sections are not.
-			var varSize = (UInt64)m_VARData.Length;
-			if (varSize <= VAR_HEADER_ENTRY_COUNT_OFFSET)
+			if (m_VARData.Length <= VAR_HEADER_ENTRY_COUNT_OFFSET)
 			{
 				return false;
 			}
@@ -573,11 +572,11 @@ namespace BradeVel.Drivers.BRAVOLIN
 				m_TblDataTypes[strName] = i;
 
 				Int16 iThisSubItemsCount = BitConverter.ToInt16(m_VARData, iDataTypeBase + VAR_DATA_THIS_SUB_ITEM_COUNT_OFFSET);
-				UInt16 usDataTypeListIndex = BitConverter.ToUInt16(m_VARData, iDataTypeBase + VAR_DATA_SUB_ITEM_LIST_INDEX_OFFSET);
+				UInt16 usSubItemListIndex = BitConverter.ToUInt16(m_VARData, iDataTypeBase + VAR_DATA_SUB_ITEM_LIST_INDEX_OFFSET);
 			
 				m_stDataTypeList[i].m_strName = strName;
 				m_stDataTypeList[i].m_sSubItemsInfo = iThisSubItemsCount;
-				m_stDataTypeList[i].m_usSubItemListIndex = usDataTypeListIndex;
+				m_stDataTypeList[i].m_usSubItemListIndex = usSubItemListIndex;
 
 				m_stDataTypeList[i].m_usArraySize = BitConverter.ToUInt16(m_VARData, iDataTypeBase + VAR_DATA_TYPE_ARRAY_SIZE_OFFSET);
 				m_stDataTypeList[i].m_usArrayType = BitConverter.ToUInt16(m_VARData, iDataTypeBase + VAR_DATA_TYPE_ARRAY_TYPE_OFFSET);
@@ -752,10 +751,10 @@ namespace BradeVel.Drivers.BRAVOLIN
 			byFileData = new byte[ulVarSize];
 
 			//Model number
-			BitConverter.GetBytes((UInt16)usModel).CopyTo(byFileData, VAR_HEADER_MODEL_OFFSET);
+			BitConverter.GetBytes(usModel).CopyTo(byFileData, VAR_HEADER_MODEL_OFFSET);
 
 			//usCounter
-			BitConverter.GetBytes((UInt16)usCounter).CopyTo(byFileData, VAR_HEADER_COUNTER_OFFSET);
+			BitConverter.GetBytes(usCounter).CopyTo(byFileData, VAR_HEADER_COUNTER_OFFSET);
 
 			//Var name            
 			char[] chArrName = strName.ToCharArray();
@@ -766,23 +765,23 @@ namespace BradeVel.Drivers.BRAVOLIN
 			for (int iter=0; iter < chArrName.Length; iter++)
 			{
 				UInt16 usBytes = chArrName[iter];
-				BitConverter.GetBytes((UInt16)usBytes).CopyTo(byFileData, VAR_HEADER_NAME_OFFSET + (iter * 2));
+				BitConverter.GetBytes(usBytes).CopyTo(byFileData, VAR_HEADER_NAME_OFFSET + (iter * 2));
 			}
 
 			//Var Size
-			BitConverter.GetBytes((UInt32)ulVarSize-VAR_HEADER_WORKSHEET_COUNT_OFFSET).CopyTo(byFileData, VAR_HEADER_SIZE_OFFSET);
+			BitConverter.GetBytes(ulVarSize-VAR_HEADER_WORKSHEET_COUNT_OFFSET).CopyTo(byFileData, VAR_HEADER_SIZE_OFFSET);
 
 			//WorkSheet Count
-			BitConverter.GetBytes((UInt16)usWorkSheet).CopyTo(byFileData, VAR_HEADER_WORKSHEET_COUNT_OFFSET);
+			BitConverter.GetBytes(usWorkSheet).CopyTo(byFileData, VAR_HEADER_WORKSHEET_COUNT_OFFSET);
 
 			//DataCount
-			BitConverter.GetBytes((UInt16)usDataType).CopyTo(byFileData, VAR_HEADER_DATA_COUNT_OFFSET);
+			BitConverter.GetBytes(usDataType).CopyTo(byFileData, VAR_HEADER_DATA_COUNT_OFFSET);
 
 			//SubItemCount
-			BitConverter.GetBytes((UInt16)usSubItems).CopyTo(byFileData, VAR_HEADER_SUBITEM_COUNT_OFFSET);
+			BitConverter.GetBytes(usSubItems).CopyTo(byFileData, VAR_HEADER_SUBITEM_COUNT_OFFSET);
             
 			// Entry Count
-			BitConverter.GetBytes((UInt16)usEntries).CopyTo(byFileData, VAR_HEADER_ENTRY_COUNT_OFFSET);
+			BitConverter.GetBytes(usEntries).CopyTo(byFileData, VAR_HEADER_ENTRY_COUNT_OFFSET);
 
 			return true;
         }
@@ -799,12 +798,12 @@ namespace BradeVel.Drivers.BRAVOLIN
             // The entry count and all section sizes come from the current in-memory lists. The
             // counts are written as 16-bit values, so counts above 65535 wrap around.
             m_VAREntryCount = VAREntryList.Length;
-            byte[] arrby;
+            byte[] byFileData;
             UInt16 usEntries = (UInt16)m_VAREntryCount;
             UInt16 usWorkSheet = (UInt16)m_stWorkSheetList.Length;
             UInt16 usDataType = (UInt16)(m_stDataTypeList.Length - m_StandardDataTypesCount);
             UInt16 usSubItems = 0;
-            UInt16 usySubItemsOffset = 0;
+            UInt16 usSubItemsOffset = 0;
                        
             // Count the sub items of the structures
             for (int iter = m_StandardDataTypesCount; iter < m_stDataTypeList.Length; iter++)
@@ -887,37 +886,37 @@ namespace BradeVel.Drivers.BRAVOLIN
             }
 
 			// Create byFileData of the Var file
-            arrby = new byte[ulVarSize];
+            byFileData = new byte[ulVarSize];
 
             // Store byFileData headerInformation
             //Model number
-            BitConverter.GetBytes(m_usModel).CopyTo(arrby, VAR_HEADER_MODEL_OFFSET);
+            BitConverter.GetBytes(m_usModel).CopyTo(byFileData, VAR_HEADER_MODEL_OFFSET);
             
             // m_usCounter
-            BitConverter.GetBytes(m_usCounter).CopyTo(arrby, VAR_HEADER_COUNTER_OFFSET);
+            BitConverter.GetBytes(m_usCounter).CopyTo(byFileData, VAR_HEADER_COUNTER_OFFSET);
 
             //Var name
             int iterat;
             for (iterat = 0; iterat < m_chVARFileName.Length; iterat++)
             {
                 UInt16 usBytes = m_chVARFileName[iterat];
-                BitConverter.GetBytes(usBytes).CopyTo(arrby, VAR_HEADER_NAME_OFFSET + (iterat * 2));
+                BitConverter.GetBytes(usBytes).CopyTo(byFileData, VAR_HEADER_NAME_OFFSET + (iterat * 2));
             }
 
             //Var Size
-            BitConverter.GetBytes((UInt32)ulVarSize-VAR_HEADER_WORKSHEET_COUNT_OFFSET).CopyTo(arrby, VAR_HEADER_SIZE_OFFSET);
+            BitConverter.GetBytes(ulVarSize-VAR_HEADER_WORKSHEET_COUNT_OFFSET).CopyTo(byFileData, VAR_HEADER_SIZE_OFFSET);
 
             //WorkSheet Count
-            BitConverter.GetBytes((UInt16)usWorkSheet).CopyTo(arrby, VAR_HEADER_WORKSHEET_COUNT_OFFSET);
+            BitConverter.GetBytes(usWorkSheet).CopyTo(byFileData, VAR_HEADER_WORKSHEET_COUNT_OFFSET);
 
             //DataCount
-            BitConverter.GetBytes((UInt16)usDataType).CopyTo(arrby, VAR_HEADER_DATA_COUNT_OFFSET);
+            BitConverter.GetBytes(usDataType).CopyTo(byFileData, VAR_HEADER_DATA_COUNT_OFFSET);
 
             //SubItemCount
-            BitConverter.GetBytes((UInt16)usSubItems).CopyTo(arrby, VAR_HEADER_SUBITEM_COUNT_OFFSET);
+            BitConverter.GetBytes(usSubItems).CopyTo(byFileData, VAR_HEADER_SUBITEM_COUNT_OFFSET);
             
             // Entry Count
-            BitConverter.GetBytes((UInt16)usEntries).CopyTo(arrby, VAR_HEADER_ENTRY_COUNT_OFFSET);
+            BitConverter.GetBytes(usEntries).CopyTo(byFileData, VAR_HEADER_ENTRY_COUNT_OFFSET);
 
             // Store byFileData the WorkSheets information
             // Set offset value of the worksheets list
@@ -933,21 +932,21 @@ namespace BradeVel.Drivers.BRAVOLIN
                 {
                     // Names are written with no terminator. The zero-filled new array supplies the
                     // null that the loader stops at when a name is shorter than its field.
-                    BitConverter.GetBytes(charsName[iter]).CopyTo(arrby, iWorkSheetBase + VAR_WORKSHEET_CONFIG_OFFSET + (iter * 2));
+                    BitConverter.GetBytes(charsName[iter]).CopyTo(byFileData, iWorkSheetBase + VAR_WORKSHEET_CONFIG_OFFSET + (iter * 2));
                 }
 
                 charsName = m_stWorkSheetList[i].m_strResourceName.ToCharArray();
 
                 for (int iter = 0; iter < charsName.Length; iter++)
                 {
-                    BitConverter.GetBytes(charsName[iter]).CopyTo(arrby, iWorkSheetBase + VAR_WORKSHEET_RESOURCE_OFFSET + (iter * 2));
+                    BitConverter.GetBytes(charsName[iter]).CopyTo(byFileData, iWorkSheetBase + VAR_WORKSHEET_RESOURCE_OFFSET + (iter * 2));
                 }
 
                 charsName = m_stWorkSheetList[i].m_strWorkSheetName.ToCharArray();
 
                 for (int iter = 0; iter < charsName.Length; iter++)
                 {
-                    BitConverter.GetBytes(charsName[iter]).CopyTo(arrby, iWorkSheetBase + (iter * 2));
+                    BitConverter.GetBytes(charsName[iter]).CopyTo(byFileData, iWorkSheetBase + (iter * 2));
                 }
 
                 iWorkSheetBase += VAR_WORKSHEET_SIZE;
@@ -959,13 +958,13 @@ namespace BradeVel.Drivers.BRAVOLIN
             for (int i = m_StandardDataTypesCount; i < m_stDataTypeList.Length; i++)
             {
                 Int16 iThisSubItemsCount = m_stDataTypeList[i].m_sSubItemsInfo;
-                BitConverter.GetBytes((UInt16)iThisSubItemsCount).CopyTo(arrby, iDataTypeBase + VAR_DATA_THIS_SUB_ITEM_COUNT_OFFSET);
+                BitConverter.GetBytes((UInt16)iThisSubItemsCount).CopyTo(byFileData, iDataTypeBase + VAR_DATA_THIS_SUB_ITEM_COUNT_OFFSET);
                 // The sub-item list index is the running total of the members of the structures
                 // before this one. For example, structures with 3 and 2 members get indexes 0 and
                 // 3. Arrays do not advance it.
-                BitConverter.GetBytes((UInt16)usySubItemsOffset).CopyTo(arrby, iDataTypeBase + VAR_DATA_SUB_ITEM_LIST_INDEX_OFFSET);
+                BitConverter.GetBytes(usSubItemsOffset).CopyTo(byFileData, iDataTypeBase + VAR_DATA_SUB_ITEM_LIST_INDEX_OFFSET);
                 if (m_stDataTypeList[i].m_usArraySize == 0)
-                    usySubItemsOffset += (UInt16)iThisSubItemsCount;
+                    usSubItemsOffset += (UInt16)iThisSubItemsCount;
 
 
                 // Copy name
@@ -973,17 +972,17 @@ namespace BradeVel.Drivers.BRAVOLIN
 
                 for (int iter = 0; iter < charsName.Length; iter++)
                 {
-                    BitConverter.GetBytes(charsName[iter]).CopyTo(arrby, iDataTypeBase + VAR_DATA_TYPE_NAME_OFFSET + (iter * 2));
+                    BitConverter.GetBytes(charsName[iter]).CopyTo(byFileData, iDataTypeBase + VAR_DATA_TYPE_NAME_OFFSET + (iter * 2));
                 }
 
                 UInt16 usArraySize = m_stDataTypeList[i].m_usArraySize;
-                BitConverter.GetBytes(usArraySize).CopyTo(arrby, iDataTypeBase + VAR_DATA_TYPE_ARRAY_SIZE_OFFSET);
+                BitConverter.GetBytes(usArraySize).CopyTo(byFileData, iDataTypeBase + VAR_DATA_TYPE_ARRAY_SIZE_OFFSET);
 
                 UInt16 usArrayType = m_stDataTypeList[i].m_usArrayType;
-                BitConverter.GetBytes(usArrayType).CopyTo(arrby, iDataTypeBase + VAR_DATA_TYPE_ARRAY_TYPE_OFFSET);
+                BitConverter.GetBytes(usArrayType).CopyTo(byFileData, iDataTypeBase + VAR_DATA_TYPE_ARRAY_TYPE_OFFSET);
 
                 UInt16 usDataTypeSize = m_stDataTypeList[i].m_usDataTypeSize;
-                BitConverter.GetBytes(usDataTypeSize).CopyTo(arrby, iDataTypeBase + VAR_DATA_TYPE_SIZE_OFFSET);
+                BitConverter.GetBytes(usDataTypeSize).CopyTo(byFileData, iDataTypeBase + VAR_DATA_TYPE_SIZE_OFFSET);
 
                 iDataTypeBase += VAR_DATA_TYPE_SIZE;
             }
@@ -1002,19 +1001,19 @@ namespace BradeVel.Drivers.BRAVOLIN
                     for (int iter = 0; iter < iThisSubItemsCount; iter++)
                     {
                         UInt16 usSubitemDataType = m_stDataTypeList[i].m_stSubItems[iter].m_usDataType;
-                        BitConverter.GetBytes((UInt16)usSubitemDataType).CopyTo(arrby, iSubItemBase + VAR_SUB_ITEM_DATA_TYPE_OFFSET);
+                        BitConverter.GetBytes(usSubitemDataType).CopyTo(byFileData, iSubItemBase + VAR_SUB_ITEM_DATA_TYPE_OFFSET);
 
                         UInt16 usWordOffset = m_stDataTypeList[i].m_stSubItems[iter].m_usWordOffset;
-                        BitConverter.GetBytes((UInt16)usWordOffset).CopyTo(arrby, iSubItemBase + VAR_SUB_ITEM_WORD_OFFSET_OFFSET);
+                        BitConverter.GetBytes(usWordOffset).CopyTo(byFileData, iSubItemBase + VAR_SUB_ITEM_WORD_OFFSET_OFFSET);
 
                         UInt16 usBitOffset = m_stDataTypeList[i].m_stSubItems[iter].m_usBitOffset;
-                        BitConverter.GetBytes((UInt16)usBitOffset).CopyTo(arrby, iSubItemBase + VAR_SUB_ITEM_BIT_OFFSET_OFFSET);
+                        BitConverter.GetBytes(usBitOffset).CopyTo(byFileData, iSubItemBase + VAR_SUB_ITEM_BIT_OFFSET_OFFSET);
 
                         // Get Name
                         charsName = m_stDataTypeList[i].m_stSubItems[iter].m_strName.ToCharArray();
                         for (int iter2 = 0; iter2 < charsName.Length; iter2++)
                         {
-                            BitConverter.GetBytes(charsName[iter2]).CopyTo(arrby, iSubItemBase + VAR_SUB_ITEM_NAME_OFFSET + (iter2 * 2));
+                            BitConverter.GetBytes(charsName[iter2]).CopyTo(byFileData, iSubItemBase + VAR_SUB_ITEM_NAME_OFFSET + (iter2 * 2));
                         }
 
                         iSubItemBase += VAR_DATA_TYPE_SUB_ITEM_SIZE;
@@ -1031,49 +1030,49 @@ namespace BradeVel.Drivers.BRAVOLIN
             for (int iter = 0; iter < m_VAREntryCount; iter++)
             {     
 				// Set device code
-				BitConverter.GetBytes(MakeDeviceCode(iter)).CopyTo(arrby, iSubItemBase + VAR_ENTRY_DEVICE_CODE_OFFSET);
+				BitConverter.GetBytes(MakeDeviceCode(iter)).CopyTo(byFileData, iSubItemBase + VAR_ENTRY_DEVICE_CODE_OFFSET);
 
                 // Set device type
-                BitConverter.GetBytes(VAREntryList[iter].m_usDataType).CopyTo(arrby, iSubItemBase + VAR_ENTRY_DATA_TYPE_OFFSET);
+                BitConverter.GetBytes(VAREntryList[iter].m_usDataType).CopyTo(byFileData, iSubItemBase + VAR_ENTRY_DATA_TYPE_OFFSET);
 
                 // Set device address
-                BitConverter.GetBytes(VAREntryList[iter].m_ulAddress).CopyTo(arrby, iSubItemBase + VAR_ENTRY_ADDRESS_OFFSET);
+                BitConverter.GetBytes(VAREntryList[iter].m_ulAddress).CopyTo(byFileData, iSubItemBase + VAR_ENTRY_ADDRESS_OFFSET);
 
                 // Set variable name offset
-                BitConverter.GetBytes((UInt32)ulVarNameOffset).CopyTo(arrby, iSubItemBase + VAR_ENTRY_VAR_POINTER_OFFSET);
+                BitConverter.GetBytes(ulVarNameOffset).CopyTo(byFileData, iSubItemBase + VAR_ENTRY_VAR_POINTER_OFFSET);
 
                 // Set variable name length
-                BitConverter.GetBytes(usEntryLengths[iter]).CopyTo(arrby, iSubItemBase + VAR_ENTRY_VAR_LENGTH_OFFSET);
+                BitConverter.GetBytes(usEntryLengths[iter]).CopyTo(byFileData, iSubItemBase + VAR_ENTRY_VAR_LENGTH_OFFSET);
 
 				// Write variable name 
 				// 2007/09/05: The encoding of the string in the ext file should be Unicode
 				foreach (char ch in VAREntryList[iter].m_strVarName.ToCharArray())
 				{
-					BitConverter.GetBytes(ch).CopyTo(arrby, iVarNameBase);
+					BitConverter.GetBytes(ch).CopyTo(byFileData, iVarNameBase);
 					iVarNameBase += 2;
 					ulVarNameOffset += 2;
 				}
 
                 // Set SheetID
-                BitConverter.GetBytes(VAREntryList[iter].m_usWorkSheet).CopyTo(arrby, iSubItemBase + VAR_ENTRY_WORKSHEET_ID_OFFSET);
+                BitConverter.GetBytes(VAREntryList[iter].m_usWorkSheet).CopyTo(byFileData, iSubItemBase + VAR_ENTRY_WORKSHEET_ID_OFFSET);
 
                 // Set Comment offset
-                BitConverter.GetBytes((UInt32)ulVarNameOffset).CopyTo(arrby, iSubItemBase + VAR_ENTRY_COMMENT_POINTER_OFFSET);
+                BitConverter.GetBytes(ulVarNameOffset).CopyTo(byFileData, iSubItemBase + VAR_ENTRY_COMMENT_POINTER_OFFSET);
 
                 // Set Comment length
-                BitConverter.GetBytes(usCommentLength[iter]).CopyTo(arrby, iSubItemBase + VAR_ENTRY_COMMENT_LENGTH_OFFSET);
+                BitConverter.GetBytes(usCommentLength[iter]).CopyTo(byFileData, iSubItemBase + VAR_ENTRY_COMMENT_LENGTH_OFFSET);
 
                 // Set Comment
                 foreach (char ch in VAREntryList[iter].m_strComment.ToCharArray())
                 {
-                    BitConverter.GetBytes(ch).CopyTo(arrby, iVarNameBase);
+                    BitConverter.GetBytes(ch).CopyTo(byFileData, iVarNameBase);
                     iVarNameBase += 2;
                     ulVarNameOffset += 2;
                 }
 
                 // Set device type and Bit position
-                arrby[iSubItemBase + VAR_ENTRY_DEVICE_TYPE_OFFSET] = VAREntryList[iter].m_ucDeviceType;
-                arrby[iSubItemBase + VAR_ENTRY_BIT_POS_OFFSET] = VAREntryList[iter].m_ucBitPosition;
+                byFileData[iSubItemBase + VAR_ENTRY_DEVICE_TYPE_OFFSET] = VAREntryList[iter].m_ucDeviceType;
+                byFileData[iSubItemBase + VAR_ENTRY_BIT_POS_OFFSET] = VAREntryList[iter].m_ucBitPosition;
 
                 // iSubItemBase now walks the entry records. Entry i is at the end of the sub-items
                 // plus i * 24.
@@ -1081,7 +1080,7 @@ namespace BradeVel.Drivers.BRAVOLIN
             }
 
             //Write byte data to EXT file
-            m_EXTFile.SetExtFileData(m_usModel, arrby);
+            m_EXTFile.SetExtFileData(m_usModel, byFileData);
 
             return true;
         }
@@ -1094,9 +1093,7 @@ namespace BradeVel.Drivers.BRAVOLIN
         private UInt16 MakeDeviceCode(int EntryID)
         {
             // The entry index is combined with the 0x8000 variable tag.
-            UInt16 deviceCode = (UInt16)(EntryID | BRAVOLIN_VAR_VARIABLE_MASK);
-
-            return deviceCode;
+            return (UInt16)(EntryID | BRAVOLIN_VAR_VARIABLE_MASK);
         }
 
         public bool AddDataType(bool bArray, string[] strDataType, out bool bDataTypeModified, out int NewDataTypeIndex)
@@ -1231,7 +1228,7 @@ namespace BradeVel.Drivers.BRAVOLIN
             destData.m_usArrayType = (ushort)((int)m_TblDataTypes[srcDataType[3]]);
 
             // Calculate array datatype size
-            decimal decSize = this.CalcArrayDataTypeSize((int)(destData.m_usArraySize), srcDataType[3]);
+            decimal decSize = this.CalcArrayDataTypeSize(destData.m_usArraySize, srcDataType[3]);
             // The size must be between 1 and 65534 words. An array of a zero-size type, or one too
             // large, is rejected.
             if (!ValidateDataTypeSize(decSize, bShowErrors, out strError))
@@ -1357,8 +1354,8 @@ namespace BradeVel.Drivers.BRAVOLIN
 
             for (int i = 0; i < iSubItemCount; i++ )
             {
-                // Get Index
-                string strTypeIndex = strDataType[i * 2 + 2];
+                // Get type name
+                string strTypeName = strDataType[i * 2 + 2];
                                 
                 // Check name is valid
                 if (!IsValidVarName(strDataType[i * 2 + 1]))
@@ -1388,7 +1385,7 @@ namespace BradeVel.Drivers.BRAVOLIN
                 }
                 
                 // Check data type array
-                if (!m_TblDataTypes.ContainsKey(strTypeIndex))
+                if (!m_TblDataTypes.ContainsKey(strTypeName))
                 {
                     if (bShowErrors)
                     {
@@ -1400,7 +1397,7 @@ namespace BradeVel.Drivers.BRAVOLIN
                 }                
                 
                 // Check the data type is in the loop
-                if (!IsValidSubElementDataType(strDataType[0], strTypeIndex))
+                if (!IsValidSubElementDataType(strDataType[0], strTypeName))
                 {
                     if (bShowErrors)
                     {
@@ -1412,7 +1409,7 @@ namespace BradeVel.Drivers.BRAVOLIN
                 }
                 
                 // Check for the String in the sub item
-                stDataTypeSubItem[i].m_usDataType = (UInt16)((int)m_TblDataTypes[strTypeIndex]);
+                stDataTypeSubItem[i].m_usDataType = (UInt16)((int)m_TblDataTypes[strTypeName]);
                 if (stDataTypeSubItem[i].m_usDataType == (UInt16)DRV_BRAVOLIN_VAR_DATA_TYPES.BRAVOLIN_VAR_DATA_TYPE_STRING)
                 {
                     if (bShowErrors)
@@ -1656,15 +1653,15 @@ namespace BradeVel.Drivers.BRAVOLIN
                 return false;
             }
 
-            VARDataType stNewDataTypeList = m_stDataTypeList[modifyTypeIndex];
+            VARDataType stNewDataType = m_stDataTypeList[modifyTypeIndex];
             string strOldName = m_stDataTypeList[modifyTypeIndex].m_strName;
 
-            if (!CopyArrayData(ref stNewDataTypeList, newDataType, showErrors, out err))
+            if (!CopyArrayData(ref stNewDataType, newDataType, showErrors, out err))
             {
                 return false;
             }
 
-            m_stDataTypeList[modifyTypeIndex] = stNewDataTypeList;
+            m_stDataTypeList[modifyTypeIndex] = stNewDataType;
 
             // The old name is removed before the new one is added, so keeping the same name does
             // not make Hashtable.Add throw a duplicate-key exception.
@@ -1689,14 +1686,14 @@ namespace BradeVel.Drivers.BRAVOLIN
                 return false;
             }
 
-            VARDataType stNewDataTypeList = m_stDataTypeList[dataTypeIndex];
-            if (!CopyStructData(ref stNewDataTypeList, newDataType, showErrors, out err))
+            VARDataType stNewDataType = m_stDataTypeList[dataTypeIndex];
+            if (!CopyStructData(ref stNewDataType, newDataType, showErrors, out err))
             {
                 return false;
             }
 
             string strOldName = m_stDataTypeList[dataTypeIndex].m_strName;
-            m_stDataTypeList[dataTypeIndex] = stNewDataTypeList;
+            m_stDataTypeList[dataTypeIndex] = stNewDataType;
             modified = true;
 
             // The table is updated only after the copy succeeds. A failed edit leaves both the
@@ -1754,18 +1751,18 @@ namespace BradeVel.Drivers.BRAVOLIN
                 // them, and any member whose base type is two words long. Each gets its own word
                 // offset. An odd-sized structure is rounded up to the next even word, so the
                 // following member starts on a 32-bit border.
-                if (((m_stDataTypeList[(ushort)GetBaseDataType(stDataType.m_stSubItems[i].m_usDataType)].m_usArraySize == 0) &&
-                     (m_stDataTypeList[(ushort)GetBaseDataType(stDataType.m_stSubItems[i].m_usDataType)].m_sSubItemsInfo != 0) ||
-                     m_stDataTypeList[(ushort)GetBaseDataType(stDataType.m_stSubItems[i].m_usDataType)].m_usDataTypeSize == 2))
+                if (((m_stDataTypeList[GetBaseDataType(stDataType.m_stSubItems[i].m_usDataType)].m_usArraySize == 0) &&
+                     (m_stDataTypeList[GetBaseDataType(stDataType.m_stSubItems[i].m_usDataType)].m_sSubItemsInfo != 0) ||
+                     m_stDataTypeList[GetBaseDataType(stDataType.m_stSubItems[i].m_usDataType)].m_usDataTypeSize == 2))
                 {
                     stDataType.m_stSubItems[i].m_usWordOffset = (ushort)WordCount;
 
                     stDataType.m_stSubItems[i].m_usBitOffset = 0;
 
-                    WordCount += m_stDataTypeList[(ushort)stDataType.m_stSubItems[i].m_usDataType].m_usDataTypeSize;
+                    WordCount += m_stDataTypeList[stDataType.m_stSubItems[i].m_usDataType].m_usDataTypeSize;
 
                     //rounding to the 16-bit border.
-                    if ((m_stDataTypeList[(ushort)stDataType.m_stSubItems[i].m_usDataType].m_usDataTypeSize & 0x0001) == 1)
+                    if ((m_stDataTypeList[stDataType.m_stSubItems[i].m_usDataType].m_usDataTypeSize & 0x0001) == 1)
                     {
                         WordCount++;
                     }
@@ -1778,12 +1775,12 @@ namespace BradeVel.Drivers.BRAVOLIN
                 // The second pass places one-word members and arrays of BOOL after all the
                 // two-word members. Ordering by size this way avoids gaps between two-word
                 // members.
-                if (((m_stDataTypeList[(ushort)stDataType.m_stSubItems[i].m_usDataType].m_usArraySize != 0)
-                     || (m_stDataTypeList[(ushort)stDataType.m_stSubItems[i].m_usDataType].m_sSubItemsInfo <= 0)))
+                if (((m_stDataTypeList[stDataType.m_stSubItems[i].m_usDataType].m_usArraySize != 0)
+                     || (m_stDataTypeList[stDataType.m_stSubItems[i].m_usDataType].m_sSubItemsInfo <= 0)))
                 {
-                    if (((ushort)GetBaseDataType(stDataType.m_stSubItems[i].m_usDataType)) ==
+                    if (GetBaseDataType(stDataType.m_stSubItems[i].m_usDataType) ==
                             (ushort)DRV_BRAVOLIN_VAR_DATA_TYPES.BRAVOLIN_VAR_DATA_TYPE_BOOL &&
-                            (m_stDataTypeList[(ushort)stDataType.m_stSubItems[i].m_usDataType].m_usArraySize != 0))
+                            (m_stDataTypeList[stDataType.m_stSubItems[i].m_usDataType].m_usArraySize != 0))
                     {
                         // Array of Bool
                         stDataType.m_stSubItems[i].m_usWordOffset = (ushort)WordCount;
@@ -1792,21 +1789,21 @@ namespace BradeVel.Drivers.BRAVOLIN
                         // An array of BOOL takes its type size, one word per 16 bits of all its
                         // elements. For example, 20 elements give 2 words, and 3 elements of a
                         // 10-bit array give 30 bits, so 2 words as well.
-                        WordCount += m_stDataTypeList[(ushort)stDataType.m_stSubItems[i].m_usDataType].m_usDataTypeSize;
+                        WordCount += m_stDataTypeList[stDataType.m_stSubItems[i].m_usDataType].m_usDataTypeSize;
                     }
-                    else if ((m_stDataTypeList[(ushort)GetBaseDataType(stDataType.m_stSubItems[i].m_usDataType)].m_usDataTypeSize == 1))
+                    else if ((m_stDataTypeList[GetBaseDataType(stDataType.m_stSubItems[i].m_usDataType)].m_usDataTypeSize == 1))
                     {
                         stDataType.m_stSubItems[i].m_usWordOffset = (ushort)WordCount;
                         stDataType.m_stSubItems[i].m_usBitOffset = 0;
-                        UInt16 usDataTypeSize = m_stDataTypeList[(ushort)stDataType.m_stSubItems[i].m_usDataType].m_usDataTypeSize;
-                        if (m_stDataTypeList[(ushort)stDataType.m_stSubItems[i].m_usDataType].m_usArraySize != 0)
+                        UInt16 usDataTypeSize = m_stDataTypeList[stDataType.m_stSubItems[i].m_usDataType].m_usDataTypeSize;
+                        if (m_stDataTypeList[stDataType.m_stSubItems[i].m_usDataType].m_usArraySize != 0)
                         {
-                            usDataTypeSize *= m_stDataTypeList[(ushort)stDataType.m_stSubItems[i].m_usDataType].m_usArraySize;
+                            usDataTypeSize *= m_stDataTypeList[stDataType.m_stSubItems[i].m_usDataType].m_usArraySize;
                         }
 
                         // Only the element size is added to the running word count. The product
                         // computed in usDataTypeSize above is not used here.
-                        WordCount += m_stDataTypeList[(ushort)stDataType.m_stSubItems[i].m_usDataType].m_usDataTypeSize;
+                        WordCount += m_stDataTypeList[stDataType.m_stSubItems[i].m_usDataType].m_usDataTypeSize;
                     }
                 }
             }
@@ -1816,20 +1813,18 @@ namespace BradeVel.Drivers.BRAVOLIN
             {
                 // The third pass packs single BOOL members bit by bit into shared words, after
                 // every other member. Bit 16 moves on to the next word, and usBits restarts at 0.
-                if ((m_stDataTypeList[(ushort)stDataType.m_stSubItems[i].m_usDataType].m_usArraySize != 0
-                    || m_stDataTypeList[(ushort)stDataType.m_stSubItems[i].m_usDataType].m_sSubItemsInfo <= 0))
+                if ((m_stDataTypeList[stDataType.m_stSubItems[i].m_usDataType].m_usArraySize != 0
+                    || m_stDataTypeList[stDataType.m_stSubItems[i].m_usDataType].m_sSubItemsInfo <= 0))
                 {
-                    if (((ushort)GetBaseDataType(stDataType.m_stSubItems[i].m_usDataType)) ==
+                    if (GetBaseDataType(stDataType.m_stSubItems[i].m_usDataType) ==
                             (ushort)DRV_BRAVOLIN_VAR_DATA_TYPES.BRAVOLIN_VAR_DATA_TYPE_BOOL &&
-                            (m_stDataTypeList[(ushort)stDataType.m_stSubItems[i].m_usDataType].m_usArraySize == 0))
+                            (m_stDataTypeList[stDataType.m_stSubItems[i].m_usDataType].m_usArraySize == 0))
                     {
                         // Bit
                         stDataType.m_stSubItems[i].m_usWordOffset = (ushort)WordCount;
                         stDataType.m_stSubItems[i].m_usBitOffset = usBits;
                                                     
-                        int iSize = 1;
-
-                        usBits += (ushort)iSize;
+                        usBits += 1;
                         WordCount += ((ushort)((usBits & 0xFFF0) >> 4));
                         usBits &= 15;
                     }
@@ -1863,11 +1858,11 @@ namespace BradeVel.Drivers.BRAVOLIN
         public ushort GetBaseDataType(ushort usDataType)
         {
 	        // Resolves arrays down to the base type, i.e. not arrays
-            if (m_stDataTypeList[(int)usDataType].m_usArraySize == 0) 
+            if (m_stDataTypeList[usDataType].m_usArraySize == 0) 
 		        return usDataType;
             // Nested arrays are followed until a non-array type is reached. For example, an array
             // of an array of INT gives INT (1).
-            return GetBaseDataType(m_stDataTypeList[(int)usDataType].m_usArrayType);
+            return GetBaseDataType(m_stDataTypeList[usDataType].m_usArrayType);
         } //End of GetBaseDataType()
 
         /////////////////////////////////////////////////////////////////////////////
@@ -2096,43 +2091,43 @@ namespace BradeVel.Drivers.BRAVOLIN
 
 			VARDataType[] stDataTypeList = new VARDataType[this.m_DataTypeCount];
 
-			int i2 = 0;
-			for (int i1=0; i1 < this.m_DataTypeCount; i1++)
+			int iOldIndex = 0;
+			for (int iNewIndex=0; iNewIndex < this.m_DataTypeCount; iNewIndex++)
 			{
 				// The deleted slot is skipped by advancing the source index once it reaches
 				// DataTypeIndex.
-				if (i2 == DataTypeIndex) i2++;
+				if (iOldIndex == DataTypeIndex) iOldIndex++;
 
-				stDataTypeList[i1].m_strName = m_stDataTypeList[i2].m_strName;
-				stDataTypeList[i1].m_sSubItemsInfo = m_stDataTypeList[i2].m_sSubItemsInfo;
-				stDataTypeList[i1].m_usArraySize = m_stDataTypeList[i2].m_usArraySize;
-				stDataTypeList[i1].m_usArrayType = m_stDataTypeList[i2].m_usArrayType;
-				stDataTypeList[i1].m_usDataTypeSize = m_stDataTypeList[i2].m_usDataTypeSize;
+				stDataTypeList[iNewIndex].m_strName = m_stDataTypeList[iOldIndex].m_strName;
+				stDataTypeList[iNewIndex].m_sSubItemsInfo = m_stDataTypeList[iOldIndex].m_sSubItemsInfo;
+				stDataTypeList[iNewIndex].m_usArraySize = m_stDataTypeList[iOldIndex].m_usArraySize;
+				stDataTypeList[iNewIndex].m_usArrayType = m_stDataTypeList[iOldIndex].m_usArrayType;
+				stDataTypeList[iNewIndex].m_usDataTypeSize = m_stDataTypeList[iOldIndex].m_usDataTypeSize;
 
-				if ((m_stDataTypeList[i2].m_usArraySize == 0) && (m_stDataTypeList[i2].m_sSubItemsInfo > 0))
+				if ((m_stDataTypeList[iOldIndex].m_usArraySize == 0) && (m_stDataTypeList[iOldIndex].m_sSubItemsInfo > 0))
 				{
-					stDataTypeList[i1].m_stSubItems = (VARSubItem[])m_stDataTypeList[i2].m_stSubItems.Clone();
+					stDataTypeList[iNewIndex].m_stSubItems = (VARSubItem[])m_stDataTypeList[iOldIndex].m_stSubItems.Clone();
 				}
 
-				this.m_TblDataTypes[stDataTypeList[i1].m_strName] = i1;
+				this.m_TblDataTypes[stDataTypeList[iNewIndex].m_strName] = iNewIndex;
 
-				if (m_stDataTypeList[i2].m_usArraySize == 0)
+				if (m_stDataTypeList[iOldIndex].m_usArraySize == 0)
 				{
-					for (int i3 = 0; i3 < (int)stDataTypeList[i1].m_sSubItemsInfo; i3++)
+					for (int iter = 0; iter < stDataTypeList[iNewIndex].m_sSubItemsInfo; iter++)
 					{
 						// Member references above the deleted index move down by one to follow the
 						// shift, as do the element types of arrays (m_usArrayType) below.
-						if (stDataTypeList[i1].m_stSubItems[i3].m_usDataType > DataTypeIndex)
+						if (stDataTypeList[iNewIndex].m_stSubItems[iter].m_usDataType > DataTypeIndex)
 						{
-							stDataTypeList[i1].m_stSubItems[i3].m_usDataType--;
+							stDataTypeList[iNewIndex].m_stSubItems[iter].m_usDataType--;
 						}
 					}
 				}
-				else if (stDataTypeList[i1].m_usArrayType > DataTypeIndex)
+				else if (stDataTypeList[iNewIndex].m_usArrayType > DataTypeIndex)
 				{
-					stDataTypeList[i1].m_usArrayType--;
+					stDataTypeList[iNewIndex].m_usArrayType--;
 				}
-				i2++;
+				iOldIndex++;
 			}
 
 			// Release memory of the current arrays

@@ -1043,14 +1043,14 @@ namespace BradeVel.Drivers.BRAVOLIN
 				return;
 			}
 
-			int valInt = (int) m_ImpVarNameTable[strOldKey];
+			int iEntryIndex = (int) m_ImpVarNameTable[strOldKey];
 
 			// Remove the hash key for the old entry.
 			m_ImpVarNameTable.Remove(strOldKey);
 
 			if (!m_ImpVarNameTable.ContainsKey(strNewKey))
 			{
-				m_ImpVarNameTable.Add(strNewKey, valInt);
+				m_ImpVarNameTable.Add(strNewKey, iEntryIndex);
 			}
 		}
 
@@ -1066,7 +1066,7 @@ namespace BradeVel.Drivers.BRAVOLIN
 
 			// The old entry.
 			string strOldKey = CreateHashKey(oldVarEntry);
-			int valInt = (int) m_VarNameTable[strOldKey];
+			int iEntryIndex = (int) m_VarNameTable[strOldKey];
 
 			// Remove the hash key for the old entry.
 			m_VarNameTable.Remove(strOldKey);
@@ -1077,7 +1077,7 @@ namespace BradeVel.Drivers.BRAVOLIN
 			// entry is left out of the table until the next SyncVarNameTable.
 			if(!m_VarNameTable.ContainsKey(strNewKey))
 			{
-				m_VarNameTable.Add(strNewKey, valInt);
+				m_VarNameTable.Add(strNewKey, iEntryIndex);
 			}
 		}
 
@@ -1146,7 +1146,7 @@ namespace BradeVel.Drivers.BRAVOLIN
 			string infoMessage;
 			TreeNode theNode;
 
-			if (cbListType.SelectedIndex == (int)VARIABLE_LIST &&
+			if (cbListType.SelectedIndex == VARIABLE_LIST &&
 				(theNode = tvEntryList.GetNodeAt(e.X, e.Y)) != null)
 			{
 				// Only variable nodes carry list indexes; child nodes carry -1 and get no tooltip
@@ -1158,7 +1158,7 @@ namespace BradeVel.Drivers.BRAVOLIN
 				}
 				else
 				{
-					infoMessage = m_VARFile.m_stDataTypeList[(int)m_MyVAREntryList[variableIndex].m_usDataType].m_strName;
+					infoMessage = m_VARFile.m_stDataTypeList[m_MyVAREntryList[variableIndex].m_usDataType].m_strName;
 
 					if (m_MyVAREntryList[variableIndex].m_strComment != null && m_MyVAREntryList[variableIndex].m_strComment.Length > 0)
 						infoMessage = infoMessage + "\n" + m_MyVAREntryList[variableIndex].m_strComment;
@@ -1506,7 +1506,7 @@ namespace BradeVel.Drivers.BRAVOLIN
 				// check string Length
 				// check white space
 				if ((tbVarFileName.Text != tbVarFileName.Text.Trim()) ||
-					tbVarFileName.Text.Length == 0 || tbVarFileName.Text.Length > 32)
+					tbVarFileName.Text.Length == 0 || tbVarFileName.Text.Length > BRAVOLIN_VARFile.VAR_FILENAME_MAX)
 				{
 					MessageBox.Show (
 						this.FindForm () ,
@@ -1652,7 +1652,7 @@ namespace BradeVel.Drivers.BRAVOLIN
 			p_varEdit.m_stVAREntry.m_strVarName = "";
 			p_varEdit.m_stVAREntry.m_ulVarNameOffset = 0;
 
-			p_varEdit.m_stVAREntry.m_usDataType = (ushort)(1);
+			p_varEdit.m_stVAREntry.m_usDataType = (ushort)VARDataType.VARDataTypeID.INT;
 			p_varEdit.m_stVAREntry.m_usVarNameLength = 0;
 
 			p_varEdit.m_stVAREntry.m_strComment = "";
@@ -1705,7 +1705,7 @@ namespace BradeVel.Drivers.BRAVOLIN
 		private void btAddDataType_Click()
 		{
 			// check for the max allowed count
-			if(m_VARFile.m_DataTypeCount + 1 > 0xFFFF)
+			if(m_VARFile.m_DataTypeCount + 1 > BRAVOLIN_VARFile.DATA_TYPE_MAX)
 			{
 				// Can't add any more DataType
 				return;
@@ -1745,7 +1745,7 @@ namespace BradeVel.Drivers.BRAVOLIN
 		private void btAddArray_Click()
 		{
 			// check for the max allowed count
-			if(m_VARFile.m_DataTypeCount + 1 > 0xFFFF)
+			if(m_VARFile.m_DataTypeCount + 1 > BRAVOLIN_VARFile.DATA_TYPE_MAX)
 			{
 				return;
 			}
@@ -1779,7 +1779,7 @@ namespace BradeVel.Drivers.BRAVOLIN
 		private void btAddWorkSheet_Click()
 		{
 			// check for the max allowed count
-			if(m_VARFile.m_WorkSheetCount + 1 > 0xFFFF)
+			if(m_VARFile.m_WorkSheetCount + 1 > BRAVOLIN_VARFile.WORKSHEET_COUNT_MAX)
 			{
 				//  Can't add any more WorkSheet
 				return;
@@ -1827,14 +1827,14 @@ namespace BradeVel.Drivers.BRAVOLIN
 			// 文字チェック
 			// 未記入の場合は、空文字を入れる前提
 			if (strConfiguratonName != "" &&
-				BRAVOLIN_VARFile.IsValidVarName(strConfiguratonName, 24) == false)
+				BRAVOLIN_VARFile.IsValidVarName(strConfiguratonName, BRAVOLIN_VARFile.VAR_WORKSHEET_NAME_MAX) == false)
 			{
 				return -1;
 			}
 			// The configuration name may be empty; resource and worksheet names are always
 			// checked.
-			if (BRAVOLIN_VARFile.IsValidVarName(strResourceName, 24) == false ||
-				BRAVOLIN_VARFile.IsValidVarName(strWorkSheetName, 24) == false)
+			if (BRAVOLIN_VARFile.IsValidVarName(strResourceName, BRAVOLIN_VARFile.VAR_WORKSHEET_NAME_MAX) == false ||
+				BRAVOLIN_VARFile.IsValidVarName(strWorkSheetName, BRAVOLIN_VARFile.VAR_WORKSHEET_NAME_MAX) == false)
 			{
 				return -1;
 			}
@@ -1865,7 +1865,7 @@ namespace BradeVel.Drivers.BRAVOLIN
 			}
 
 			// check for the max allowed count
-			if(m_VARFile.m_WorkSheetCount + 1 > 0xFFFF)
+			if(m_VARFile.m_WorkSheetCount + 1 > BRAVOLIN_VARFile.WORKSHEET_COUNT_MAX)
 			{
 				// Can't add any more WorkSheet
 				return -1;
@@ -2332,7 +2332,7 @@ namespace BradeVel.Drivers.BRAVOLIN
 				// 変数情報部分を解釈
 				// 第0行目はタイトル行なので、インポートしない
 				//
-				for (int i=(1); i<iLinecount; i++)
+				for (int i=1; i<iLinecount; i++)
 				{
 					// check for cancel
 					if(impDlg.Abort)
@@ -2568,7 +2568,7 @@ namespace BradeVel.Drivers.BRAVOLIN
 			byte []devEntry;
 			bool bBit = false;
 			// Type ID 0 is taken as a bit type and gets only the single conversion below.
-			if (newVar.m_usDataType == 0)
+			if (newVar.m_usDataType == (ushort)VARDataType.VARDataTypeID.BOOL)
 			{
 				bBit = true;
 			}
@@ -3468,14 +3468,14 @@ namespace BradeVel.Drivers.BRAVOLIN
 			//
 			// データ型を追加
 			//
-			bool bWasExisting;
+			bool bDataTypeModified;
 			string strErrmsg;
-			int iVARIndex;
+			int iNewDataTypeIndex;
 			bool bResult = m_VARFile.AddDataType(
 				bIsArray,
 				localArray,
-				out bWasExisting,
-				out iVARIndex,
+				out bDataTypeModified,
+				out iNewDataTypeIndex,
 				false,
 				out strErrmsg);
 			if (!bResult)
@@ -3743,18 +3743,18 @@ namespace BradeVel.Drivers.BRAVOLIN
 				node.Tag = (tempList[i].m_iIndex);
 
 				// Arrays and structures get their elements as child nodes.
-				if( this.m_VARFile.m_stDataTypeList[(int)(stVAREntryList[tempList[i].m_iIndex].m_usDataType)].m_usArraySize > 0 )
+				if( this.m_VARFile.m_stDataTypeList[stVAREntryList[tempList[i].m_iIndex].m_usDataType].m_usArraySize > 0 )
 				{
 					AddArrayItemsToNode(
 						node,
-						this.m_VARFile.m_stDataTypeList[(int)(stVAREntryList[tempList[i].m_iIndex].m_usDataType)]
+						this.m_VARFile.m_stDataTypeList[stVAREntryList[tempList[i].m_iIndex].m_usDataType]
 						);
 				}
-				else if( this.m_VARFile.m_stDataTypeList[(int)(stVAREntryList[tempList[i].m_iIndex].m_usDataType)].m_sSubItemsInfo > 0 )
+				else if( this.m_VARFile.m_stDataTypeList[stVAREntryList[tempList[i].m_iIndex].m_usDataType].m_sSubItemsInfo > 0 )
 				{
 					AddSubItemsToNode(
 						node,
-						this.m_VARFile.m_stDataTypeList[(int)(stVAREntryList[tempList[i].m_iIndex].m_usDataType)].m_stSubItems
+						this.m_VARFile.m_stDataTypeList[stVAREntryList[tempList[i].m_iIndex].m_usDataType].m_stSubItems
 						);
 				}
 			}
@@ -3860,15 +3860,15 @@ namespace BradeVel.Drivers.BRAVOLIN
 				// Child nodes carry -1, which the handlers' Tag checks reject.
 				trSubNode.Tag = (-1);
 
-				if((m_VARFile.m_stDataTypeList[(int)(itemRef.m_usDataType)]).m_usArraySize > 0)
+				if((m_VARFile.m_stDataTypeList[itemRef.m_usDataType]).m_usArraySize > 0)
 				{
 					AddArrayItemsToNode
-						(trSubNode, m_VARFile.m_stDataTypeList[(int)(itemRef.m_usDataType)]);
+						(trSubNode, m_VARFile.m_stDataTypeList[itemRef.m_usDataType]);
 				}
-				else if( (m_VARFile.m_stDataTypeList[(int)(itemRef.m_usDataType)]).m_sSubItemsInfo > 0)
+				else if( (m_VARFile.m_stDataTypeList[itemRef.m_usDataType]).m_sSubItemsInfo > 0)
 				{
 					AddSubItemsToNode
-						(trSubNode, m_VARFile.m_stDataTypeList[(int)(itemRef.m_usDataType)].m_stSubItems);
+						(trSubNode, m_VARFile.m_stDataTypeList[itemRef.m_usDataType].m_stSubItems);
 				}
 			}
 		}
@@ -3882,20 +3882,20 @@ namespace BradeVel.Drivers.BRAVOLIN
 				// Labels start at m_sSubItemsInfo: with 1 there and size 3 the nodes read [1],
 				// [2], [3]. Each element gets its own full subtree, so 100 elements of a 5-member
 				// structure add 600 nodes.
-				int localindex = (int) (i + stDataType.m_sSubItemsInfo);
+				int localindex = i + stDataType.m_sSubItemsInfo;
 				string strMsg = "[" + (localindex).ToString() + "]";
 
 				trSubNode = new TreeNode(strMsg);
 				trParentNode.Nodes.Add (trSubNode);
-				trSubNode.Tag = (int) -1;
+				trSubNode.Tag = -1;
 
-				if(m_VARFile.m_stDataTypeList[(int)(stDataType.m_usArrayType)].m_usArraySize > 0)
+				if(m_VARFile.m_stDataTypeList[stDataType.m_usArrayType].m_usArraySize > 0)
 				{
-					AddArrayItemsToNode(trSubNode, m_VARFile.m_stDataTypeList[(int)(stDataType.m_usArrayType)]);
+					AddArrayItemsToNode(trSubNode, m_VARFile.m_stDataTypeList[stDataType.m_usArrayType]);
 				}
-				else if(m_VARFile.m_stDataTypeList[(int)(stDataType.m_usArrayType)].m_sSubItemsInfo > 0)
+				else if(m_VARFile.m_stDataTypeList[stDataType.m_usArrayType].m_sSubItemsInfo > 0)
 				{
-					AddSubItemsToNode(trSubNode, m_VARFile.m_stDataTypeList[(int)(stDataType.m_usArrayType)].m_stSubItems);
+					AddSubItemsToNode(trSubNode, m_VARFile.m_stDataTypeList[stDataType.m_usArrayType].m_stSubItems);
 				}
 			}
 		}
@@ -3987,15 +3987,15 @@ namespace BradeVel.Drivers.BRAVOLIN
 			}
 
 			int index = (int)(trSelectedNode.Tag);
-			bool m_SupportEdit;
+			bool bSupportEdit;
 			// A type in use opens read-only, as does every type in read-only mode.
-			m_SupportEdit = !DataTypeUsed((ushort)index);
+			bSupportEdit = !DataTypeUsed((ushort)index);
 
 			if (!m_bEnableEdit)
-				m_SupportEdit = m_bEnableEdit;
+				bSupportEdit = m_bEnableEdit;
 
 			BRAVOLIN_DataType fxDataType = new BRAVOLIN_DataType(BRAVOLIN_VARFile.DATA_TYPE_EDITOR_MODE.MODIFY);
-			fxDataType.Initialize(m_VARFile, m_MyVAREntryList, m_SupportEdit);
+			fxDataType.Initialize(m_VARFile, m_MyVAREntryList, bSupportEdit);
 
 			fxDataType.m_DataTypeIndex = index;
 
@@ -4028,14 +4028,14 @@ namespace BradeVel.Drivers.BRAVOLIN
 				return ;
 
 			int index = (int)(trSelectedNode.Tag);
-			bool m_SupportEdit;
-			m_SupportEdit = !DataTypeUsed((ushort)index);
+			bool bSupportEdit;
+			bSupportEdit = !DataTypeUsed((ushort)index);
 
 			if (!m_bEnableEdit)
-				m_SupportEdit = m_bEnableEdit;
+				bSupportEdit = m_bEnableEdit;
 
 			BRAVOLIN_Array fxArray = new BRAVOLIN_Array(BRAVOLIN_VARFile.DATA_TYPE_EDITOR_MODE.MODIFY);
-			fxArray.Initialize(m_VARFile, m_MyVAREntryList, m_SupportEdit);
+			fxArray.Initialize(m_VARFile, m_MyVAREntryList, bSupportEdit);
 			fxArray.m_DataTypeIndex = index;
 
 			DialogResult rsltDlg = fxArray.ShowDialog(this);
