@@ -102,9 +102,9 @@ namespace BradeVel.Drivers.TELRINIA {
 
 		public override Object GetPropertyMakerName(UInt32 DriverID)
 		{
-			string    str1 = string.Format("{0}.String", this.GetType().Namespace);
-			System.Resources.ResourceManager manager1 = new System.Resources.ResourceManager(str1, System.Reflection.Assembly.GetExecutingAssembly());
-			return manager1.GetString("MakerName");
+			string    strResName = string.Format("{0}.String", this.GetType().Namespace);
+			System.Resources.ResourceManager resMgr = new System.Resources.ResourceManager(strResName, System.Reflection.Assembly.GetExecutingAssembly());
+			return resMgr.GetString("MakerName");
 		}
 
 	}
