@@ -185,15 +185,15 @@ namespace BradeVel.Drivers.TELRINIA
 
 			// Summary titles are keyed by "[sio],<key>". The address and duplicate-code titles
 			// come from the namespace's String resources because no label carries them.
-			m_TitleTbl[(object)string.Format("[sio],{0}", TELRINIA_SIO_TXTIMEOUT)		]	= lbTxTimeout.Text;
-			m_TitleTbl[(object)string.Format("[sio],{0}", TELRINIA_SIO_MODE)				]	= lbProtocol.Text;
-			m_TitleTbl[(object)string.Format("[sio],{0}", TELRINIA_SIO_MACHINE_NO)		]	= lbStationSub.Text;
-			m_TitleTbl[(object)string.Format("[sio],{0}", TELRINIA_SIO_MACHINE_ADDRESS)	]	= rm.GetString("Address");
-			m_TitleTbl[(object)string.Format("[sio],{0}", TELRINIA_SIO_COMMU_TYPE)		]	= lbCommunication.Text;
-			m_TitleTbl[(object)string.Format("[sio],{0}", TELRINIA_SIO_TARMINATOR)		]	= lbTerminator.Text;
-			m_TitleTbl[(object)string.Format("[sio],{0}", TELRINIA_SIO_SPECIAL_CONTROL)	]	= rm.GetString("DuplicateOperation");
+			m_TitleTbl[string.Format("[sio],{0}", TELRINIA_SIO_TXTIMEOUT)		]	= lbTxTimeout.Text;
+			m_TitleTbl[string.Format("[sio],{0}", TELRINIA_SIO_MODE)				]	= lbProtocol.Text;
+			m_TitleTbl[string.Format("[sio],{0}", TELRINIA_SIO_MACHINE_NO)		]	= lbStationSub.Text;
+			m_TitleTbl[string.Format("[sio],{0}", TELRINIA_SIO_MACHINE_ADDRESS)	]	= rm.GetString("Address");
+			m_TitleTbl[string.Format("[sio],{0}", TELRINIA_SIO_COMMU_TYPE)		]	= lbCommunication.Text;
+			m_TitleTbl[string.Format("[sio],{0}", TELRINIA_SIO_TARMINATOR)		]	= lbTerminator.Text;
+			m_TitleTbl[string.Format("[sio],{0}", TELRINIA_SIO_SPECIAL_CONTROL)	]	= rm.GetString("DuplicateOperation");
 
-			m_FooterTbl[(object)string.Format("[sio],{0}", TELRINIA_SIO_TXTIMEOUT)		]	= lbTxTimeout2.Text;
+			m_FooterTbl[string.Format("[sio],{0}", TELRINIA_SIO_TXTIMEOUT)		]	= lbTxTimeout2.Text;
 
 			//------------------------------------------------------------------
 			//	ユーザオプション設定ボタン関連
