@@ -38,7 +38,7 @@ namespace BradeVel.Drivers.TELRINIA
 		private const string	TELRINIA_SIO_MACHINE_ADDRESS	= "machineaddr";			// 局番のアドレス
 
 		private const string	TELRINIA_SIO_COMMU_TYPE		= "communicationtype";		// 通信形式
-		private const string	TELRINIA_SIO_TARMINATOR		= "terminator";				// 終端記号
+		private const string	TELRINIA_SIO_TERMINATOR		= "terminator";				// 終端記号
 		private const string	TELRINIA_SIO_CHECKSUM		= "checksum";				// チェックサム
 		private const string	TELRINIA_SIO_ACK				= "ack";					// ACK/NAK	ACK
 		private const string	TELRINIA_SIO_NAK				= "nak";					// ACK/NAK	NAK
@@ -190,7 +190,7 @@ namespace BradeVel.Drivers.TELRINIA
 			m_TitleTbl[string.Format("[sio],{0}", TELRINIA_SIO_MACHINE_NO)		]	= lbStationSub.Text;
 			m_TitleTbl[string.Format("[sio],{0}", TELRINIA_SIO_MACHINE_ADDRESS)	]	= rm.GetString("Address");
 			m_TitleTbl[string.Format("[sio],{0}", TELRINIA_SIO_COMMU_TYPE)		]	= lbCommunication.Text;
-			m_TitleTbl[string.Format("[sio],{0}", TELRINIA_SIO_TARMINATOR)		]	= lbTerminator.Text;
+			m_TitleTbl[string.Format("[sio],{0}", TELRINIA_SIO_TERMINATOR)		]	= lbTerminator.Text;
 			m_TitleTbl[string.Format("[sio],{0}", TELRINIA_SIO_SPECIAL_CONTROL)	]	= rm.GetString("DuplicateOperation");
 
 			m_FooterTbl[string.Format("[sio],{0}", TELRINIA_SIO_TXTIMEOUT)		]	= lbTxTimeout2.Text;
@@ -941,8 +941,8 @@ namespace BradeVel.Drivers.TELRINIA
 			//	通信形式と終端記号
 			DDX_Combo(bSave, cbCommunication, 	"[sio]," + TELRINIA_SIO_COMMU_TYPE,
 				new string[]{ "0" , "1", "2", "3"});
-			DDX_Radio(bSave, rdCRLF, 			"[sio]," + TELRINIA_SIO_TARMINATOR, "0");
-			DDX_Radio(bSave, rdCR,	 			"[sio]," + TELRINIA_SIO_TARMINATOR, "1");
+			DDX_Radio(bSave, rdCRLF, 			"[sio]," + TELRINIA_SIO_TERMINATOR, "0");
+			DDX_Radio(bSave, rdCR,	 			"[sio]," + TELRINIA_SIO_TERMINATOR, "1");
 
 			//	SIO　情報
 			DDX_Check(bSave, ckExt,				"[sio]," + TELRINIA_SIO_CHECKSUM);
@@ -1006,7 +1006,7 @@ namespace BradeVel.Drivers.TELRINIA
 				 || strTitle == (string)ckMachineIndirect.Text
 				 || strTitle == "[sio]," + TELRINIA_SIO_MACHINE_ADDRESS
 				 || strTitle == "[sio]," + TELRINIA_SIO_COMMU_TYPE
-				 || strTitle == "[sio]," + TELRINIA_SIO_TARMINATOR
+				 || strTitle == "[sio]," + TELRINIA_SIO_TERMINATOR
 				 || strTitle == (string)ckExt.Text
 				 || strTitle == (string)ckACK.Text
 				 || strTitle == (string)ckNAK.Text)
@@ -1020,7 +1020,7 @@ namespace BradeVel.Drivers.TELRINIA
 			{
 				//	終端記号
 				if (
-					!pnTerminator.Enabled && strTitle == "[sio]," + TELRINIA_SIO_TARMINATOR
+					!pnTerminator.Enabled && strTitle == "[sio]," + TELRINIA_SIO_TERMINATOR
 				)
 				{
 					return;
