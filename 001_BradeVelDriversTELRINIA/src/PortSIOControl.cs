@@ -180,8 +180,8 @@ namespace BradeVel.Drivers.TELRINIA
 			bnDefault.Location	= new Point(bnDefault.Location.X,	Size.Height - bnDefault.Size.Height);
 
 			//　サマリメッセージ
-			string s_instance			= string.Format("{0}.String", GetType().Namespace);
-			System.Resources.ResourceManager rm	= new System.Resources.ResourceManager(s_instance, System.Reflection.Assembly.GetExecutingAssembly());
+			string strResName			= string.Format("{0}.String", GetType().Namespace);
+			System.Resources.ResourceManager rm	= new System.Resources.ResourceManager(strResName, System.Reflection.Assembly.GetExecutingAssembly());
 
 			// Summary titles are keyed by "[sio],<key>". The address and duplicate-code titles
 			// come from the namespace's String resources because no label carries them.
