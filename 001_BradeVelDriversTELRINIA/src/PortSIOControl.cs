@@ -1036,7 +1036,7 @@ namespace BradeVel.Drivers.TELRINIA
 		{
 			// This reapplies the enabling state after data has been loaded. The constructor runs
 			// before DoDataExchange sets the radios.
-			ControlModeSettting(rdExtension.Checked);
+			ControlModeSetting(rdExtension.Checked);
 		}
 
 		private void rdExtension_CheckedChanged(object sender, System.EventArgs e)
@@ -1044,12 +1044,12 @@ namespace BradeVel.Drivers.TELRINIA
 			// This runs both when the radio is checked and when it is unchecked. Each radio's
 			// handler passes a fixed value, and the handler of the radio that ends up checked
 			// fires too.
-			ControlModeSettting(true);
+			ControlModeSetting(true);
 		}
 
 		private void rdCompatibility_CheckedChanged(object sender, System.EventArgs e)
 		{
-			ControlModeSettting(false);
+			ControlModeSetting(false);
 		}
 
 		private void cbCommunication_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -1078,7 +1078,7 @@ namespace BradeVel.Drivers.TELRINIA
 		//	semantics		: extentionモードにおけるコントロール表示・非表示
 		//	language		: C#
 		//------------------------------------------------------------------
-		private void ControlModeSettting(bool bExtention)
+		private void ControlModeSetting(bool bExtention)
 		{
 			//------------------------------------------------------------------
 			//	Extentionモードの場合の有効コントロールを設定
