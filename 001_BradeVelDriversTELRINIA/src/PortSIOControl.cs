@@ -1068,7 +1068,7 @@ namespace BradeVel.Drivers.TELRINIA
 
 		private void textMachineAddr_Leave(object sender, System.EventArgs e)
 		{
-			ControllMachineAddress();
+			ControlMachineAddress();
 		}
 
 		//------------------------------------------------------------------
@@ -1173,7 +1173,7 @@ namespace BradeVel.Drivers.TELRINIA
 		//	semantics		: 間接／フル指定値をチェック
 		//	language		: C#
 		//------------------------------------------------------------------
-		private void ControllMachineAddress()
+		private void ControlMachineAddress()
 		{
 			//	問題なし
 			if (CheckMachineAddress())
