@@ -1054,7 +1054,7 @@ namespace BradeVel.Drivers.TELRINIA
 
 		private void cbCommunication_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			ControlWitCommunicationType();
+			ControlWithCommunicationType();
 		}
 
 		private void ckMachineIndirect_CheckedChanged(object sender, System.EventArgs e)
@@ -1087,19 +1087,19 @@ namespace BradeVel.Drivers.TELRINIA
 			gpExtentionMode.Enabled				= bExtention;
 
 			//	Extention用コントロールを通信形式・終端記号・間接・フル指定が使用可能かどうかを設定
-			ControlWitCommunicationType();
+			ControlWithCommunicationType();
 			// The order matters: the group's Enabled is set first because
-			// ControlWitCommunicationType reads it.
+			// ControlWithCommunicationType reads it.
 			ControlIndirectAddress();
 		}
 
 		//------------------------------------------------------------------
-		//	function		: ControlWitCommunicationType
+		//	function		: ControlWithCommunicationType
 		//	arguments		:
 		//	semantics		: 通信形式に応じたコントロール表示・非表示
 		//	language		: C#
 		//------------------------------------------------------------------
-		private void ControlWitCommunicationType()
+		private void ControlWithCommunicationType()
 		{
 			RadioButton rdFlowXONXOFF =	(RadioButton)ControlGet("rdFlowXONXOFF");
 
