@@ -1078,13 +1078,13 @@ namespace BradeVel.Drivers.TELRINIA
 		//	semantics		: extentionモードにおけるコントロール表示・非表示
 		//	language		: C#
 		//------------------------------------------------------------------
-		private void ControlModeSetting(bool bExtention)
+		private void ControlModeSetting(bool bExtension)
 		{
 			//------------------------------------------------------------------
 			//	Extentionモードの場合の有効コントロールを設定
 			//------------------------------------------------------------------
 			// Extentionの設定GroupBoxを使用可にするか
-			gpExtentionMode.Enabled				= bExtention;
+			gpExtentionMode.Enabled				= bExtension;
 
 			//	Extention用コントロールを通信形式・終端記号・間接・フル指定が使用可能かどうかを設定
 			ControlWithCommunicationType();
