@@ -1003,13 +1003,13 @@ namespace BradeVel.Drivers.TELRINIA
 			{
 				//	局番・局番のアドレス・通信形式・終端記号
 				if (strTitle == "[sio]," + TELRINIA_SIO_MACHINE_NO
-				 || strTitle == (string)ckMachineIndirect.Text
+				 || strTitle == ckMachineIndirect.Text
 				 || strTitle == "[sio]," + TELRINIA_SIO_MACHINE_ADDRESS
 				 || strTitle == "[sio]," + TELRINIA_SIO_COMMU_TYPE
 				 || strTitle == "[sio]," + TELRINIA_SIO_TERMINATOR
-				 || strTitle == (string)ckExt.Text
-				 || strTitle == (string)ckACK.Text
-				 || strTitle == (string)ckNAK.Text)
+				 || strTitle == ckExt.Text
+				 || strTitle == ckACK.Text
+				 || strTitle == ckNAK.Text)
 				{
 					// In compatibility mode, the extended-only items are dropped from the summary:
 					// station, address, format, terminator, checksum and ACK/NAK.
