@@ -1319,7 +1319,6 @@ namespace BradeVel.Drivers.TELRINIA
 		private void btnUserOption_Click(object sender, System.EventArgs e)
 		{
 			FrmUserOption	frm					= new FrmUserOption();
-			const ushort	cTELRINIA_SPECIAL_CONTROL_BIT_DOUBLECODE	= 0x0001;
 			ushort			usSpecialControl	= 0;
 
 			// 初期化
@@ -1330,7 +1329,7 @@ namespace BradeVel.Drivers.TELRINIA
 			// and only bit 0x0001 is ever touched; other bits survive.
 			if (frm.ShowDialog(this.FindForm()) == DialogResult.OK)
 			{
-				usSpecialControl	= cTELRINIA_SPECIAL_CONTROL_BIT_DOUBLECODE;
+				usSpecialControl	= TELRINIA_SPECIAL_CONTROL_BIT_DOUBLECODE;
 
 				if (frm.NoDoubleControl)
 				{
