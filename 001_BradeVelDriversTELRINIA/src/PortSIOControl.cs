@@ -162,10 +162,9 @@ namespace BradeVel.Drivers.TELRINIA
 			Label			lbTxWait1	= (Label)			ControlGet("lbTxWait1");
 
 			// udTxWaitの下めり量
-			Point	base1Lb		= udTimeout.Location;
 			// The distance moved equals the vertical gap between udTimeout and udTxWait. udTxWait
 			// and its labels shift into the slot the hidden timeout row vacated.
-			int		offset		= base1Lb.Y - udTxWait.Location.Y;
+			int		offset		= udTimeout.Location.Y - udTxWait.Location.Y;
 
 			// コントロールをoffset分ずらす
 			udTxWait.Location	= new Point(udTxWait.Location.X,	udTxWait.Location.Y + offset);
