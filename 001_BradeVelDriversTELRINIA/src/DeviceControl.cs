@@ -166,11 +166,11 @@ namespace BradeVel.Drivers.TELRINIA
 					byte bType;
 					if (this.Group == "guibitdevice")
 					{
-						bType = 1;
+						bType = DEVDrv.BOOL;
 					}
 					else
 					{
-						bType = 2;
+						bType = DEVDrv.WORD;
 					}
 					m_api.GetDefaultAddress(usModel, bType, ref bAddr);
 					m_api.DeviceItemToString(usModel, bAddr, ref strBuf, bBit);
