@@ -98,8 +98,7 @@ namespace BradeVel.Drivers.TELRINIA
 
 			try
 			{	
-				object obj = this.m_api["dev,model"];
-				ushort usModel = Convert.ToUInt16(obj);
+				ushort usModel = Convert.ToUInt16(this.m_api["dev,model"]);
 
 				if (bSave)
 				{
