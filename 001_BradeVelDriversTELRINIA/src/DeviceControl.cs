@@ -118,7 +118,7 @@ namespace BradeVel.Drivers.TELRINIA
 
                     // Addresses longer than 32 characters are refused before parsing.
                     if (strBuf.Length <= 32 && 
-						m_api.StringToDeviceItem(usModel, strBuf, ref bDev, bBit) == 0 )
+						m_api.StringToDeviceItem(usModel, strBuf, ref bDev, bBit) == ERRDrv.SUCCESS )
 				    {
 						this.m_api["dev,address"] = strBuf;
 						return 0;
@@ -143,7 +143,7 @@ namespace BradeVel.Drivers.TELRINIA
 						bBit = true;
 					}
 
-					if (this.m_api.StringToDeviceItem(usModel, strBuf, ref bAddr, bBit) == 0)
+					if (this.m_api.StringToDeviceItem(usModel, strBuf, ref bAddr, bBit) == ERRDrv.SUCCESS)
 					{
 						m_api.DeviceItemToString(usModel, bAddr, ref strBuf, bBit);
 
