@@ -153,8 +153,8 @@ namespace BradeVel.Drivers.TELRINIA
 			string	strCmpStation	= textAddress.Text;
 			byte[]	btDeviceItem	= null;
 			if (	strCmpStation.Length <= 32
-				&&	m_api.StringToDeviceItem(0, strCmpStation, ref btDeviceItem, false) == 0
-				&&	m_api.DeviceItemToString(0, btDeviceItem, ref strCmpStation, false) == 0)
+				&&	m_api.StringToDeviceItem(0, strCmpStation, ref btDeviceItem, false) == ERRDrv.SUCCESS
+				&&	m_api.DeviceItemToString(0, btDeviceItem, ref strCmpStation, false) == ERRDrv.SUCCESS)
 			{
 				strAddress = strCmpStation;
 				DialogResult = DialogResult.OK;
