@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
+using BradeVel.BaseClasses.EditDriver;
 namespace BradeVel.Drivers.TELRINIA
 {
 	public class PortSIOControl : BradeVel.BaseClasses.EditDriver.PortSIOControl
@@ -1183,7 +1184,7 @@ namespace BradeVel.Drivers.TELRINIA
 			//	Convertすら出来ない値
 			string strCmpStation	= ((string)m_api["[sio]," + TELRINIA_SIO_MACHINE_ADDRESS]).ToString();
 			byte[] btDeviceItem = null;
-			if(strCmpStation.Length <= 32 && m_api.StringToDeviceItem(0, strCmpStation, ref btDeviceItem, false) == 0 && m_api.DeviceItemToString(0, btDeviceItem, ref strCmpStation, false) == 0)
+			if(strCmpStation.Length <= 32 && m_api.StringToDeviceItem(0, strCmpStation, ref btDeviceItem, false) == ERRDrv.SUCCESS && m_api.DeviceItemToString(0, btDeviceItem, ref strCmpStation, false) == ERRDrv.SUCCESS)
 			{
 			}
 			else
@@ -1222,8 +1223,8 @@ namespace BradeVel.Drivers.TELRINIA
 			// of string to device item to string. The round-trip text is written back, so the
 			// field ends up in the normalized form.
 			if (	strCmpStation.Length <= 32
-				&&	m_api.StringToDeviceItem(0, strCmpStation, ref btDeviceItem, false) == 0
-				&&	m_api.DeviceItemToString(0, btDeviceItem, ref strCmpStation, false) == 0)
+				&&	m_api.StringToDeviceItem(0, strCmpStation, ref btDeviceItem, false) == ERRDrv.SUCCESS
+				&&	m_api.DeviceItemToString(0, btDeviceItem, ref strCmpStation, false) == ERRDrv.SUCCESS)
 			{
 				// Output to original
 				textMachineAddr.Text	= strCmpStation;
