@@ -748,7 +748,7 @@ namespace BradeVel.Drivers.TELRINIA {
 			}
 			
 			// Set the data
-			m_iStrLanguage = (short)(short)cbStrLang.SelectedIndex;
+			m_iStrLanguage = (short)cbStrLang.SelectedIndex;
 			// Put in real data.
 			GetData();
 
