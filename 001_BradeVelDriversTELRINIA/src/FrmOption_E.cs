@@ -1666,11 +1666,11 @@ namespace BradeVel.Drivers.TELRINIA {
 		/// <summary>
 		/// Making of IP address string
 		/// </summary>
-		private string makeIpAddress(int i1, int i2, int i3, int i4) {
+		private string makeIpAddress(int iOctet1, int iOctet2, int iOctet3, int iOctet4) {
 			// Each octet is right-aligned to width 3 with spaces, so makeIpAddress(10, 0, 0, 1)
 			// gives " 10.  0.  0.  1". uint.Parse accepts leading spaces, so this text passes
 			// CheckIpAddress again.
-			return(string.Format("{0}.{1}.{2}.{3}", makeZeroSupress(i1, 3), makeZeroSupress(i2, 3), makeZeroSupress(i3, 3), makeZeroSupress(i4, 3)));
+			return(string.Format("{0}.{1}.{2}.{3}", makeZeroSupress(iOctet1, 3), makeZeroSupress(iOctet2, 3), makeZeroSupress(iOctet3, 3), makeZeroSupress(iOctet4, 3)));
 		}
 
 		/// <summary>
