@@ -1670,13 +1670,13 @@ namespace BradeVel.Drivers.TELRINIA {
 			// Each octet is right-aligned to width 3 with spaces, so makeIpAddress(10, 0, 0, 1)
 			// gives " 10.  0.  0.  1". uint.Parse accepts leading spaces, so this text passes
 			// CheckIpAddress again.
-			return(string.Format("{0}.{1}.{2}.{3}", makeZeroSupress(iOctet1, 3), makeZeroSupress(iOctet2, 3), makeZeroSupress(iOctet3, 3), makeZeroSupress(iOctet4, 3)));
+			return(string.Format("{0}.{1}.{2}.{3}", makeZeroSuppress(iOctet1, 3), makeZeroSuppress(iOctet2, 3), makeZeroSuppress(iOctet3, 3), makeZeroSuppress(iOctet4, 3)));
 		}
 
 		/// <summary>
 		/// Zero suppression of supplied value
 		/// </summary>
-		private string makeZeroSupress(int iValue, int iLength) {
+		private string makeZeroSuppress(int iValue, int iLength) {
 			// Pads on the left with spaces, not zeros, up to iLength. A value already at or over
 			// that length is returned unchanged: (5, 3) gives "  5" and (1000, 3) gives "1000".
 			string	strValue	= iValue.ToString();
