@@ -32,7 +32,7 @@ namespace BradeVel.Drivers.TELRINIA {
 		/// <summary>
 		/// Constructor
 		/// </summary>
-		/// <param name="bCheckReadOnly">true: the cell is locked while IsReadOnlyCulomn says so</param>
+		/// <param name="bCheckReadOnly">true: the cell is locked while IsReadOnlyColumn says so</param>
 		/// <param name="owner">Option dialog</param>
 		/// <param name="bTCP">Is TCP?</param>
 		public DataGridComboBoxColumn(bool bCheckReadOnly, FrmOption_E owner, bool bTCP) {
@@ -65,7 +65,7 @@ namespace BradeVel.Drivers.TELRINIA {
 		/// </summary>
 		protected override void Edit(CurrencyManager source, int rowNum, Rectangle bounds, bool readOnly, string instantText, bool cellIsVisible) {
 			// A TCP row whose IP address is unused keeps its port unused.
-			if(readOnly || this.ReadOnly || (bCheckReadOnly && m_Owner.IsReadOnlyCulomn(bTCP, rowNum))) {
+			if(readOnly || this.ReadOnly || (bCheckReadOnly && m_Owner.IsReadOnlyColumn(bTCP, rowNum))) {
 				return;
 			}
 			cbColumn.Items.Clear();

@@ -1696,7 +1696,7 @@ namespace BradeVel.Drivers.TELRINIA {
 		/// </summary>
 		/// <param name="bTCP">Is TCP?</param>
 		/// <param name="row">Row numbering</param>
-		public bool IsReadOnlyCulomn(bool bTCP, int row) {
+		public bool IsReadOnlyColumn(bool bTCP, int row) {
 			// Column 1 is the TCP IP address. A TCP row whose IP is keyUnused is reported
 			// read-only, and UDP rows are never read-only.
 			if(bTCP && dataGridTCP[row, 1].ToString() == keyUnused) {

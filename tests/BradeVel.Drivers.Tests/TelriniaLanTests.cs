@@ -222,12 +222,12 @@ namespace BradeVel.Drivers.Tests
 				Assert.Empty(Option(t, delegate(FrmOption_E f)
 				{
 					DataTable tbl = Grid(f, 1);
-					Assert.False(f.IsReadOnlyCulomn(true, 1));
+					Assert.False(f.IsReadOnlyColumn(true, 1));
 					tbl.Rows[1][1] = f.keyUnused;
 					Assert.Equal(new[] { "1025", "Unused", "Unused" }, Row(tbl, 1));
 					Assert.Equal("5000", Row(tbl, 0)[2]);
-					Assert.True(f.IsReadOnlyCulomn(true, 1));
-					Assert.False(f.IsReadOnlyCulomn(false, 1));
+					Assert.True(f.IsReadOnlyColumn(true, 1));
+					Assert.False(f.IsReadOnlyColumn(false, 1));
 				}));
 			}
 		}
