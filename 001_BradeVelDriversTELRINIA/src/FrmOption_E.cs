@@ -1439,8 +1439,7 @@ namespace BradeVel.Drivers.TELRINIA {
 		/// DataGridUDP CheckValueRange  
 		/// </summary>
 		private bool CheckUdpValueRange(enColumnKindUdp enKind, string strCurrentValue, ref string strNewFmt) {
-			// 0 is enColumnIpAddress.
-			if(enKind == 0) {
+			if(enKind == enColumnKindUdp.enColumnIpAddress) {
 				return(this.CheckIpAddress(false, strCurrentValue, ref strNewFmt));
 			}
 			return(this.CheckPortNo(true, 0, strCurrentValue, ref strNewFmt));
@@ -1699,7 +1698,7 @@ namespace BradeVel.Drivers.TELRINIA {
 		public bool IsReadOnlyColumn(bool bTCP, int row) {
 			// Column 1 is the TCP IP address. A TCP row whose IP is keyUnused is reported
 			// read-only, and UDP rows are never read-only.
-			if(bTCP && dataGridTCP[row, 1].ToString() == keyUnused) {
+			if(bTCP && dataGridTCP[row, (int)enColumnKindTcp.enColumnIpAddress].ToString() == keyUnused) {
 				return true;
 			}
 			return false;
