@@ -1647,8 +1647,7 @@ namespace BradeVel.Drivers.TELRINIA {
 					strNewFmt		= strCurrentValue;
 				} else {
 					// Value acquisition
-					uint	uiValue				= 0;
-					uiValue = uint.Parse(strCurrentValue);
+					uint	uiValue				= uint.Parse(strCurrentValue);
 					// Range check
 					if(uiValue < uiMin || (uint)65535 < uiValue) {
 						return(false);
