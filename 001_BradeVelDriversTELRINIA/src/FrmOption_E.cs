@@ -960,9 +960,9 @@ namespace BradeVel.Drivers.TELRINIA {
 		/// </summary>
 		private void InitDataGridTitleHeader() {
 			// Get the name of a string library
-			string strNameSpace = string.Format("{0}.String", GetType().Namespace);
+			string strResName = string.Format("{0}.String", GetType().Namespace);
 			// Get an object of the resource manager
-			ResourceManager objResMgr = new ResourceManager(strNameSpace, Assembly.GetExecutingAssembly());
+			ResourceManager objResMgr = new ResourceManager(strResName, Assembly.GetExecutingAssembly());
 
 			// The cheek
 			colDispPort				= objResMgr.GetString("ColDispPort");
@@ -1123,8 +1123,8 @@ namespace BradeVel.Drivers.TELRINIA {
 							}
 						}
 						if(bUsedPort) {
-							string		strNameSpace	= string.Format("{0}.String", GetType().Namespace);
-							ResourceManager objResMgr			= new ResourceManager(strNameSpace, Assembly.GetExecutingAssembly());
+							string		strResName	= string.Format("{0}.String", GetType().Namespace);
+							ResourceManager objResMgr			= new ResourceManager(strResName, Assembly.GetExecutingAssembly());
 							MessageBox.Show(this, objResMgr.GetString("DispPortError"), colDispPort, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 							// Return to old value
 							strNewFmt	= strPrevValue;
