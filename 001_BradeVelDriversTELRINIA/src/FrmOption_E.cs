@@ -1154,7 +1154,7 @@ namespace BradeVel.Drivers.TELRINIA {
 			}
 			// The display port does not allow keyUnused and must be 1024..65535. The connection
 			// port allows keyUnused and must be 0..65535.
-			return(this.CheckPortNo(enKind == enColumnKindTcp.enColumnDispPort ? false : true, enKind == enColumnKindTcp.enColumnDispPort ? (uint)1024 : 0, strCurrentValue, ref strNewFmt));
+			return(this.CheckPortNo(enKind != enColumnKindTcp.enColumnDispPort, enKind == enColumnKindTcp.enColumnDispPort ? (uint)1024 : 0, strCurrentValue, ref strNewFmt));
 		}
 
 		/// <summary>
@@ -1304,7 +1304,7 @@ namespace BradeVel.Drivers.TELRINIA {
 		private void numConnectTCP_Leave(object sender, System.EventArgs e) {
 			try {
 				// The range message appears only while the TCP tab is selected.
-				this.CheckSpinValue(numConnectTCP, tabCtrlOption.SelectedIndex == 1 ? true : false);
+				this.CheckSpinValue(numConnectTCP, tabCtrlOption.SelectedIndex == 1);
 			} catch {
 			}
 		}
@@ -1534,7 +1534,7 @@ namespace BradeVel.Drivers.TELRINIA {
 		private void numConnectUDP_Leave(object sender, System.EventArgs e) {
 			try {
 				// The range message appears only while the UDP tab is selected.
-				this.CheckSpinValue(numConnectUDP, tabCtrlOption.SelectedIndex == 2 ? true : false);
+				this.CheckSpinValue(numConnectUDP, tabCtrlOption.SelectedIndex == 2);
 			}
 			catch {
 			}
