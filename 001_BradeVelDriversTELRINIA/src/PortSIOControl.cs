@@ -1118,7 +1118,7 @@ namespace BradeVel.Drivers.TELRINIA
 				pnTerminator.Enabled				= false;
 				// Binary formats disable XON/XOFF only while extended mode is enabled. A checked
 				// XON/XOFF is moved to no flow control so that no disabled option stays selected.
-				rdFlowXONXOFF.Enabled				= gpExtentionMode.Enabled ? false : true;
+				rdFlowXONXOFF.Enabled				= !gpExtentionMode.Enabled;
 
 				//	他の端末ＩＤで使用されている場合ここでＯＮにできないのだが
 				if (!rdFlowXONXOFF.Enabled && rdFlowXONXOFF.Checked)
@@ -1269,7 +1269,7 @@ namespace BradeVel.Drivers.TELRINIA
 
 			// SIO通信の特殊設定
 			uint		dwCtrl	= GetPrivateProfileInt("SIO_COMMUNICATION", "NoDoubleControl", 0, strFilePath);
-			this.m_bUserOptionDisplay	= (dwCtrl == 1) ? true : false;
+			this.m_bUserOptionDisplay	= (dwCtrl == 1);
 		}
 
 		//------------------------------------------------------------------
@@ -1322,7 +1322,7 @@ namespace BradeVel.Drivers.TELRINIA
 			ushort			usSpecialControl	= 0;
 
 			// 初期化
-			frm.NoDoubleControl				= ((this.m_usSpecialControl &  TELRINIA_SPECIAL_CONTROL_BIT_DOUBLECODE) != 0) ? false : true;
+			frm.NoDoubleControl				= ((this.m_usSpecialControl &  TELRINIA_SPECIAL_CONTROL_BIT_DOUBLECODE) == 0);
 
 			// The stored bit is set when the dialog's NoDoubleControl is false and cleared when it
 			// is true, the inverse of the flag's name. Cancel leaves m_usSpecialControl unchanged,
