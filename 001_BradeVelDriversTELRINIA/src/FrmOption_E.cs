@@ -1557,15 +1557,13 @@ namespace BradeVel.Drivers.TELRINIA {
 			// clamped to Minimum..Maximum, which would hide an out-of-range entry. A non-number
 			// ends in the catch as a failed check.
 			try {
-				// Control by the base class language resource
-				Control	obj		= objSpin;
 				// Value acquisition
-				decimal	dValue	= decimal.Parse(obj.Text);
+				decimal	dValue	= decimal.Parse(objSpin.Text);
 				// Is it within the range?
 				if(dValue < objSpin.Minimum || dValue > objSpin.Maximum) {
 					bRangeOk = false;
 					// Full selection
-					objSpin.Select(0, obj.Text.Length);
+					objSpin.Select(0, objSpin.Text.Length);
 				} else {
 					bRangeOk = true;
 					objSpin.Value = dValue;
@@ -1589,8 +1587,7 @@ namespace BradeVel.Drivers.TELRINIA {
 					objSpin.Value		= dPrevValue;	
 					// Text is set as well, so the rejected text on screen is replaced by the
 					// restored value.
-					Control obj			= objSpin;	
-					obj.Text = dPrevValue.ToString();
+					objSpin.Text = dPrevValue.ToString();
 				}
 			} catch {
 			}
