@@ -137,18 +137,18 @@ namespace BradeVel.Drivers.TELRINIA {
 		/// <summary>
 		/// Copy of TCP connection information  
 		/// </summary>
-		public void copyTcpSetting(ref TELRINIA_TcpInfo tcp1, TELRINIA_TcpInfo tcp2) {
-			tcp1.usConCount = tcp2.usConCount;
-			tcp1.bLimitConnection  = tcp2.bLimitConnection;
-			// Copies into the arrays made in the constructor instead of taking tcp2's array, so
-			// grid edits do not reach the array the caller passed in. tcp2.stConInfo must hold at
+		public void copyTcpSetting(ref TELRINIA_TcpInfo stDest, TELRINIA_TcpInfo stSrc) {
+			stDest.usConCount = stSrc.usConCount;
+			stDest.bLimitConnection  = stSrc.bLimitConnection;
+			// Copies into the arrays made in the constructor instead of taking stSrc's array, so
+			// grid edits do not reach the array the caller passed in. stSrc.stConInfo must hold at
 			// least 16 entries.
 			for(int i=0 ; i<16 ; i++) {
-				tcp1.stConInfo[i].usMyPortNo			= tcp2.stConInfo[i].usMyPortNo;
-				tcp1.stConInfo[i].bUseIpAddress			= tcp2.stConInfo[i].bUseIpAddress;
-				tcp1.stConInfo[i].strIpAddress			= tcp2.stConInfo[i].strIpAddress;
-				tcp1.stConInfo[i].bUsePort				= tcp2.stConInfo[i].bUsePort;
-				tcp1.stConInfo[i].usPortNo				= tcp2.stConInfo[i].usPortNo;
+				stDest.stConInfo[i].usMyPortNo			= stSrc.stConInfo[i].usMyPortNo;
+				stDest.stConInfo[i].bUseIpAddress			= stSrc.stConInfo[i].bUseIpAddress;
+				stDest.stConInfo[i].strIpAddress			= stSrc.stConInfo[i].strIpAddress;
+				stDest.stConInfo[i].bUsePort				= stSrc.stConInfo[i].bUsePort;
+				stDest.stConInfo[i].usPortNo				= stSrc.stConInfo[i].usPortNo;
 			}
 		}
 
