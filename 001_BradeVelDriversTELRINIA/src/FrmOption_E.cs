@@ -155,14 +155,14 @@ namespace BradeVel.Drivers.TELRINIA {
 		/// <summary>
 		/// Copy the UDP connection information
 		/// </summary>
-		public void copyUdpSetting(ref TELRINIA_UdpInfo udp1, TELRINIA_UdpInfo udp2) {
-			udp1.bLimitConnection = udp2.bLimitConnection;
-			udp1.usConCount = udp2.usConCount;
-			// udp2.stConInfo must hold at least 32 entries.
+		public void copyUdpSetting(ref TELRINIA_UdpInfo stDest, TELRINIA_UdpInfo stSrc) {
+			stDest.bLimitConnection = stSrc.bLimitConnection;
+			stDest.usConCount = stSrc.usConCount;
+			// stSrc.stConInfo must hold at least 32 entries.
 			for(int i=0 ; i<32 ; i++) {
-				udp1.stConInfo[i].strIpAddress			= udp2.stConInfo[i].strIpAddress;
-				udp1.stConInfo[i].bUsePort				= udp2.stConInfo[i].bUsePort;
-				udp1.stConInfo[i].usPortNo				= udp2.stConInfo[i].usPortNo;
+				stDest.stConInfo[i].strIpAddress			= stSrc.stConInfo[i].strIpAddress;
+				stDest.stConInfo[i].bUsePort				= stSrc.stConInfo[i].bUsePort;
+				stDest.stConInfo[i].usPortNo				= stSrc.stConInfo[i].usPortNo;
 			}
 		}
 
