@@ -21,15 +21,15 @@ namespace BradeVel.Drivers.TELRINIA {
 		/// </summary>
 		public const en_StrLang EN_STRLANG_DEFAULT = en_StrLang.Japanese;
 		/// <summary>
-		/// Wer side name
+		/// Language label
 		/// </summary>
 		private System.Windows.Forms.Label		lbStrLang;
 		/// <summary>
-		/// Adviser to a resource string selection
+		/// Language list
 		/// </summary>
 		private System.Windows.Forms.ComboBox	cbStrLang;
 		/// <summary>
-		/// Wer side annunciate
+		/// Language note
 		/// </summary>
 		private System.Windows.Forms.Label		lbStrLangNote;	
 		/// <summary>
@@ -964,7 +964,7 @@ namespace BradeVel.Drivers.TELRINIA {
 			// Get an object of the resource manager
 			ResourceManager objResMgr = new ResourceManager(strResName, Assembly.GetExecutingAssembly());
 
-			// The cheek
+			// Column titles and the unused key
 			colDispPort				= objResMgr.GetString("ColDispPort");
 			colIPAddress			= objResMgr.GetString("ColIpAddress");
 			colPortNo				= objResMgr.GetString("ColPort");
@@ -1058,15 +1058,15 @@ namespace BradeVel.Drivers.TELRINIA {
 			// Columns are matched by header text from the resources, so the three strings must
 			// differ. DataTable also rejects duplicate column names.
 			if(e.Column.ColumnName.Equals(colDispPort)) {
-				// Clock of the change column
+				// Kind of the changed column
 				enKind		= enColumnKindTcp.enColumnDispPort;
 				strNewFmt	= "1024";
 			} else if(e.Column.ColumnName.Equals(colIPAddress)) {
-				// Clock of the change column
+				// Kind of the changed column
 				enKind		= enColumnKindTcp.enColumnIpAddress;
 				strNewFmt	= makeIpAddress(0, 0, 0, 0);
 			} else if(e.Column.ColumnName.Equals(colPortNo)) {
-				// Clock of the change column
+				// Kind of the changed column
 				enKind		= enColumnKindTcp.enColumnPortNo;
 				strNewFmt	= "1024";
 			} else {
@@ -1266,7 +1266,7 @@ namespace BradeVel.Drivers.TELRINIA {
 				bFind		= false;
 				for(int iIndex=0 ; iIndex<iValidCount ; iIndex++) {
 					if(iPos != iIndex && TcpInfo.stConInfo[iIndex].usMyPortNo == usPort) {
-						// Quote
+						// Already used
 						bFind = true;
 						break;
 					}
@@ -1285,7 +1285,7 @@ namespace BradeVel.Drivers.TELRINIA {
 								// array. The empty catch makes a cell that cannot be read or
 								// parsed count as no clash, such as a row past those added so far.
 								if(iPos != iColIndex && uint.Parse(dataGridTCP[iColIndex, (int)enColumnKindTcp.enColumnDispPort].ToString()) == usPort) {
-									// Quote
+									// Already used
 									bFind = true;
 									break;
 								}
@@ -1396,11 +1396,11 @@ namespace BradeVel.Drivers.TELRINIA {
 			// Evaluation processing depending on the column to change.
 			enColumnKindUdp			enKind;
 			if(e.Column.ColumnName.Equals(colIPAddress)) {
-				// Clock of the change column
+				// Kind of the changed column
 				enKind		= enColumnKindUdp.enColumnIpAddress;
 				strNewFmt	= makeIpAddress(0, 0, 0, 0);
 			} else if(e.Column.ColumnName.Equals(colPortNo)) {
-				// Clock of the change column
+				// Kind of the changed column
 				enKind		= enColumnKindUdp.enColumnPortNo;
 				strNewFmt	= "1024";
 			} else {
