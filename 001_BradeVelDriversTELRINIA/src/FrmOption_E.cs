@@ -1274,7 +1274,7 @@ namespace BradeVel.Drivers.TELRINIA {
 			}
 			if(bFind) {
 				// I will seek increments quickly until the 65535 if the current value is used or exceeds 65535
-				for(ulong ulIndex = 0 ; bFind && ulIndex < (ulong)65536 ; ulIndex++) {
+				for(ulong ulIndex = 0 ; bFind && ulIndex < 65536 ; ulIndex++) {
 					usPort	= (ushort)((ulong)DisplayPort + ulIndex);
 					if(1024 <= usPort && usPort <= 65535) {
 						// Are other collected?
@@ -1622,7 +1622,7 @@ namespace BradeVel.Drivers.TELRINIA {
 							strWork				= strWork.Substring(iPos + 1);
 						}
 						// Range check
-						if(arrValue[uiIndex]< (uint)0 || (uint)255 < arrValue[uiIndex]) {
+						if(arrValue[uiIndex]< 0 || 255 < arrValue[uiIndex]) {
 							return(false);
 						}
 					}
@@ -1646,7 +1646,7 @@ namespace BradeVel.Drivers.TELRINIA {
 					// Value acquisition
 					uint	uiValue				= uint.Parse(strCurrentValue);
 					// Range check
-					if(uiValue < uiMin || (uint)65535 < uiValue) {
+					if(uiValue < uiMin || 65535 < uiValue) {
 						return(false);
 					}
 					// Making of string
