@@ -1070,7 +1070,7 @@ namespace BradeVel.Drivers.TELRINIA {
 				enKind		= enColumnKindTcp.enColumnPortNo;
 				strNewFmt	= "1024";
 			} else {
-				// It is also in listing of the column does not need the change processing of the grid is removed, the value change cancel all
+				// Any other column needs no check: the change goes through as it is
 				return;
 			}
 
@@ -1085,11 +1085,11 @@ namespace BradeVel.Drivers.TELRINIA {
 						uiMin	= 1024;
 						// Maximum setting
 						uiMax	= 65535;
-						// Scope of the combination
+						// Range text
 						strRange = string.Format("{0} - {1}", uiMin, uiMax);
 						break;
 					case enColumnKindTcp.enColumnIpAddress:
-						// Scope of the combination
+						// Range text
 						strRange = string.Format("{0} - {1}", this.makeIpAddress(0, 0, 0, 0), this.makeIpAddress(255, 255, 255, 255));
 						break;
 					case enColumnKindTcp.enColumnPortNo:
@@ -1097,7 +1097,7 @@ namespace BradeVel.Drivers.TELRINIA {
 						uiMin	= 0;
 						// Maximum setting
 						uiMax	= 65535;
-						// Scope of the combination
+						// Range text
 						strRange = string.Format("{0} - {1}", uiMin, uiMax);
 						break;
 				}
@@ -1177,11 +1177,11 @@ namespace BradeVel.Drivers.TELRINIA {
 			// Clear drops the rows without writing them back, so the rebuilt grid shows what
 			// TcpInfo holds, not what the grid held.
 			if(bSet) {
-				// To delete a line of everything if the grid display
+				// Shown: every row goes, then the rows of the count are added
 				objDataTable.Clear();
 				TcpConnectValueChanged(numConnectTCP.Value);
 			} else {
-				// Non - display if the grid of "0"
+				// Not shown: down to no rows
 				TcpConnectValueChanged(0);
 			}
 		}
@@ -1203,7 +1203,7 @@ namespace BradeVel.Drivers.TELRINIA {
 		/// </summary>
 		/// <param name="dValue">Numeric value of the spin button</param>
 		private void TcpConnectValueChanged(decimal dValue) {
-			// Adding a row or deleting process it has when you just modified for the number of rows.
+			// Adds or removes rows until the grid has as many as the count.
 			DataTable	objDataTable	= (DataTable)dataGridTCP.DataSource;
 
 			// Additional row process
@@ -1260,9 +1260,9 @@ namespace BradeVel.Drivers.TELRINIA {
 		private ushort GetDisplayPort(int iPos, int iValidCount) {
 			bool	bFind	= true;
 			ushort	usPort	= TcpInfo.stConInfo[iPos].usMyPortNo;
-			// Is unique to self?
+			// Is the stored port in range?
 			if(1024 <= usPort && usPort <= 65535) {
-				// Are other collected?
+				// Used by another row?
 				bFind		= false;
 				for(int iIndex=0 ; iIndex<iValidCount ; iIndex++) {
 					if(iPos != iIndex && TcpInfo.stConInfo[iIndex].usMyPortNo == usPort) {
@@ -1273,11 +1273,11 @@ namespace BradeVel.Drivers.TELRINIA {
 				}
 			}
 			if(bFind) {
-				// I will seek increments quickly until the 65535 if the current value is used or exceeds 65535
+				// Otherwise the display port and the ports after it are tried until one is in range and unused
 				for(ulong ulIndex = 0 ; bFind && ulIndex < 65536 ; ulIndex++) {
 					usPort	= (ushort)((ulong)DisplayPort + ulIndex);
 					if(1024 <= usPort && usPort <= 65535) {
-						// Are other collected?
+						// Used by another row?
 						bFind		= false;
 						for(int iColIndex=0 ; iColIndex<iValidCount ; iColIndex++) {
 							try {
@@ -1404,7 +1404,7 @@ namespace BradeVel.Drivers.TELRINIA {
 				enKind		= enColumnKindUdp.enColumnPortNo;
 				strNewFmt	= "1024";
 			} else {
-				// It is also in listing of the column does not need the change processing of the grid is removed, the value change cancel all
+				// Any other column needs no check: the change goes through as it is
 				return;
 			}
 
@@ -1415,7 +1415,7 @@ namespace BradeVel.Drivers.TELRINIA {
 				string		strRange		= null;
 				switch(enKind) {
 					case enColumnKindUdp.enColumnIpAddress:
-						// Scope of the combination
+						// Range text
 						strRange = string.Format("{0} - {1}", this.makeIpAddress(0, 0, 0, 0), this.makeIpAddress(255, 255, 255, 255));
 						break;
 					case enColumnKindUdp.enColumnPortNo:
@@ -1423,7 +1423,7 @@ namespace BradeVel.Drivers.TELRINIA {
 						uiMin	= 0;
 						// Maximum setting
 						uiMax	= 65535;
-						// Scope of the combination
+						// Range text
 						strRange = string.Format("{0} - {1}", uiMin, uiMax);
 						break;
 				}
@@ -1465,11 +1465,11 @@ namespace BradeVel.Drivers.TELRINIA {
 			DataTable	objDataTable	=	(DataTable)dataGridUDP.DataSource;
 
 			if(bSet) {
-				// To delete a line of everything if the grid display
+				// Shown: every row goes, then the rows of the count are added
 				objDataTable.Clear();
 				UdpConnectValueChanged(numConnectUDP.Value);
 			} else {
-				// Non - display if the grid of "0"
+				// Not shown: down to no rows
 				UdpConnectValueChanged(0);
 			}
 		}
@@ -1489,7 +1489,7 @@ namespace BradeVel.Drivers.TELRINIA {
 		/// </summary>
 		/// <param name="dValue">Numeric value of the spin button</param>
 		private void UdpConnectValueChanged(decimal dValue) {
-			// Adding a row or deleting process it has when you just modified for the number of rows.
+			// Adds or removes rows until the grid has as many as the count.
 
 			DataTable	objDataTable	=	(DataTable)dataGridUDP.DataSource;
 
@@ -1687,7 +1687,7 @@ namespace BradeVel.Drivers.TELRINIA {
 		}
 
 		/// <summary>
-		/// A readonly must by whether or not it is
+		/// Is the cell read-only?
 		/// </summary>
 		/// <param name="bTCP">Is TCP?</param>
 		/// <param name="row">Row numbering</param>
