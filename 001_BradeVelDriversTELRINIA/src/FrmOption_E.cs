@@ -857,7 +857,7 @@ namespace BradeVel.Drivers.TELRINIA {
 			try {
 				// A stored count outside 1..16 makes the Value setter throw. The empty catch then
 				// skips the rest, and tblPrevValue keeps its earlier value.
-				numConnectTCP.Value						= (decimal)m_stTcpInfo.usConCount;
+				numConnectTCP.Value						= m_stTcpInfo.usConCount;
 				ckDefineDeviceTCP.Checked				= m_stTcpInfo.bLimitConnection;
 				// Setting Checked to the value it already has raises no CheckedChanged, so the
 				// handler is called directly to rebuild the grid.
