@@ -98,8 +98,7 @@ namespace BradeVel.Drivers.TELRINIA
 
 			try
 			{	
-				object obj = this.m_api["dev,model"];
-				ushort usModel = Convert.ToUInt16(obj);
+				ushort usModel = Convert.ToUInt16(this.m_api["dev,model"]);
 
 				if (bSave)
 				{
@@ -119,7 +118,7 @@ namespace BradeVel.Drivers.TELRINIA
 
                     // Addresses longer than 32 characters are refused before parsing.
                     if (strBuf.Length <= 32 && 
-						m_api.StringToDeviceItem(usModel, strBuf, ref bDev, bBit) == 0 )
+						m_api.StringToDeviceItem(usModel, strBuf, ref bDev, bBit) == ERRDrv.SUCCESS )
 				    {
 						this.m_api["dev,address"] = strBuf;
 						return 0;
@@ -144,7 +143,7 @@ namespace BradeVel.Drivers.TELRINIA
 						bBit = true;
 					}
 
-					if (this.m_api.StringToDeviceItem(usModel, strBuf, ref bAddr, bBit) == 0)
+					if (this.m_api.StringToDeviceItem(usModel, strBuf, ref bAddr, bBit) == ERRDrv.SUCCESS)
 					{
 						m_api.DeviceItemToString(usModel, bAddr, ref strBuf, bBit);
 
@@ -166,11 +165,11 @@ namespace BradeVel.Drivers.TELRINIA
 					byte bType;
 					if (this.Group == "guibitdevice")
 					{
-						bType = 1;
+						bType = DEVDrv.BOOL;
 					}
 					else
 					{
-						bType = 2;
+						bType = DEVDrv.WORD;
 					}
 					m_api.GetDefaultAddress(usModel, bType, ref bAddr);
 					m_api.DeviceItemToString(usModel, bAddr, ref strBuf, bBit);

@@ -21,15 +21,15 @@ namespace BradeVel.Drivers.TELRINIA {
 		/// </summary>
 		public const en_StrLang EN_STRLANG_DEFAULT = en_StrLang.Japanese;
 		/// <summary>
-		/// Wer side name
+		/// Language label
 		/// </summary>
 		private System.Windows.Forms.Label		lbStrLang;
 		/// <summary>
-		/// Adviser to a resource string selection
+		/// Language list
 		/// </summary>
 		private System.Windows.Forms.ComboBox	cbStrLang;
 		/// <summary>
-		/// Wer side annunciate
+		/// Language note
 		/// </summary>
 		private System.Windows.Forms.Label		lbStrLangNote;	
 		/// <summary>
@@ -137,32 +137,32 @@ namespace BradeVel.Drivers.TELRINIA {
 		/// <summary>
 		/// Copy of TCP connection information  
 		/// </summary>
-		public void copyTcpSetting(ref TELRINIA_TcpInfo tcp1, TELRINIA_TcpInfo tcp2) {
-			tcp1.usConCount = tcp2.usConCount;
-			tcp1.bLimitConnection  = tcp2.bLimitConnection;
-			// Copies into the arrays made in the constructor instead of taking tcp2's array, so
-			// grid edits do not reach the array the caller passed in. tcp2.stConInfo must hold at
+		public void copyTcpSetting(ref TELRINIA_TcpInfo stDest, TELRINIA_TcpInfo stSrc) {
+			stDest.usConCount = stSrc.usConCount;
+			stDest.bLimitConnection  = stSrc.bLimitConnection;
+			// Copies into the arrays made in the constructor instead of taking stSrc's array, so
+			// grid edits do not reach the array the caller passed in. stSrc.stConInfo must hold at
 			// least 16 entries.
 			for(int i=0 ; i<16 ; i++) {
-				tcp1.stConInfo[i].usMyPortNo			= tcp2.stConInfo[i].usMyPortNo;
-				tcp1.stConInfo[i].bUseIpAddress			= tcp2.stConInfo[i].bUseIpAddress;
-				tcp1.stConInfo[i].strIpAddress			= tcp2.stConInfo[i].strIpAddress;
-				tcp1.stConInfo[i].bUsePort				= tcp2.stConInfo[i].bUsePort;
-				tcp1.stConInfo[i].usPortNo				= tcp2.stConInfo[i].usPortNo;
+				stDest.stConInfo[i].usMyPortNo			= stSrc.stConInfo[i].usMyPortNo;
+				stDest.stConInfo[i].bUseIpAddress			= stSrc.stConInfo[i].bUseIpAddress;
+				stDest.stConInfo[i].strIpAddress			= stSrc.stConInfo[i].strIpAddress;
+				stDest.stConInfo[i].bUsePort				= stSrc.stConInfo[i].bUsePort;
+				stDest.stConInfo[i].usPortNo				= stSrc.stConInfo[i].usPortNo;
 			}
 		}
 
 		/// <summary>
 		/// Copy the UDP connection information
 		/// </summary>
-		public void copyUdpSetting(ref TELRINIA_UdpInfo udp1, TELRINIA_UdpInfo udp2) {
-			udp1.bLimitConnection = udp2.bLimitConnection;
-			udp1.usConCount = udp2.usConCount;
-			// udp2.stConInfo must hold at least 32 entries.
+		public void copyUdpSetting(ref TELRINIA_UdpInfo stDest, TELRINIA_UdpInfo stSrc) {
+			stDest.bLimitConnection = stSrc.bLimitConnection;
+			stDest.usConCount = stSrc.usConCount;
+			// stSrc.stConInfo must hold at least 32 entries.
 			for(int i=0 ; i<32 ; i++) {
-				udp1.stConInfo[i].strIpAddress			= udp2.stConInfo[i].strIpAddress;
-				udp1.stConInfo[i].bUsePort				= udp2.stConInfo[i].bUsePort;
-				udp1.stConInfo[i].usPortNo				= udp2.stConInfo[i].usPortNo;
+				stDest.stConInfo[i].strIpAddress			= stSrc.stConInfo[i].strIpAddress;
+				stDest.stConInfo[i].bUsePort				= stSrc.stConInfo[i].bUsePort;
+				stDest.stConInfo[i].usPortNo				= stSrc.stConInfo[i].usPortNo;
 			}
 		}
 
@@ -748,7 +748,7 @@ namespace BradeVel.Drivers.TELRINIA {
 			}
 			
 			// Set the data
-			m_iStrLanguage = (short)(short)cbStrLang.SelectedIndex;
+			m_iStrLanguage = (short)cbStrLang.SelectedIndex;
 			// Put in real data.
 			GetData();
 
@@ -857,7 +857,7 @@ namespace BradeVel.Drivers.TELRINIA {
 			try {
 				// A stored count outside 1..16 makes the Value setter throw. The empty catch then
 				// skips the rest, and tblPrevValue keeps its earlier value.
-				numConnectTCP.Value						= (decimal)m_stTcpInfo.usConCount;
+				numConnectTCP.Value						= m_stTcpInfo.usConCount;
 				ckDefineDeviceTCP.Checked				= m_stTcpInfo.bLimitConnection;
 				// Setting Checked to the value it already has raises no CheckedChanged, so the
 				// handler is called directly to rebuild the grid.
@@ -960,11 +960,11 @@ namespace BradeVel.Drivers.TELRINIA {
 		/// </summary>
 		private void InitDataGridTitleHeader() {
 			// Get the name of a string library
-			string strNameSpace = string.Format("{0}.String", GetType().Namespace);
+			string strResName = string.Format("{0}.String", GetType().Namespace);
 			// Get an object of the resource manager
-			ResourceManager objResMgr = new ResourceManager(strNameSpace, Assembly.GetExecutingAssembly());
+			ResourceManager objResMgr = new ResourceManager(strResName, Assembly.GetExecutingAssembly());
 
-			// The cheek
+			// Column titles and the unused key
 			colDispPort				= objResMgr.GetString("ColDispPort");
 			colIPAddress			= objResMgr.GetString("ColIpAddress");
 			colPortNo				= objResMgr.GetString("ColPort");
@@ -1058,19 +1058,19 @@ namespace BradeVel.Drivers.TELRINIA {
 			// Columns are matched by header text from the resources, so the three strings must
 			// differ. DataTable also rejects duplicate column names.
 			if(e.Column.ColumnName.Equals(colDispPort)) {
-				// Clock of the change column
+				// Kind of the changed column
 				enKind		= enColumnKindTcp.enColumnDispPort;
 				strNewFmt	= "1024";
 			} else if(e.Column.ColumnName.Equals(colIPAddress)) {
-				// Clock of the change column
+				// Kind of the changed column
 				enKind		= enColumnKindTcp.enColumnIpAddress;
 				strNewFmt	= makeIpAddress(0, 0, 0, 0);
 			} else if(e.Column.ColumnName.Equals(colPortNo)) {
-				// Clock of the change column
+				// Kind of the changed column
 				enKind		= enColumnKindTcp.enColumnPortNo;
 				strNewFmt	= "1024";
 			} else {
-				// It is also in listing of the column does not need the change processing of the grid is removed, the value change cancel all
+				// Any other column needs no check: the change goes through as it is
 				return;
 			}
 
@@ -1085,11 +1085,11 @@ namespace BradeVel.Drivers.TELRINIA {
 						uiMin	= 1024;
 						// Maximum setting
 						uiMax	= 65535;
-						// Scope of the combination
+						// Range text
 						strRange = string.Format("{0} - {1}", uiMin, uiMax);
 						break;
 					case enColumnKindTcp.enColumnIpAddress:
-						// Scope of the combination
+						// Range text
 						strRange = string.Format("{0} - {1}", this.makeIpAddress(0, 0, 0, 0), this.makeIpAddress(255, 255, 255, 255));
 						break;
 					case enColumnKindTcp.enColumnPortNo:
@@ -1097,7 +1097,7 @@ namespace BradeVel.Drivers.TELRINIA {
 						uiMin	= 0;
 						// Maximum setting
 						uiMax	= 65535;
-						// Scope of the combination
+						// Range text
 						strRange = string.Format("{0} - {1}", uiMin, uiMax);
 						break;
 				}
@@ -1123,8 +1123,8 @@ namespace BradeVel.Drivers.TELRINIA {
 							}
 						}
 						if(bUsedPort) {
-							string		strNameSpace	= string.Format("{0}.String", GetType().Namespace);
-							ResourceManager objResMgr			= new ResourceManager(strNameSpace, Assembly.GetExecutingAssembly());
+							string		strResName	= string.Format("{0}.String", GetType().Namespace);
+							ResourceManager objResMgr			= new ResourceManager(strResName, Assembly.GetExecutingAssembly());
 							MessageBox.Show(this, objResMgr.GetString("DispPortError"), colDispPort, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 							// Return to old value
 							strNewFmt	= strPrevValue;
@@ -1154,7 +1154,7 @@ namespace BradeVel.Drivers.TELRINIA {
 			}
 			// The display port does not allow keyUnused and must be 1024..65535. The connection
 			// port allows keyUnused and must be 0..65535.
-			return(this.CheckPortNo(enKind == enColumnKindTcp.enColumnDispPort ? false : true, enKind == enColumnKindTcp.enColumnDispPort ? (uint)1024 : 0, strCurrentValue, ref strNewFmt));
+			return(this.CheckPortNo(enKind != enColumnKindTcp.enColumnDispPort, enKind == enColumnKindTcp.enColumnDispPort ? (uint)1024 : 0, strCurrentValue, ref strNewFmt));
 		}
 
 		/// <summary>
@@ -1177,11 +1177,11 @@ namespace BradeVel.Drivers.TELRINIA {
 			// Clear drops the rows without writing them back, so the rebuilt grid shows what
 			// TcpInfo holds, not what the grid held.
 			if(bSet) {
-				// To delete a line of everything if the grid display
+				// Shown: every row goes, then the rows of the count are added
 				objDataTable.Clear();
 				TcpConnectValueChanged(numConnectTCP.Value);
 			} else {
-				// Non - display if the grid of "0"
+				// Not shown: down to no rows
 				TcpConnectValueChanged(0);
 			}
 		}
@@ -1203,7 +1203,7 @@ namespace BradeVel.Drivers.TELRINIA {
 		/// </summary>
 		/// <param name="dValue">Numeric value of the spin button</param>
 		private void TcpConnectValueChanged(decimal dValue) {
-			// Adding a row or deleting process it has when you just modified for the number of rows.
+			// Adds or removes rows until the grid has as many as the count.
 			DataTable	objDataTable	= (DataTable)dataGridTCP.DataSource;
 
 			// Additional row process
@@ -1260,24 +1260,24 @@ namespace BradeVel.Drivers.TELRINIA {
 		private ushort GetDisplayPort(int iPos, int iValidCount) {
 			bool	bFind	= true;
 			ushort	usPort	= TcpInfo.stConInfo[iPos].usMyPortNo;
-			// Is unique to self?
+			// Is the stored port in range?
 			if(1024 <= usPort && usPort <= 65535) {
-				// Are other collected?
+				// Used by another row?
 				bFind		= false;
 				for(int iIndex=0 ; iIndex<iValidCount ; iIndex++) {
 					if(iPos != iIndex && TcpInfo.stConInfo[iIndex].usMyPortNo == usPort) {
-						// Quote
+						// Already used
 						bFind = true;
 						break;
 					}
 				}
 			}
 			if(bFind) {
-				// I will seek increments quickly until the 65535 if the current value is used or exceeds 65535
-				for(ulong ulIndex = 0 ; bFind && ulIndex < (ulong)65536 ; ulIndex++) {
+				// Otherwise the display port and the ports after it are tried until one is in range and unused
+				for(ulong ulIndex = 0 ; bFind && ulIndex < 65536 ; ulIndex++) {
 					usPort	= (ushort)((ulong)DisplayPort + ulIndex);
 					if(1024 <= usPort && usPort <= 65535) {
-						// Are other collected?
+						// Used by another row?
 						bFind		= false;
 						for(int iColIndex=0 ; iColIndex<iValidCount ; iColIndex++) {
 							try {
@@ -1285,7 +1285,7 @@ namespace BradeVel.Drivers.TELRINIA {
 								// array. The empty catch makes a cell that cannot be read or
 								// parsed count as no clash, such as a row past those added so far.
 								if(iPos != iColIndex && uint.Parse(dataGridTCP[iColIndex, (int)enColumnKindTcp.enColumnDispPort].ToString()) == usPort) {
-									// Quote
+									// Already used
 									bFind = true;
 									break;
 								}
@@ -1304,7 +1304,7 @@ namespace BradeVel.Drivers.TELRINIA {
 		private void numConnectTCP_Leave(object sender, System.EventArgs e) {
 			try {
 				// The range message appears only while the TCP tab is selected.
-				this.CheckSpinValue(numConnectTCP, tabCtrlOption.SelectedIndex == 1 ? true : false);
+				this.CheckSpinValue(numConnectTCP, tabCtrlOption.SelectedIndex == 1);
 			} catch {
 			}
 		}
@@ -1396,15 +1396,15 @@ namespace BradeVel.Drivers.TELRINIA {
 			// Evaluation processing depending on the column to change.
 			enColumnKindUdp			enKind;
 			if(e.Column.ColumnName.Equals(colIPAddress)) {
-				// Clock of the change column
+				// Kind of the changed column
 				enKind		= enColumnKindUdp.enColumnIpAddress;
 				strNewFmt	= makeIpAddress(0, 0, 0, 0);
 			} else if(e.Column.ColumnName.Equals(colPortNo)) {
-				// Clock of the change column
+				// Kind of the changed column
 				enKind		= enColumnKindUdp.enColumnPortNo;
 				strNewFmt	= "1024";
 			} else {
-				// It is also in listing of the column does not need the change processing of the grid is removed, the value change cancel all
+				// Any other column needs no check: the change goes through as it is
 				return;
 			}
 
@@ -1415,7 +1415,7 @@ namespace BradeVel.Drivers.TELRINIA {
 				string		strRange		= null;
 				switch(enKind) {
 					case enColumnKindUdp.enColumnIpAddress:
-						// Scope of the combination
+						// Range text
 						strRange = string.Format("{0} - {1}", this.makeIpAddress(0, 0, 0, 0), this.makeIpAddress(255, 255, 255, 255));
 						break;
 					case enColumnKindUdp.enColumnPortNo:
@@ -1423,7 +1423,7 @@ namespace BradeVel.Drivers.TELRINIA {
 						uiMin	= 0;
 						// Maximum setting
 						uiMax	= 65535;
-						// Scope of the combination
+						// Range text
 						strRange = string.Format("{0} - {1}", uiMin, uiMax);
 						break;
 				}
@@ -1439,8 +1439,7 @@ namespace BradeVel.Drivers.TELRINIA {
 		/// DataGridUDP CheckValueRange  
 		/// </summary>
 		private bool CheckUdpValueRange(enColumnKindUdp enKind, string strCurrentValue, ref string strNewFmt) {
-			// 0 is enColumnIpAddress.
-			if(enKind == 0) {
+			if(enKind == enColumnKindUdp.enColumnIpAddress) {
 				return(this.CheckIpAddress(false, strCurrentValue, ref strNewFmt));
 			}
 			return(this.CheckPortNo(true, 0, strCurrentValue, ref strNewFmt));
@@ -1466,11 +1465,11 @@ namespace BradeVel.Drivers.TELRINIA {
 			DataTable	objDataTable	=	(DataTable)dataGridUDP.DataSource;
 
 			if(bSet) {
-				// To delete a line of everything if the grid display
+				// Shown: every row goes, then the rows of the count are added
 				objDataTable.Clear();
 				UdpConnectValueChanged(numConnectUDP.Value);
 			} else {
-				// Non - display if the grid of "0"
+				// Not shown: down to no rows
 				UdpConnectValueChanged(0);
 			}
 		}
@@ -1490,7 +1489,7 @@ namespace BradeVel.Drivers.TELRINIA {
 		/// </summary>
 		/// <param name="dValue">Numeric value of the spin button</param>
 		private void UdpConnectValueChanged(decimal dValue) {
-			// Adding a row or deleting process it has when you just modified for the number of rows.
+			// Adds or removes rows until the grid has as many as the count.
 
 			DataTable	objDataTable	=	(DataTable)dataGridUDP.DataSource;
 
@@ -1535,7 +1534,7 @@ namespace BradeVel.Drivers.TELRINIA {
 		private void numConnectUDP_Leave(object sender, System.EventArgs e) {
 			try {
 				// The range message appears only while the UDP tab is selected.
-				this.CheckSpinValue(numConnectUDP, tabCtrlOption.SelectedIndex == 2 ? true : false);
+				this.CheckSpinValue(numConnectUDP, tabCtrlOption.SelectedIndex == 2);
 			}
 			catch {
 			}
@@ -1558,15 +1557,13 @@ namespace BradeVel.Drivers.TELRINIA {
 			// clamped to Minimum..Maximum, which would hide an out-of-range entry. A non-number
 			// ends in the catch as a failed check.
 			try {
-				// Control by the base class language resource
-				Control	obj		= objSpin;
 				// Value acquisition
-				decimal	dValue	= decimal.Parse(obj.Text);
+				decimal	dValue	= decimal.Parse(objSpin.Text);
 				// Is it within the range?
 				if(dValue < objSpin.Minimum || dValue > objSpin.Maximum) {
 					bRangeOk = false;
 					// Full selection
-					objSpin.Select(0, obj.Text.Length);
+					objSpin.Select(0, objSpin.Text.Length);
 				} else {
 					bRangeOk = true;
 					objSpin.Value = dValue;
@@ -1590,8 +1587,7 @@ namespace BradeVel.Drivers.TELRINIA {
 					objSpin.Value		= dPrevValue;	
 					// Text is set as well, so the rejected text on screen is replaced by the
 					// restored value.
-					Control obj			= objSpin;	
-					obj.Text = dPrevValue.ToString();
+					objSpin.Text = dPrevValue.ToString();
 				}
 			} catch {
 			}
@@ -1626,7 +1622,7 @@ namespace BradeVel.Drivers.TELRINIA {
 							strWork				= strWork.Substring(iPos + 1);
 						}
 						// Range check
-						if(arrValue[uiIndex]< (uint)0 || (uint)255 < arrValue[uiIndex]) {
+						if(arrValue[uiIndex]< 0 || 255 < arrValue[uiIndex]) {
 							return(false);
 						}
 					}
@@ -1648,10 +1644,9 @@ namespace BradeVel.Drivers.TELRINIA {
 					strNewFmt		= strCurrentValue;
 				} else {
 					// Value acquisition
-					uint	uiValue				= 0;
-					uiValue = uint.Parse(strCurrentValue);
+					uint	uiValue				= uint.Parse(strCurrentValue);
 					// Range check
-					if(uiValue < uiMin || (uint)65535 < uiValue) {
+					if(uiValue < uiMin || 65535 < uiValue) {
 						return(false);
 					}
 					// Making of string
@@ -1666,17 +1661,17 @@ namespace BradeVel.Drivers.TELRINIA {
 		/// <summary>
 		/// Making of IP address string
 		/// </summary>
-		private string makeIpAddress(int i1, int i2, int i3, int i4) {
+		private string makeIpAddress(int iOctet1, int iOctet2, int iOctet3, int iOctet4) {
 			// Each octet is right-aligned to width 3 with spaces, so makeIpAddress(10, 0, 0, 1)
 			// gives " 10.  0.  0.  1". uint.Parse accepts leading spaces, so this text passes
 			// CheckIpAddress again.
-			return(string.Format("{0}.{1}.{2}.{3}", makeZeroSupress(i1, 3), makeZeroSupress(i2, 3), makeZeroSupress(i3, 3), makeZeroSupress(i4, 3)));
+			return(string.Format("{0}.{1}.{2}.{3}", makeZeroSuppress(iOctet1, 3), makeZeroSuppress(iOctet2, 3), makeZeroSuppress(iOctet3, 3), makeZeroSuppress(iOctet4, 3)));
 		}
 
 		/// <summary>
 		/// Zero suppression of supplied value
 		/// </summary>
-		private string makeZeroSupress(int iValue, int iLength) {
+		private string makeZeroSuppress(int iValue, int iLength) {
 			// Pads on the left with spaces, not zeros, up to iLength. A value already at or over
 			// that length is returned unchanged: (5, 3) gives "  5" and (1000, 3) gives "1000".
 			string	strValue	= iValue.ToString();
@@ -1692,14 +1687,14 @@ namespace BradeVel.Drivers.TELRINIA {
 		}
 
 		/// <summary>
-		/// A readonly must by whether or not it is
+		/// Is the cell read-only?
 		/// </summary>
 		/// <param name="bTCP">Is TCP?</param>
 		/// <param name="row">Row numbering</param>
-		public bool IsReadOnlyCulomn(bool bTCP, int row) {
+		public bool IsReadOnlyColumn(bool bTCP, int row) {
 			// Column 1 is the TCP IP address. A TCP row whose IP is keyUnused is reported
 			// read-only, and UDP rows are never read-only.
-			if(bTCP && dataGridTCP[row, 1].ToString() == keyUnused) {
+			if(bTCP && dataGridTCP[row, (int)enColumnKindTcp.enColumnIpAddress].ToString() == keyUnused) {
 				return true;
 			}
 			return false;

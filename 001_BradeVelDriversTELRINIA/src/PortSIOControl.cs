@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
+using BradeVel.BaseClasses.EditDriver;
 namespace BradeVel.Drivers.TELRINIA
 {
 	public class PortSIOControl : BradeVel.BaseClasses.EditDriver.PortSIOControl
@@ -38,7 +39,7 @@ namespace BradeVel.Drivers.TELRINIA
 		private const string	TELRINIA_SIO_MACHINE_ADDRESS	= "machineaddr";			// 局番のアドレス
 
 		private const string	TELRINIA_SIO_COMMU_TYPE		= "communicationtype";		// 通信形式
-		private const string	TELRINIA_SIO_TARMINATOR		= "terminator";				// 終端記号
+		private const string	TELRINIA_SIO_TERMINATOR		= "terminator";				// 終端記号
 		private const string	TELRINIA_SIO_CHECKSUM		= "checksum";				// チェックサム
 		private const string	TELRINIA_SIO_ACK				= "ack";					// ACK/NAK	ACK
 		private const string	TELRINIA_SIO_NAK				= "nak";					// ACK/NAK	NAK
@@ -162,10 +163,9 @@ namespace BradeVel.Drivers.TELRINIA
 			Label			lbTxWait1	= (Label)			ControlGet("lbTxWait1");
 
 			// udTxWaitの下めり量
-			Point	base1Lb		= udTimeout.Location;
 			// The distance moved equals the vertical gap between udTimeout and udTxWait. udTxWait
 			// and its labels shift into the slot the hidden timeout row vacated.
-			int		offset		= base1Lb.Y - udTxWait.Location.Y;
+			int		offset		= udTimeout.Location.Y - udTxWait.Location.Y;
 
 			// コントロールをoffset分ずらす
 			udTxWait.Location	= new Point(udTxWait.Location.X,	udTxWait.Location.Y + offset);
@@ -180,20 +180,20 @@ namespace BradeVel.Drivers.TELRINIA
 			bnDefault.Location	= new Point(bnDefault.Location.X,	Size.Height - bnDefault.Size.Height);
 
 			//　サマリメッセージ
-			string s_instance			= string.Format("{0}.String", GetType().Namespace);
-			System.Resources.ResourceManager rm	= new System.Resources.ResourceManager(s_instance, System.Reflection.Assembly.GetExecutingAssembly());
+			string strResName			= string.Format("{0}.String", GetType().Namespace);
+			System.Resources.ResourceManager rm	= new System.Resources.ResourceManager(strResName, System.Reflection.Assembly.GetExecutingAssembly());
 
 			// Summary titles are keyed by "[sio],<key>". The address and duplicate-code titles
 			// come from the namespace's String resources because no label carries them.
-			m_TitleTbl[(object)string.Format("[sio],{0}", TELRINIA_SIO_TXTIMEOUT)		]	= lbTxTimeout.Text;
-			m_TitleTbl[(object)string.Format("[sio],{0}", TELRINIA_SIO_MODE)				]	= lbProtocol.Text;
-			m_TitleTbl[(object)string.Format("[sio],{0}", TELRINIA_SIO_MACHINE_NO)		]	= lbStationSub.Text;
-			m_TitleTbl[(object)string.Format("[sio],{0}", TELRINIA_SIO_MACHINE_ADDRESS)	]	= rm.GetString("Address");
-			m_TitleTbl[(object)string.Format("[sio],{0}", TELRINIA_SIO_COMMU_TYPE)		]	= lbCommunication.Text;
-			m_TitleTbl[(object)string.Format("[sio],{0}", TELRINIA_SIO_TARMINATOR)		]	= lbTerminator.Text;
-			m_TitleTbl[(object)string.Format("[sio],{0}", TELRINIA_SIO_SPECIAL_CONTROL)	]	= rm.GetString("DuplicateOperation");
+			m_TitleTbl[string.Format("[sio],{0}", TELRINIA_SIO_TXTIMEOUT)		]	= lbTxTimeout.Text;
+			m_TitleTbl[string.Format("[sio],{0}", TELRINIA_SIO_MODE)				]	= lbProtocol.Text;
+			m_TitleTbl[string.Format("[sio],{0}", TELRINIA_SIO_MACHINE_NO)		]	= lbStationSub.Text;
+			m_TitleTbl[string.Format("[sio],{0}", TELRINIA_SIO_MACHINE_ADDRESS)	]	= rm.GetString("Address");
+			m_TitleTbl[string.Format("[sio],{0}", TELRINIA_SIO_COMMU_TYPE)		]	= lbCommunication.Text;
+			m_TitleTbl[string.Format("[sio],{0}", TELRINIA_SIO_TERMINATOR)		]	= lbTerminator.Text;
+			m_TitleTbl[string.Format("[sio],{0}", TELRINIA_SIO_SPECIAL_CONTROL)	]	= rm.GetString("DuplicateOperation");
 
-			m_FooterTbl[(object)string.Format("[sio],{0}", TELRINIA_SIO_TXTIMEOUT)		]	= lbTxTimeout2.Text;
+			m_FooterTbl[string.Format("[sio],{0}", TELRINIA_SIO_TXTIMEOUT)		]	= lbTxTimeout2.Text;
 
 			//------------------------------------------------------------------
 			//	ユーザオプション設定ボタン関連
@@ -941,8 +941,8 @@ namespace BradeVel.Drivers.TELRINIA
 			//	通信形式と終端記号
 			DDX_Combo(bSave, cbCommunication, 	"[sio]," + TELRINIA_SIO_COMMU_TYPE,
 				new string[]{ "0" , "1", "2", "3"});
-			DDX_Radio(bSave, rdCRLF, 			"[sio]," + TELRINIA_SIO_TARMINATOR, "0");
-			DDX_Radio(bSave, rdCR,	 			"[sio]," + TELRINIA_SIO_TARMINATOR, "1");
+			DDX_Radio(bSave, rdCRLF, 			"[sio]," + TELRINIA_SIO_TERMINATOR, "0");
+			DDX_Radio(bSave, rdCR,	 			"[sio]," + TELRINIA_SIO_TERMINATOR, "1");
 
 			//	SIO　情報
 			DDX_Check(bSave, ckExt,				"[sio]," + TELRINIA_SIO_CHECKSUM);
@@ -1003,13 +1003,13 @@ namespace BradeVel.Drivers.TELRINIA
 			{
 				//	局番・局番のアドレス・通信形式・終端記号
 				if (strTitle == "[sio]," + TELRINIA_SIO_MACHINE_NO
-				 || strTitle == (string)ckMachineIndirect.Text
+				 || strTitle == ckMachineIndirect.Text
 				 || strTitle == "[sio]," + TELRINIA_SIO_MACHINE_ADDRESS
 				 || strTitle == "[sio]," + TELRINIA_SIO_COMMU_TYPE
-				 || strTitle == "[sio]," + TELRINIA_SIO_TARMINATOR
-				 || strTitle == (string)ckExt.Text
-				 || strTitle == (string)ckACK.Text
-				 || strTitle == (string)ckNAK.Text)
+				 || strTitle == "[sio]," + TELRINIA_SIO_TERMINATOR
+				 || strTitle == ckExt.Text
+				 || strTitle == ckACK.Text
+				 || strTitle == ckNAK.Text)
 				{
 					// In compatibility mode, the extended-only items are dropped from the summary:
 					// station, address, format, terminator, checksum and ACK/NAK.
@@ -1020,7 +1020,7 @@ namespace BradeVel.Drivers.TELRINIA
 			{
 				//	終端記号
 				if (
-					!pnTerminator.Enabled && strTitle == "[sio]," + TELRINIA_SIO_TARMINATOR
+					!pnTerminator.Enabled && strTitle == "[sio]," + TELRINIA_SIO_TERMINATOR
 				)
 				{
 					return;
@@ -1036,7 +1036,7 @@ namespace BradeVel.Drivers.TELRINIA
 		{
 			// This reapplies the enabling state after data has been loaded. The constructor runs
 			// before DoDataExchange sets the radios.
-			ControlModeSettting(rdExtension.Checked);
+			ControlModeSetting(rdExtension.Checked);
 		}
 
 		private void rdExtension_CheckedChanged(object sender, System.EventArgs e)
@@ -1044,17 +1044,17 @@ namespace BradeVel.Drivers.TELRINIA
 			// This runs both when the radio is checked and when it is unchecked. Each radio's
 			// handler passes a fixed value, and the handler of the radio that ends up checked
 			// fires too.
-			ControlModeSettting(true);
+			ControlModeSetting(true);
 		}
 
 		private void rdCompatibility_CheckedChanged(object sender, System.EventArgs e)
 		{
-			ControlModeSettting(false);
+			ControlModeSetting(false);
 		}
 
 		private void cbCommunication_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			ControlWitCommunicationType();
+			ControlWithCommunicationType();
 		}
 
 		private void ckMachineIndirect_CheckedChanged(object sender, System.EventArgs e)
@@ -1068,7 +1068,7 @@ namespace BradeVel.Drivers.TELRINIA
 
 		private void textMachineAddr_Leave(object sender, System.EventArgs e)
 		{
-			ControllMachineAddress();
+			ControlMachineAddress();
 		}
 
 		//------------------------------------------------------------------
@@ -1078,28 +1078,28 @@ namespace BradeVel.Drivers.TELRINIA
 		//	semantics		: extentionモードにおけるコントロール表示・非表示
 		//	language		: C#
 		//------------------------------------------------------------------
-		private void ControlModeSettting(bool bExtention)
+		private void ControlModeSetting(bool bExtension)
 		{
 			//------------------------------------------------------------------
 			//	Extentionモードの場合の有効コントロールを設定
 			//------------------------------------------------------------------
 			// Extentionの設定GroupBoxを使用可にするか
-			gpExtentionMode.Enabled				= bExtention;
+			gpExtentionMode.Enabled				= bExtension;
 
 			//	Extention用コントロールを通信形式・終端記号・間接・フル指定が使用可能かどうかを設定
-			ControlWitCommunicationType();
+			ControlWithCommunicationType();
 			// The order matters: the group's Enabled is set first because
-			// ControlWitCommunicationType reads it.
+			// ControlWithCommunicationType reads it.
 			ControlIndirectAddress();
 		}
 
 		//------------------------------------------------------------------
-		//	function		: ControlWitCommunicationType
+		//	function		: ControlWithCommunicationType
 		//	arguments		:
 		//	semantics		: 通信形式に応じたコントロール表示・非表示
 		//	language		: C#
 		//------------------------------------------------------------------
-		private void ControlWitCommunicationType()
+		private void ControlWithCommunicationType()
 		{
 			RadioButton rdFlowXONXOFF =	(RadioButton)ControlGet("rdFlowXONXOFF");
 
@@ -1118,7 +1118,7 @@ namespace BradeVel.Drivers.TELRINIA
 				pnTerminator.Enabled				= false;
 				// Binary formats disable XON/XOFF only while extended mode is enabled. A checked
 				// XON/XOFF is moved to no flow control so that no disabled option stays selected.
-				rdFlowXONXOFF.Enabled				= gpExtentionMode.Enabled ? false : true;
+				rdFlowXONXOFF.Enabled				= !gpExtentionMode.Enabled;
 
 				//	他の端末ＩＤで使用されている場合ここでＯＮにできないのだが
 				if (!rdFlowXONXOFF.Enabled && rdFlowXONXOFF.Checked)
@@ -1173,7 +1173,7 @@ namespace BradeVel.Drivers.TELRINIA
 		//	semantics		: 間接／フル指定値をチェック
 		//	language		: C#
 		//------------------------------------------------------------------
-		private void ControllMachineAddress()
+		private void ControlMachineAddress()
 		{
 			//	問題なし
 			if (CheckMachineAddress())
@@ -1184,7 +1184,7 @@ namespace BradeVel.Drivers.TELRINIA
 			//	Convertすら出来ない値
 			string strCmpStation	= ((string)m_api["[sio]," + TELRINIA_SIO_MACHINE_ADDRESS]).ToString();
 			byte[] btDeviceItem = null;
-			if(strCmpStation.Length <= 32 && m_api.StringToDeviceItem(0, strCmpStation, ref btDeviceItem, false) == 0 && m_api.DeviceItemToString(0, btDeviceItem, ref strCmpStation, false) == 0)
+			if(strCmpStation.Length <= 32 && m_api.StringToDeviceItem(0, strCmpStation, ref btDeviceItem, false) == ERRDrv.SUCCESS && m_api.DeviceItemToString(0, btDeviceItem, ref strCmpStation, false) == ERRDrv.SUCCESS)
 			{
 			}
 			else
@@ -1223,8 +1223,8 @@ namespace BradeVel.Drivers.TELRINIA
 			// of string to device item to string. The round-trip text is written back, so the
 			// field ends up in the normalized form.
 			if (	strCmpStation.Length <= 32
-				&&	m_api.StringToDeviceItem(0, strCmpStation, ref btDeviceItem, false) == 0
-				&&	m_api.DeviceItemToString(0, btDeviceItem, ref strCmpStation, false) == 0)
+				&&	m_api.StringToDeviceItem(0, strCmpStation, ref btDeviceItem, false) == ERRDrv.SUCCESS
+				&&	m_api.DeviceItemToString(0, btDeviceItem, ref strCmpStation, false) == ERRDrv.SUCCESS)
 			{
 				// Output to original
 				textMachineAddr.Text	= strCmpStation;
@@ -1269,7 +1269,7 @@ namespace BradeVel.Drivers.TELRINIA
 
 			// SIO通信の特殊設定
 			uint		dwCtrl	= GetPrivateProfileInt("SIO_COMMUNICATION", "NoDoubleControl", 0, strFilePath);
-			this.m_bUserOptionDisplay	= (dwCtrl == 1) ? true : false;
+			this.m_bUserOptionDisplay	= (dwCtrl == 1);
 		}
 
 		//------------------------------------------------------------------
@@ -1319,18 +1319,17 @@ namespace BradeVel.Drivers.TELRINIA
 		private void btnUserOption_Click(object sender, System.EventArgs e)
 		{
 			FrmUserOption	frm					= new FrmUserOption();
-			const ushort	cTELRINIA_SPECIAL_CONTROL_BIT_DOUBLECODE	= 0x0001;
 			ushort			usSpecialControl	= 0;
 
 			// 初期化
-			frm.NoDoubleControl				= ((this.m_usSpecialControl &  TELRINIA_SPECIAL_CONTROL_BIT_DOUBLECODE) != 0) ? false : true;
+			frm.NoDoubleControl				= ((this.m_usSpecialControl &  TELRINIA_SPECIAL_CONTROL_BIT_DOUBLECODE) == 0);
 
 			// The stored bit is set when the dialog's NoDoubleControl is false and cleared when it
 			// is true, the inverse of the flag's name. Cancel leaves m_usSpecialControl unchanged,
 			// and only bit 0x0001 is ever touched; other bits survive.
 			if (frm.ShowDialog(this.FindForm()) == DialogResult.OK)
 			{
-				usSpecialControl	= cTELRINIA_SPECIAL_CONTROL_BIT_DOUBLECODE;
+				usSpecialControl	= TELRINIA_SPECIAL_CONTROL_BIT_DOUBLECODE;
 
 				if (frm.NoDoubleControl)
 				{
